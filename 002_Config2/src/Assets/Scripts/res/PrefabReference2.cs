@@ -1,0 +1,9 @@
+using UnityEngine;
+
+
+namespace Assets.Scripts.res
+{
+    class PrefabReference2
+    {
+    }
+}
