@@ -8,7 +8,7 @@ using mitevex.ui.view;
 using Tools;
 using mitevex.util;
 using mitevex.game;
-using sw.sdk;
+using mitevex.sdk;
 using LuaFramework;
 
 public class LoginMgr
@@ -723,7 +723,7 @@ public class LoginMgr
     }
     strName = PlayerPrefs.GetString("uid");
     // A null ip means nothing has been chosen yet. The fallback order is the last login, then the
-    // second recommended server. Index 1 requires at least two recommendations.
+    // first recommended server.
     if (mNowSelectSer.ip == null)
     {
       if (mReal_last.ip != null)
@@ -747,11 +747,11 @@ public class LoginMgr
       }
       else
       {
-        mNowSelectSer.ip = mTuiJianSer[1].ip;
-        mNowSelectSer.port = mTuiJianSer[1].port;
-        mNowSelectSer.zid = mTuiJianSer[1].zid;
-        mNowSelectSer.state = mTuiJianSer[1].state;
-        mNowSelectSer.zname = mTuiJianSer[1].zname;
+        mNowSelectSer.ip = mTuiJianSer[0].ip;
+        mNowSelectSer.port = mTuiJianSer[0].port;
+        mNowSelectSer.zid = mTuiJianSer[0].zid;
+        mNowSelectSer.state = mTuiJianSer[0].state;
+        mNowSelectSer.zname = mTuiJianSer[0].zname;
       }
     }
     //服务器状态：1良好、2繁忙、3维护，4新服

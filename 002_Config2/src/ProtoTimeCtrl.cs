@@ -34,7 +34,7 @@ public class ProtoTimeCtrl
     {
         // Each distinct key built from the command, param and Lua flag gets its own statistics
         // entry.
-        string realKey = StringTools.AppendString(cmdVal, paramVal, isLua);
+        string realKey = StringTools.AppendString(cmdVal, ",", paramVal, ",", isLua);
         if (protoDict == null)
         {
             protoDict = new Dictionary<string, ProtoTimeData>();

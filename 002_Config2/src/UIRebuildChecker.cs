@@ -146,8 +146,7 @@ public class RecordLog
         }
         if (fs == null)
         {
-            // Opened once in append mode and kept open, so records pile up across runs; output may
-            // stay buffered until SaveFile.
+            // Opened once in append mode and kept open, so records pile up across runs.
             fs = System.IO.File.Open(realFilePath, FileMode.Append);
         }
         if (sw == null)
@@ -159,6 +158,7 @@ public class RecordLog
         {
             sw.WriteLine(DirtyCallCountObj.GetDes());
         }
+        sw.Flush();
     }
 
     public void SaveFile()

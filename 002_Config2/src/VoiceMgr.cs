@@ -387,10 +387,10 @@ public class VoiceMgr
                     }
                 }
             });
-            delegateImpl.start();
             // On GME the volume has no push callback, so a 200 ms timer polls the level. The
             // recording callback stops the timer.
             VolumeTimerStart();
+            delegateImpl.start();
         }
     }
 
@@ -494,6 +494,12 @@ public class VoiceMgr
                 // The result here is not uploaded, only transcribed.
                 ParseRecord(savePath);
             });
+        }
+        else
+        {
+            isRecording = false;
+            isStopRecordAndParse = true;
+            ITMGContext.GetInstance().GetPttCtrl().StopRecording();
         }
     }
 
@@ -881,6 +887,7 @@ public class VoiceMgr
     public void Dispose()
     {
         RemoveListener();
+        _instance = null;
     }
 }
 

@@ -263,7 +263,17 @@ public class WidgetClip
             // OnLoadAsset.
             UnityEngine.Application.backgroundLoadingPriority = ThreadPriority.High;
 
+            prevLn = int.MaxValue;
+            prevCol = int.MaxValue;
+            bInit = true;
+            initLoadCnt = 0;
             this.Refresh(v);
+            if (bInit && initLoadCnt <= 0)
+            {
+                bInit = false;
+                EventDispatcher.DispatchEvent("scene.init.model.loaded");
+                UnityEngine.Application.backgroundLoadingPriority = ThreadPriority.Normal;
+            }
         }
 
         // Set to a value no real cell can have, so the first Refresh after creation always does
@@ -480,7 +490,7 @@ public class WidgetClip
         prevLoadRow = ln;
         for (int idx = 0; idx < 5; ++idx)
         {
-            if (exploreArray[idx] == 0 || widgetGroup[idx] == null) continue;
+            if (exploreArray[idx] == 0 || widgetGroup[idx] == null || stubGridList[idx] == null) continue;
 
             int exploreRow = ln / exploreArray[idx];
             int exploreCol = col / exploreArray[idx];
@@ -550,12 +560,17 @@ public class WidgetClip
         prevLoadTm = Time.time;
         ++loadingCnt;
         LoadItem item = toLoad.Dequeue();
-        // Skips the item if the same bundle is already being loaded, or if its cell root was
-        // destroyed by an unload after the item was queued. loadingCnt has already been raised
-        // here, and nothing lowers it for a skipped item.
+        // An item whose bundle is already being loaded goes back to the end of the queue; one whose
+        // cell root was destroyed by an unload after it was queued is dropped. Neither counts as a
+        // load in flight.
         if (loadingDict.ContainsKey(item.abname)
             || item.stubGridNode.root == null)
         {
+            --loadingCnt;
+            if (item.stubGridNode.root != null)
+            {
+                toLoad.Enqueue(item);
+            }
             return;
         }
         loadingDict[item.abname] = true;
@@ -726,7 +741,7 @@ public class WidgetClip
                     // Only the ring one cell outside the shown square is hidden, so each call
                     // touches the border the player just left rather than the whole map.
                     if (i != startLn && i != endLn && j != startCol && j != endCol) continue;
-                    if (i < 0 || j < 0 || i >= lnSum-1 || j >= colSum-1) continue;
+                    if (i < 0 || j < 0 || i >= lnSum || j >= colSum) continue;
                     int index = i * colSum + j;
                     _goList = gridList[index].goList[k];
                     if (_goList == null) continue;
@@ -762,7 +777,7 @@ public class WidgetClip
         {
             for (int j = startCol; j <= endCol; j++)
             {
-                if (i < 0 || j < 0 || i >= lnSum - 1 || j >= colSum - 1) 
+                if (i < 0 || j < 0 || i >= lnSum || j >= colSum) 
                     continue;
                 int tmpIdx = i * colSum + j;
 

@@ -74,6 +74,7 @@ namespace Config2
             if (_instance != null) {
                 _instance = null;
             }
+            _cacheMulIdGp = null;
         }
 
         //将所有表放进缓存

@@ -6,7 +6,7 @@ namespace Config2
     /// access and keeps the result in its backing field. With no table set, numbers read as 0 and
     /// texts as string.Empty, and nothing is cached.
     /// </summary>
-    public class SkillConfig : IConfigObj
+    public partial class SkillConfig : IConfigObj
     {
         /// <summary>
         /// Source row for this skill. It is only assigned through SetData.

@@ -56,7 +56,8 @@ namespace SQLiteWrapper
 				throw (new Exception("Error with opening database " + baseName + "!"));
 			}
 			// Limit id 7 is SQLITE_LIMIT_ATTACHED, and the call returns the earlier limit; the
-			// second call records 50 in MAX_ATTACH.
+			// second call records the limit in force in MAX_ATTACH: 50, or the library's own
+			// ceiling when that is lower.
 			int old = SetLimit(7, 50);
 			if (MAX_ATTACH <= 0)
 			{

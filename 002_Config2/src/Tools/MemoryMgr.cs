@@ -25,6 +25,7 @@ namespace Tools
 
         public static void GC()
         {
+            System.GC.Collect();
         }
     }
 }

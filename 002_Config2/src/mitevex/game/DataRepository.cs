@@ -24,7 +24,7 @@ namespace mitevex.game
         private Dictionary<int, t_PetData> _petData = new Dictionary<int, t_PetData>();
         private Dictionary<int, int> _petIndexByPetId = new Dictionary<int, int>();
         private PlayerData _mainPlayerData = new PlayerData();
-        private Dictionary<uint, t_MapObjectData> _dropItemStatus;
+        private Dictionary<uint, t_MapObjectData> _dropItemStatus = new Dictionary<uint, t_MapObjectData>();
         private int _qualityLevel = 3;
         private bool _playerReady = false;
         private bool _mapReady = false;
@@ -187,7 +187,7 @@ namespace mitevex.game
         /// Throttles the main-player change event to at most once per UPDATE_DATA_DELAY ms (2000
         /// ms) while an update is pending.
         /// </summary>
-        private void checkNotifyMainData()
+        public void checkNotifyMainData()
         {
             if (_updateLater)
             {
@@ -278,7 +278,7 @@ namespace mitevex.game
         /// Any boss entry that carries pet data becomes the tracked pet status, replacing the
         /// previous one.
         /// </summary>
-        public void addBossStatus(BossStatus data, uint updateFlag)
+        public void addBossStatus(BossStatus data, uint updateFlag = 0)
         {
             _bossStatus[data.id] = data;
             if (data.petData != null)
@@ -1575,7 +1575,6 @@ namespace mitevex.game
 
         public void addDropItemStatus(t_MapObjectData data)
         {
-            // This map is only created by resetMapData, so calls before the first map reset throw.
             _dropItemStatus[data.dwMapObjectTempID] = data;
         }
 

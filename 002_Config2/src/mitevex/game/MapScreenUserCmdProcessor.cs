@@ -388,10 +388,11 @@ public class MapScreenUserCmdProcessor : BaseCmdProcessor
         {
             Player mainPlayer = GameScene.Instance.getMainPlayer();
             var pData = DataRepository.Instance.mainPlayerData;
-            CommandUtil.setUState((int)cmd.wdState, pData.mapData.state, false);
+            if (pData.mapData != null)
+                CommandUtil.setUState((int)cmd.wdState, pData.mapData.state, false);
             DataRepository.Instance.mainPlayerData = pData;
-            if (cmd.wdState == 17 || cmd.wdState == 86 || cmd.wdState == 71 ||
-                cmd.wdState == 19 || cmd.wdState == 73 || cmd.wdState == 75 || cmd.wdState == 84 || cmd.wdState == 85)
+            if (mainPlayer != null && (cmd.wdState == 17 || cmd.wdState == 86 || cmd.wdState == 71 ||
+                cmd.wdState == 19 || cmd.wdState == 73 || cmd.wdState == 75 || cmd.wdState == 84 || cmd.wdState == 85))
             {
                 if (cmd.wdState == 17)
                 {
@@ -419,8 +420,8 @@ public class MapScreenUserCmdProcessor : BaseCmdProcessor
                 }
                 EventDispatcher.DispatchEvent("player.resume.ai");
             }
-            if (cmd.wdState == 78 || cmd.wdState == 79 ||
-    cmd.wdState == 76 || cmd.wdState == 77)
+            if (mainPlayer != null && (cmd.wdState == 78 || cmd.wdState == 79 ||
+    cmd.wdState == 76 || cmd.wdState == 77))
             {
                 if (cmd.wdState == 78)
                 {
@@ -463,7 +464,7 @@ public class MapScreenUserCmdProcessor : BaseCmdProcessor
             }
 
             var idConf = Config2.ConfigAsset2.Instance.GetById<Config2.SkillStateIdConfig>((int)cmd.wdState);
-            if (idConf != null && !string.IsNullOrEmpty(idConf.selfEffectId))
+            if (mainPlayer != null && idConf != null && !string.IsNullOrEmpty(idConf.selfEffectId))
             {
                 mainPlayer.hideStatusAnim(cmd.wdState);
             }

@@ -215,11 +215,11 @@ namespace mitevex.game
 				}
             }
 
-            // Names already containing "sw." are treated as fully qualified. All others are placed
-            // in the sw.ui.ctrl namespace before "Ctrl" is appended.
-            if (name.IndexOf("sw.") < 0)
+            // Names already containing "mitevex." are treated as fully qualified. All others are placed
+            // in the mitevex.ui.ctrl namespace before "Ctrl" is appended.
+            if (name.IndexOf("mitevex.") < 0)
             {
-                name = "sw.ui.ctrl." + name;
+                name = "mitevex.ui.ctrl." + name;
             }
 
             name = name + "Ctrl";
@@ -266,11 +266,11 @@ namespace mitevex.game
             else
             {
                 // This fallback is used when no Lua file exists. Names without a namespace are
-                // resolved under sw.ui.ctrl, and slashes become dots so that Type.GetType can find
+                // resolved under mitevex.ui.ctrl, and slashes become dots so that Type.GetType can find
                 // the class.
-                if (name.IndexOf("sw.") < 0)
+                if (name.IndexOf("mitevex.") < 0)
                 {
-                    name = "sw.ui.ctrl." + name;
+                    name = "mitevex.ui.ctrl." + name;
                 }
 
                 name = name + "Ctrl";
@@ -349,6 +349,8 @@ namespace mitevex.game
             }
 
             MainPlayerSkill ms = dataRepo.getSkill(usedSkillId);
+            if (ms == null)
+                return;
             
             //使用技能之前判断是否处于CD中
             if (!CDManager.Instance.checkSkillCD(ms.cfg.skillid))

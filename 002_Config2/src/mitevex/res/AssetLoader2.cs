@@ -922,6 +922,16 @@ namespace mitevex.res {
 			if(this.resLoader!=null) {
 				this.resLoader.Update();
 			}
+			LinkedListNode<LoadMsg> node=loadQueue.First;
+			while(node!=null) {
+				LinkedListNode<LoadMsg> next=node.Next;
+				if(node.Value.CheckDone()==LoadStatus.END) {
+					loadQueue.Remove(node);
+					node.Value.NotifyEnd();
+					node.Value.Dispose();
+				}
+				node=next;
+			}
 			float now=Time.time;
 			// Only moves the next deadline forward by 30 s. Nothing else is done when it expires.
 			if(clearResTm<now) {

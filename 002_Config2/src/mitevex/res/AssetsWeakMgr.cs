@@ -304,6 +304,7 @@ namespace mitevex.res
          public static void DisposeClass() {
             if (_instance != null)
             {
+                TimerManager2.DelTimer(_instance.checkGCWrap);
                 _instance.clearAllAssets();
                 _instance = null;
             }

@@ -350,7 +350,8 @@ namespace mitevex.res
 				{
 					using (Stream ResponseStream = response.GetResponseStream())
 					{
-						ResponseStream.ReadTimeout = 30000;
+						if (ResponseStream.CanTimeout)
+							ResponseStream.ReadTimeout = 30000;
 
 						using (FileStream FStream = new FileStream(tmpfn, FileMode.Create))
 						{

@@ -1035,7 +1035,7 @@ namespace mitevex.res
             }
             else
             {
-                ErrorCode = wConfig.error;
+                ErrorCode = string.IsNullOrEmpty(wConfig.error) ? "load ver file timeout:" + cfgVer : wConfig.error;
             }
         }
         private void UpdateChangeFile(byte[] data, VerData.ResPos remoteType)
@@ -1339,11 +1339,8 @@ namespace mitevex.res
         {
             downloadSuccess = false;
             updateVerComplete = false;
-            if (UpdateVerThread != null)
-            {
-                UpdateVerThread.Abort();
-            }
             UpdateVerThread = new Thread(UpdateVerDataAll);
+            UpdateVerThread.IsBackground = true;
             UpdateVerThread.Start();
             int curVerIndex = 0;
             int totalCount = 0;
@@ -1605,6 +1602,19 @@ namespace mitevex.res
                                 }
                                 curOfs += tblenth;
                             }
+                            for (; updateItemIdx < items.Count; updateItemIdx++)
+                            {
+                                using (FileStream fsupdate = new FileStream(items[updateItemIdx].fn, FileMode.Open))
+                                {
+                                    fsupdate.Seek(6, SeekOrigin.Begin);
+                                    if (!copyTable(fsupdate, newdb, buff, items[updateItemIdx].len))
+                                    {
+                                        LoggerHelper.Error("copy table error:" + items[updateItemIdx].dbname, true);
+                                        return false;
+                                    }
+                                    hashCountWtitten++;
+                                }
+                            }
                             newdb.Position = 4;
                             byte[] lenBuf = System.BitConverter.GetBytes((ushort)hashCountWtitten);
                             newdb.Write(lenBuf, 0, lenBuf.Length);
@@ -1705,6 +1715,7 @@ namespace mitevex.res
             if (!UpdateNewDBAll())
             {
                 downloadSuccess = false;
+                updateVerComplete = true;
                 return;
             }
             int curId = curVerId;
@@ -1806,6 +1817,7 @@ namespace mitevex.res
                 d.index = i;
                 downResThreads.Add(d);
                 Thread t = new Thread(d.Down);
+                t.IsBackground = true;
                 ths.Add(t);
                 t.Start();
             }
@@ -1818,7 +1830,7 @@ namespace mitevex.res
                 if (isStop)
                 {
                     AbortThreads();
-                    break;
+                    yield break;
                 }
                 float percent = 0f;
                 long downloaded = 0;
@@ -1837,7 +1849,8 @@ namespace mitevex.res
                 for (int i = 0; i < threadNum; i++)
                 {
                     VerData data = downResThreads[i].getLoaded();
-                    AddUpdateDB(data);
+                    if (!string.IsNullOrEmpty(data.id))
+                        AddUpdateDB(data);
                 }
                 allReady = true;
                 for (int j = 0; j < threadNum; j++)
@@ -1960,7 +1973,7 @@ namespace mitevex.res
         private string GetDataPath()
         {
             string fn = string.Empty;
-            fn = AssetLoader2.Instance.GetDataRealPath("data/data.db");
+            fn = VerMgr.Instance.GetRealPath("data/data.db");
             if(string.IsNullOrEmpty(fn))
             {
                 string md5Path = CommonUtil.Md5Sum("data/data.db");
@@ -1972,7 +1985,7 @@ namespace mitevex.res
         private string GetNewDataPath()
         {
             string fn = string.Empty;
-            fn = AssetLoader2.Instance.GetDataRealPath("data2/data.cdb");
+            fn = VerMgr.Instance.GetRealPath("data2/data.cdb");
             if (string.IsNullOrEmpty(fn))
             {
                 string md5Path = CommonUtil.Md5Sum("data2/data.cdb");
@@ -2016,18 +2029,10 @@ namespace mitevex.res
             }
             if (ths != null)
             {
-                for (int i = 0; i < ths.Count; i++)
-                {
-                    if (ths[i] != null)
-                    {
-                        ths[i].Abort();
-                    }
-                }
                 ths = null;
             }
             if (UpdateVerThread != null)
             {
-                UpdateVerThread.Abort();
                 UpdateVerThread = null;
             }
         }

@@ -154,21 +154,16 @@ namespace mitevex.res
 		private void CreateThread()
 		{
 			downloadThread = new Thread(DoDownload);
+			downloadThread.IsBackground = true;
 			downloadThread.Start();
 		}
 
 		private void DoDownload()
 		{
-			while (!isDisposed && !isDownloadComplete)
+			while (!isDisposed)
 			{
 				if (!isDownloading)
 				{
-					isDownloadComplete = CheckDownLoadComplete();
-					if(isDownloadComplete)
-					{
-						break;
-					}
-					
 					try
 					{
 						VerData data = GetNextItem();
@@ -732,10 +727,6 @@ namespace mitevex.res
 			InitData();			
 
 			isDownloadComplete = CheckDownLoadComplete();
-			if (isDownloadComplete)
-			{
-				return;
-			}
 
 			isAuditing = AppConfig.isAuditing == "1";
 
@@ -1622,7 +1613,8 @@ namespace mitevex.res
 		{
 			if (downloadThread != null)
 			{
-				downloadThread.Abort();
+				isDisposed = true;
+				downloadThread.Join();
 				downloadThread = null;
 			}
 		}

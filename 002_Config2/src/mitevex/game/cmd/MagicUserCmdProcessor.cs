@@ -4,7 +4,7 @@ using mitevex.util;
 using UnityEngine;
 using mitevex.game.model;
 using mitevex.manager;
-using sw.common;
+using Common;
 
 namespace mitevex.game.cmd
 {

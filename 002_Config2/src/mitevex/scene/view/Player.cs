@@ -1976,7 +1976,7 @@ namespace mitevex.scene.view
         {
             get
             {
-                return _m_ride && !enumHideModelType.Check(0, 1);
+                return _m_ride && !enumHideModelType.Check(hideModelMask, 1);
             }
 
             set
@@ -2010,6 +2010,7 @@ namespace mitevex.scene.view
 			}
 		}
         private bool _m_ride = false;
+        private int hideModelMask = 0;
         public bool _swim = false;
         public bool _dazuo = false;
         public int _chuangongBefore = 0;
@@ -3116,6 +3117,7 @@ namespace mitevex.scene.view
 		public void updatePlayerModel(t_MapUserData data, byte[] state, int hideModel)
 		{
             state = (state == null) ? data.state : state;
+            hideModelMask = hideModel;
             doubleRideState = checkUStateMultiRide(state);
             if (!show)
             {
@@ -3132,7 +3134,7 @@ namespace mitevex.scene.view
                     DeSpawnBodyB();
                     bodyBId = string.Empty;
                     DeSpawnWingB();
-                    wingid = string.Empty;
+                    wingBid = string.Empty;
 
                 }
 
@@ -4632,7 +4634,7 @@ namespace mitevex.scene.view
             this.realGuardData.assetName = modelId;
             this.realGuardData.assetBundleName = "model/" + modelId.ToLower() + ".unity3d";
 
-            RemoveModelLoadListener();
+            RemoveGuardModelLoadListener();
 
             guardLoadListenerId = EventDispatcher.AddEventListener("res.first.load.complete", OnGuardFirstLoaded);
 			EventDispatcher.DispatchEvent("res.add.to.first.load", this.realGuardData.assetBundleName );

@@ -1,0 +1,4 @@
+public partial class DestroyTargetTime
+{
+    public int destroyTime;
+}

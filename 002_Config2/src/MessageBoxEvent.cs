@@ -1,0 +1,4 @@
+/// <summary>
+/// Button callback of the message and tip boxes.
+/// </summary>
+public delegate void MessageBoxEvent();

@@ -1,0 +1,6 @@
+namespace mitevex.game
+{
+	public interface IDataRepository
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace mitevex.res
+{
+    public class RemoteAssetMgr
+    {
+        public static void DisposeClass()
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+
+namespace mitevex.ui.ctrl
+{
+    /// <summary>
+    /// Marker for sub-tab handlers (SubTabHandle).
+    /// </summary>
+    public interface ISubController
+    {
+    }
+}

@@ -1,0 +1,186 @@
+namespace mitevex.util
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Text;
+    using UnityEngine;
+
+    /// <summary>
+    /// Millisecond timers run by Tick once a frame. A timer first fires after its delay, then every
+    /// interval; an interval of 0 fires once and removes the timer. Ids start at 1, 0 means none.
+    /// </summary>
+    public class TimerManager
+    {
+        private class Timer
+        {
+            public uint id;
+            public int next;
+            public int interval;
+            public Action callback;
+            public bool removed;
+        }
+
+        private static uint nextId = 1;
+        private static List<Timer> timers = new List<Timer>();
+        private static List<Action> nextFrameCalls = new List<Action>();
+
+        /// <summary>
+        /// Milliseconds of engine real time since start-up, plus one so the value is never 0.
+        /// </summary>
+        public static int getCurrentTime()
+        {
+            return (int)(Time.realtimeSinceStartupAsDouble * 1000) + 1;
+        }
+
+        public static uint AddTimer(uint delay, int interval, Action callback)
+        {
+            Timer t = new Timer();
+            t.id = nextId++;
+            if (nextId == 0)
+            {
+                nextId = 1;
+            }
+            t.next = getCurrentTime() + (int)delay;
+            t.interval = interval;
+            t.callback = callback;
+            timers.Add(t);
+            return t.id;
+        }
+
+        public static uint AddTimer<T>(uint delay, int interval, Callback<T> callback, T arg)
+        {
+            return AddTimer(delay, interval, () => callback(arg));
+        }
+
+        public static void AddTimer2(uint delay, int interval, Action callback)
+        {
+            AddTimer(delay, interval, callback);
+        }
+
+        public static void DelTimer(uint id)
+        {
+            for (int i = 0; i < timers.Count; i++)
+            {
+                if (timers[i].id == id)
+                {
+                    timers[i].removed = true;
+                    timers.RemoveAt(i);
+                    return;
+                }
+            }
+        }
+
+        public static void CallNextFrame(Action callback)
+        {
+            nextFrameCalls.Add(callback);
+        }
+
+        public static void Reset()
+        {
+            for (int i = 0; i < timers.Count; i++)
+            {
+                timers[i].removed = true;
+            }
+            timers.Clear();
+            nextFrameCalls.Clear();
+        }
+
+        public static void Tick()
+        {
+            if (nextFrameCalls.Count > 0)
+            {
+                // Calls added while these run wait for the next Tick.
+                List<Action> calls = nextFrameCalls;
+                nextFrameCalls = new List<Action>();
+                for (int i = 0; i < calls.Count; i++)
+                {
+                    Run(calls[i]);
+                }
+            }
+            if (timers.Count == 0)
+            {
+                return;
+            }
+            int now = getCurrentTime();
+            Timer[] snapshot = timers.ToArray();
+            for (int i = 0; i < snapshot.Length; i++)
+            {
+                Timer t = snapshot[i];
+                if (t.removed || t.next > now)
+                {
+                    continue;
+                }
+                if (t.interval <= 0)
+                {
+                    t.removed = true;
+                    timers.Remove(t);
+                }
+                else
+                {
+                    // A timer that fell behind fires once and keeps its rhythm from now.
+                    t.next += t.interval;
+                    if (t.next <= now)
+                    {
+                        t.next = now + t.interval;
+                    }
+                }
+                Run(t.callback);
+            }
+        }
+
+        private static void Run(Action callback)
+        {
+            try
+            {
+                callback();
+            }
+            catch (Exception e)
+            {
+                LoggerHelper.Error("timer error:" + e);
+            }
+        }
+
+        /// <summary>
+        /// Seconds as "HH:mm:ss"; hours go past 24.
+        /// </summary>
+        public static string getTimeFmt(uint seconds)
+        {
+            return string.Format("{0:D2}:{1:D2}:{2:D2}", seconds / 3600, seconds % 3600 / 60, seconds % 60);
+        }
+
+        /// <summary>
+        /// Seconds as "d天HH:mm:ss", or "HH:mm:ss" under a day.
+        /// </summary>
+        public static string getTimeFmtPlusDay(uint seconds)
+        {
+            uint day = seconds / 86400;
+            if (day == 0)
+            {
+                return getTimeFmt(seconds);
+            }
+            return day + "天" + getTimeFmt(seconds % 86400);
+        }
+
+        /// <summary>
+        /// Unix seconds, given as text, to local time.
+        /// </summary>
+        public static DateTime UnixConvertDate(string unixSeconds)
+        {
+            return DateTimeOffset.FromUnixTimeSeconds(long.Parse(unixSeconds)).LocalDateTime;
+        }
+
+        public static string timerlistinfo()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.Append("timers:").Append(timers.Count).Append(",nextframe:").Append(nextFrameCalls.Count).Append('\n');
+            int now = getCurrentTime();
+            for (int i = 0; i < timers.Count; i++)
+            {
+                Timer t = timers[i];
+                sb.Append(t.id).Append(" in:").Append(t.next - now).Append(" interval:").Append(t.interval)
+                    .Append(' ').Append(t.callback.Method.DeclaringType).Append('.').Append(t.callback.Method.Name).Append('\n');
+            }
+            return sb.ToString();
+        }
+    }
+}

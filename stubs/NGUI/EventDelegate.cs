@@ -1,0 +1,37 @@
+// Stand-in for the NGUI tweening library: EventDelegate.
+using System.Collections.Generic;
+
+public class EventDelegate
+{
+    public delegate void Callback();
+
+    Callback mCallback;
+
+    public EventDelegate(Callback call)
+    {
+        mCallback = call;
+    }
+
+    public void Execute()
+    {
+        if (mCallback != null)
+            mCallback();
+    }
+
+    public static EventDelegate Add(List<EventDelegate> list, Callback callback)
+    {
+        EventDelegate del = new EventDelegate(callback);
+        list.Add(del);
+        return del;
+    }
+
+    public static void Execute(List<EventDelegate> list)
+    {
+        if (list == null)
+            return;
+        foreach (EventDelegate del in list.ToArray())
+        {
+            del.Execute();
+        }
+    }
+}

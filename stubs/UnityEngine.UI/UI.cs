@@ -1,0 +1,286 @@
+// Stand-in for the Unity UI system: UIBehaviour, Graphic and the basic widgets (state only, nothing is drawn).
+using System;
+using System.Collections.Generic;
+using UnityEngine.Events;
+using UnityEngine.EventSystems;
+
+namespace UnityEngine.EventSystems
+{
+	public abstract partial class UIBehaviour : MonoBehaviour
+	{
+		protected virtual void Awake() { }
+		protected virtual void OnEnable() { }
+		protected new virtual void Start() { }
+		protected virtual void OnDisable() { }
+		protected virtual void OnDestroy() { }
+		protected virtual void OnRectTransformDimensionsChange() { }
+		protected virtual void OnTransformParentChanged() { }
+		protected virtual void OnCanvasHierarchyChanged() { }
+		protected virtual void OnCanvasGroupChanged() { }
+		protected virtual void OnDidApplyAnimationProperties() { }
+		protected virtual void OnBeforeTransformParentChanged() { }
+		public virtual bool IsActive() { return isActiveAndEnabled; }
+		public bool IsDestroyed() { return this == null; }
+	}
+}
+
+namespace UnityEngine.UI
+{
+	public partial class VertexHelper : IDisposable
+	{
+		readonly List<UIVertex> m_Verts = new List<UIVertex>();
+		readonly List<int> m_Indices = new List<int>();
+
+		public int currentVertCount { get { return m_Verts.Count; } }
+		public int currentIndexCount { get { return m_Indices.Count; } }
+		public void Clear() { m_Verts.Clear(); m_Indices.Clear(); }
+		public void PopulateUIVertex(ref UIVertex vertex, int i) { vertex = m_Verts[i]; }
+		public void SetUIVertex(UIVertex vertex, int i) { m_Verts[i] = vertex; }
+		public void AddVert(Vector3 position, Color32 color, Vector2 uv0)
+		{
+			AddVert(new UIVertex { position = position, color = color, uv0 = uv0 });
+		}
+		public void AddVert(UIVertex v) { m_Verts.Add(v); }
+		public void AddTriangle(int idx0, int idx1, int idx2) { m_Indices.Add(idx0); m_Indices.Add(idx1); m_Indices.Add(idx2); }
+		public void AddUIVertexQuad(UIVertex[] verts)
+		{
+			int start = m_Verts.Count;
+			for (int i = 0; i < 4; i++) AddVert(verts[i]);
+			AddTriangle(start, start + 1, start + 2);
+			AddTriangle(start + 2, start + 3, start);
+		}
+		public void GetUIVertexStream(List<UIVertex> stream)
+		{
+			stream.Clear();
+			foreach (int i in m_Indices) stream.Add(m_Verts[i]);
+		}
+		public void AddUIVertexTriangleStream(List<UIVertex> verts)
+		{
+			for (int i = 0; i < verts.Count; i++) { m_Indices.Add(m_Verts.Count); m_Verts.Add(verts[i]); }
+		}
+		public void Dispose() { Clear(); }
+	}
+
+	public partial struct UIVertex
+	{
+		public Vector3 position;
+		public Vector3 normal;
+		public Vector4 tangent;
+		public Color32 color;
+		public Vector2 uv0;
+		public Vector2 uv1;
+		public Vector2 uv2;
+		public Vector2 uv3;
+		public static UIVertex simpleVert = new UIVertex { color = new Color32(255, 255, 255, 255), normal = Vector3.back, tangent = new Vector4(1f, 0f, 0f, -1f) };
+	}
+
+	[RequireComponent(typeof(RectTransform))]
+	public abstract partial class Graphic : UIBehaviour
+	{
+		[SerializeField] protected Color m_Color = Color.white;
+		[SerializeField] bool m_RaycastTarget = true;
+
+		public virtual Color color { get { return m_Color; } set { m_Color = value; SetVerticesDirty(); } }
+		public virtual bool raycastTarget { get { return m_RaycastTarget; } set { m_RaycastTarget = value; } }
+		public RectTransform rectTransform { get { return transform as RectTransform; } }
+		public Canvas canvas { get { return GetComponentInParent<Canvas>(); } }
+		public int depth { get { return -1; } }
+
+		public virtual void SetAllDirty() { SetLayoutDirty(); SetVerticesDirty(); SetMaterialDirty(); }
+		public virtual void SetLayoutDirty() { }
+		public virtual void SetVerticesDirty() { }
+		public virtual void SetMaterialDirty() { }
+		public virtual void SetNativeSize() { }
+		public virtual void Rebuild(CanvasUpdate update) { }
+		public virtual bool Raycast(Vector2 sp, Camera eventCamera) { return isActiveAndEnabled && m_RaycastTarget; }
+		public virtual void CrossFadeColor(Color targetColor, float duration, bool ignoreTimeScale, bool useAlpha) { m_Color = targetColor; }
+		public virtual void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale) { m_Color.a = alpha; }
+
+		// builds the mesh into vh (nothing draws it)
+		protected virtual void OnPopulateMesh(VertexHelper vh)
+		{
+			Rect r = (object)rectTransform != null ? rectTransform.rect : new Rect();
+			Color32 c = m_Color;
+			vh.Clear();
+			vh.AddVert(new Vector3(r.xMin, r.yMin), c, new Vector2(0f, 0f));
+			vh.AddVert(new Vector3(r.xMin, r.yMax), c, new Vector2(0f, 1f));
+			vh.AddVert(new Vector3(r.xMax, r.yMax), c, new Vector2(1f, 1f));
+			vh.AddVert(new Vector3(r.xMax, r.yMin), c, new Vector2(1f, 0f));
+			vh.AddTriangle(0, 1, 2);
+			vh.AddTriangle(2, 3, 0);
+		}
+	}
+
+	public enum CanvasUpdate { Prelayout = 0, Layout = 1, PostLayout = 2, PreRender = 3, LatePreRender = 4, MaxUpdateValue = 5 }
+
+	public abstract partial class MaskableGraphic : Graphic
+	{
+		public bool maskable { get; set; } = true;
+	}
+
+	public partial class Image : MaskableGraphic
+	{
+		public enum Type { Simple = 0, Sliced = 1, Tiled = 2, Filled = 3 }
+		public enum FillMethod { Horizontal = 0, Vertical = 1, Radial90 = 2, Radial180 = 3, Radial360 = 4 }
+
+		[SerializeField] Sprite m_Sprite;
+		[SerializeField] float m_FillAmount = 1f;
+
+		public Sprite sprite { get { return m_Sprite; } set { m_Sprite = value; SetAllDirty(); } }
+		public Sprite overrideSprite { get { return m_Sprite; } set { sprite = value; } }
+		public Type type { get; set; }
+		public FillMethod fillMethod { get; set; } = FillMethod.Radial360;
+		public int fillOrigin { get; set; }
+		public bool fillClockwise { get; set; } = true;
+		public bool fillCenter { get; set; } = true;
+		public bool preserveAspect { get; set; }
+		public float fillAmount { get { return m_FillAmount; } set { m_FillAmount = Mathf.Clamp01(value); SetVerticesDirty(); } }
+	}
+
+	public partial class RawImage : MaskableGraphic
+	{
+		[SerializeField] Texture m_Texture;
+		public Texture texture { get { return m_Texture; } set { m_Texture = value; SetVerticesDirty(); } }
+		public Rect uvRect { get; set; } = new Rect(0f, 0f, 1f, 1f);
+	}
+
+	public partial class Text : MaskableGraphic
+	{
+		[SerializeField] protected string m_Text = "";
+		public virtual string text { get { return m_Text; } set { m_Text = value ?? ""; SetVerticesDirty(); } }
+		public int fontSize { get; set; } = 14;
+		public TextAnchor alignment { get; set; } = TextAnchor.UpperLeft;
+		public FontStyle fontStyle { get; set; }
+		public bool supportRichText { get; set; } = true;
+		public bool resizeTextForBestFit { get; set; }
+		public float lineSpacing { get; set; } = 1f;
+		public HorizontalWrapMode horizontalOverflow { get; set; }
+		public VerticalWrapMode verticalOverflow { get; set; }
+		public float preferredWidth { get { return m_Text.Length * fontSize * 0.6f; } }
+		public float preferredHeight { get { return fontSize * 1.2f * (1 + m_Text.Split('\n').Length - 1); } }
+	}
+
+	public enum HorizontalWrapMode { Wrap = 0, Overflow = 1 }
+	public enum VerticalWrapMode { Truncate = 0, Overflow = 1 }
+
+	public partial class Selectable : UIBehaviour
+	{
+		[SerializeField] bool m_Interactable = true;
+		[SerializeField] Graphic m_TargetGraphic;
+		public bool interactable { get { return m_Interactable; } set { m_Interactable = value; } }
+		public Graphic targetGraphic { get { return m_TargetGraphic; } set { m_TargetGraphic = value; } }
+		public Image image { get { return m_TargetGraphic as Image; } set { m_TargetGraphic = value; } }
+		public virtual bool IsInteractable() { return m_Interactable; }
+		public virtual void Select() { }
+	}
+
+	public partial class Button : Selectable, IPointerClickHandler
+	{
+		[Serializable] public class ButtonClickedEvent : UnityEvent { }
+
+		ButtonClickedEvent m_OnClick = new ButtonClickedEvent();
+		public ButtonClickedEvent onClick { get { return m_OnClick; } set { m_OnClick = value; } }
+
+		public virtual void OnPointerClick(PointerEventData eventData)
+		{
+			if (IsActive() && IsInteractable()) m_OnClick.Invoke();
+		}
+	}
+
+	public partial class Toggle : Selectable, IPointerClickHandler
+	{
+		[Serializable] public class ToggleEvent : UnityEvent<bool> { }
+
+		[SerializeField] bool m_IsOn;
+		public ToggleEvent onValueChanged = new ToggleEvent();
+		public Graphic graphic;
+
+		public bool isOn
+		{
+			get { return m_IsOn; }
+			set
+			{
+				if (m_IsOn == value) return;
+				m_IsOn = value;
+				onValueChanged.Invoke(value);
+			}
+		}
+		public virtual void OnPointerClick(PointerEventData eventData)
+		{
+			if (IsActive() && IsInteractable()) isOn = !isOn;
+		}
+	}
+
+	public partial class Slider : Selectable
+	{
+		[Serializable] public class SliderEvent : UnityEvent<float> { }
+
+		[SerializeField] float m_Value;
+		[SerializeField] float m_MinValue;
+		[SerializeField] float m_MaxValue = 1f;
+		public SliderEvent onValueChanged = new SliderEvent();
+
+		public float minValue { get { return m_MinValue; } set { m_MinValue = value; this.value = m_Value; } }
+		public float maxValue { get { return m_MaxValue; } set { m_MaxValue = value; this.value = m_Value; } }
+		public bool wholeNumbers { get; set; }
+		public float value
+		{
+			get { return m_Value; }
+			set
+			{
+				float v = Mathf.Clamp(value, m_MinValue, m_MaxValue);
+				if (wholeNumbers) v = Mathf.Round(v);
+				if (m_Value == v) return;
+				m_Value = v;
+				onValueChanged.Invoke(v);
+			}
+		}
+		public float normalizedValue
+		{
+			get { return Mathf.Approximately(m_MinValue, m_MaxValue) ? 0f : Mathf.InverseLerp(m_MinValue, m_MaxValue, m_Value); }
+			set { this.value = Mathf.Lerp(m_MinValue, m_MaxValue, value); }
+		}
+	}
+
+	[RequireComponent(typeof(Canvas))]
+	public partial class CanvasScaler : UIBehaviour
+	{
+		public enum ScaleMode { ConstantPixelSize = 0, ScaleWithScreenSize = 1, ConstantPhysicalSize = 2 }
+		public enum ScreenMatchMode { MatchWidthOrHeight = 0, Expand = 1, Shrink = 2 }
+
+		public ScaleMode uiScaleMode { get; set; }
+		public Vector2 referenceResolution { get; set; } = new Vector2(800f, 600f);
+		public ScreenMatchMode screenMatchMode { get; set; }
+		public float matchWidthOrHeight { get; set; }
+		public float scaleFactor { get; set; } = 1f;
+		public float referencePixelsPerUnit { get; set; } = 100f;
+	}
+
+	[RequireComponent(typeof(Canvas))]
+	public partial class GraphicRaycaster : BaseRaycaster
+	{
+		public enum BlockingObjects { None = 0, TwoD = 1, ThreeD = 2, All = 3 }
+		public bool ignoreReversedGraphics { get; set; } = true;
+		public BlockingObjects blockingObjects { get; set; }
+	}
+
+	public partial class LayoutElement : UIBehaviour
+	{
+		public bool ignoreLayout { get; set; }
+		public float minWidth { get; set; } = -1f;
+		public float minHeight { get; set; } = -1f;
+		public float preferredWidth { get; set; } = -1f;
+		public float preferredHeight { get; set; } = -1f;
+		public float flexibleWidth { get; set; } = -1f;
+		public float flexibleHeight { get; set; } = -1f;
+		public int layoutPriority { get; set; } = 1;
+	}
+}
+
+namespace UnityEngine.EventSystems
+{
+	public abstract partial class BaseRaycaster : UIBehaviour
+	{
+		public virtual Camera eventCamera { get { Canvas c = GetComponent<Canvas>(); return (object)c != null ? c.worldCamera : null; } }
+	}
+}

@@ -1,0 +1,36 @@
+using System;
+using System.IO;
+using UnityEngine;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Starts each test on a fresh engine with an empty work folder and the shipped data.</summary>
+public abstract class HostTest : IDisposable
+{
+    protected static readonly string Repo = FindRepo();
+    protected readonly string Work = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+
+    protected HostTest()
+    {
+        Engine.Reset(Work, Path.Combine(Repo, "data"));
+    }
+
+    static string FindRepo()
+    {
+        string dir = AppContext.BaseDirectory;
+        while (!File.Exists(Path.Combine(dir, "Game.csproj")))
+        {
+            dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+        }
+        return dir;
+    }
+
+    public virtual void Dispose()
+    {
+        Engine.Shutdown();
+        if (Directory.Exists(Work))
+        {
+            Directory.Delete(Work, true);
+        }
+    }
+}
