@@ -32,9 +32,6 @@ public partial class DelegateFactory
         // well.
         if (!flag)
         {
-            // Every call builds a fresh wrapper object, so two delegates made from the same script
-            // function never compare equal. To unsubscribe from an event, the caller must keep and
-            // pass back the exact delegate returned here.
             UnityEngine_Events_UnityAction_bool_Event target = new UnityEngine_Events_UnityAction_bool_Event(func);
 			UnityEngine.Events.UnityAction<System.Boolean> result = new UnityEngine.Events.UnityAction<System.Boolean>(target.Call);
 			// Method only exists once the delegate has been built, so this assignment has to

@@ -5,7 +5,7 @@ public class SystemNoticTweenWrap
     public static void Register(LuaInterface.LuaState L)
     {
         // MonoBehaviour is given as the base type so that Lua lookups can reach inherited members.
-        L.BeginClass(typeof(SystemNoticTween), typeof(UnityEngine.MonoBehaviour), (Type) null);
+        L.BeginClass(typeof(SystemNoticTween), typeof(UnityEngine.MonoBehaviour), null);
         L.RegFunction("StartMove", new LuaInterface.LuaCSFunction(SystemNoticTweenWrap.StartMove));
         L.RegFunction("__eq", new LuaInterface.LuaCSFunction(SystemNoticTweenWrap.op_Equality));
         L.RegFunction("__tostring", new LuaInterface.LuaCSFunction(LuaInterface.ToLua.op_ToString));

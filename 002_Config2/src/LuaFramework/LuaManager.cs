@@ -6,8 +6,8 @@ using UnityEngine;
 namespace LuaFramework
 {
 	/// <summary>
-	/// Added to gameroot by ProjectRoot; the state is built in Awake, so it is ready before anything
-	/// uses Lua. Close (Loader.Clean) drops it, and the next ProjectRoot adds a new manager.
+	/// Created on gameroot by ProjectRoot before anything uses Lua. Close (Loader.Clean) drops the
+	/// state, and the next ProjectRoot creates a new manager.
 	/// </summary>
 	public class LuaManager : MonoBehaviour
 	{
@@ -15,6 +15,12 @@ namespace LuaFramework
 
 		public LuaState luaState;
 		private string luaRoot;
+
+		// the state is ready when this returns (Awake runs at AddComponent)
+		public static LuaManager Create(GameObject parent)
+		{
+			return parent.AddComponent<LuaManager>();
+		}
 
 		void Awake()
 		{

@@ -457,9 +457,7 @@ namespace SimpleFramework {
                 }
             }
 
-            if (LuaManager.Instance != null) {
-                // This loop, and the Clear below, assume bindObjs is not null; a component never
-                // given a bind list throws here.
+            if (LuaManager.Instance != null && bindObjs != null) {
                 for (int i = 0; i < bindObjs.Count; i++) {
                     if (bindObjs[i] != null && bindObjs[i].obj != null) {
                         bindObjs[i].obj = null;
@@ -476,7 +474,8 @@ namespace SimpleFramework {
                 funcCache.Clear();
             }
 
-            bindObjs.Clear();
+            if (bindObjs != null)
+                bindObjs.Clear();
             bindObjs = null;
             bindedItems.Clear();
             bindedItems = null;

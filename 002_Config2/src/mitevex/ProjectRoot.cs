@@ -1,6 +1,10 @@
 using UnityEngine;
+using UnityEngine.UI;
 using mitevex.util;
 using mitevex.view;
+using mitevex.res;
+using Config2;
+using LuaFramework;
 
 namespace mitevex
 {
@@ -26,6 +30,41 @@ namespace mitevex
         void Start()
         {
             LoggerHelper.Debug("ProjectRoot start tm:" + Time.time);
+            ResUpdateUI ui = CreateUpdateUI();
+            ui.OnReady = OnResReady;
+            ui.StartCheck();
+        }
+
+        /// <summary>The update screen: progress bar, three texts and the tip box.</summary>
+        private ResUpdateUI CreateUpdateUI()
+        {
+            GameObject panel = new GameObject("ResUpdateUI");
+            panel.transform.SetParent(transform);
+            ResUpdateUI ui = panel.AddComponent<ResUpdateUI>();
+            ui.progressBar = AddChild<Slider>(panel, "progressBar");
+            ui.updateTipsText = AddChild<Text>(panel, "updateTipsText");
+            ui.tipsText = AddChild<Text>(panel, "tipsText");
+            ui.progressNumText = AddChild<Text>(panel, "progressNumText");
+            ui.tipsBox = AddChild<ResUpdateTipsUI>(panel, "tipsBox");
+            ui.tipsBox.contentText = AddChild<Text>(ui.tipsBox.gameObject, "contentText");
+            return ui;
+        }
+
+        private static T AddChild<T>(GameObject parent, string name) where T : Component
+        {
+            GameObject go = new GameObject(name);
+            go.transform.SetParent(parent.transform);
+            return go.AddComponent<T>();
+        }
+
+        /// <summary>Resources are current: bring up Lua, the config service, the singletons and login.</summary>
+        private void OnResReady()
+        {
+            AssetLoader2 loader = AssetLoader2.Instance;
+            SilentDownloadMgr.Instance.Init();
+            SilentDownloadMgr.Instance.Start();
+            LuaManager.Create(gameObject);
+            ConfigAsset2.Instance.Init();
         }
 
         void Update()
