@@ -1,35 +1,20 @@
 // Stand-in for the Unity engine: colliders, ray casts against their world-aligned bounds, and the 2D polygon collider's point test.
-using System;
-using System.Collections.Generic;
-
 namespace UnityEngine
 {
-	public enum QueryTriggerInteraction { UseGlobal = 0, Ignore = 1, Collide = 2 }
-
 	public partial struct RaycastHit
 	{
 		internal Collider m_Collider;
-		public Vector3 point { get; set; }
-		public Vector3 normal { get; set; }
-		public float distance { get; set; }
+		public float distance { get; internal set; }
 		public Collider collider { get { return m_Collider; } }
-		public Transform transform { get { return (object)m_Collider != null ? m_Collider.transform : null; } }
 	}
 
 	public partial class Collider : Component
 	{
-		[NonSerialized] bool m_Enabled = true;
-		public bool isTrigger;
-
-		public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
-
-		/// <summary>
-		/// World bounds, axis-aligned (rotation is not applied).
-		/// </summary>
-		public Bounds bounds { get { return WorldBounds(); } }
+		public bool enabled = true;
 
 		internal virtual Bounds LocalBounds() { return new Bounds(Vector3.zero, Vector3.one); }
 
+		// axis-aligned: rotation is not applied
 		internal Bounds WorldBounds()
 		{
 			Bounds local = LocalBounds();
@@ -37,16 +22,13 @@ namespace UnityEngine
 			return new Bounds(transform.TransformPoint(local.center), Vector3.Scale(local.size, new Vector3(Mathf.Abs(s.x), Mathf.Abs(s.y), Mathf.Abs(s.z))));
 		}
 
-		public bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
+		internal bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
 		{
 			hitInfo = new RaycastHit();
 			float d;
-			Vector3 n;
-			if (!Physics.Intersect(WorldBounds(), ray, out d, out n) || d > maxDistance) return false;
+			if (!Physics.Intersect(WorldBounds(), ray, out d) || d > maxDistance) return false;
 			hitInfo.m_Collider = this;
 			hitInfo.distance = d;
-			hitInfo.point = ray.GetPoint(d);
-			hitInfo.normal = n;
 			return true;
 		}
 	}
@@ -58,22 +40,11 @@ namespace UnityEngine
 		internal override Bounds LocalBounds() { return new Bounds(center, size); }
 	}
 
-	public partial class SphereCollider : Collider
-	{
-		public Vector3 center;
-		public float radius = 0.5f;
-		internal override Bounds LocalBounds() { return new Bounds(center, Vector3.one * radius * 2f); }
-	}
+	public partial class SphereCollider : Collider { }
 
 	public partial class MeshCollider : Collider { }
 
-	public partial class CharacterController : Collider
-	{
-		public Vector3 center;
-		public float radius = 0.5f;
-		public float height = 2f;
-		internal override Bounds LocalBounds() { return new Bounds(center, new Vector3(radius * 2f, height, radius * 2f)); }
-	}
+	public partial class CharacterController : Collider { }
 
 	public partial class Collider2D : Behaviour { }
 
@@ -98,15 +69,9 @@ namespace UnityEngine
 
 	public partial class Physics
 	{
-		public const int DefaultRaycastLayers = -5;
-		public const int AllLayers = -1;
+		const int DefaultRaycastLayers = -5;
 
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo) { return Raycast(ray, out hitInfo, float.PositiveInfinity, DefaultRaycastLayers); }
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { return Raycast(ray, out hitInfo, maxDistance, DefaultRaycastLayers); }
-		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask)
-		{
-			return Raycast(new Ray(origin, direction), out hitInfo, maxDistance, layerMask);
-		}
 
 		/// <summary>
 		/// The nearest enabled collider of an active object on a layer of layerMask that the ray
@@ -129,10 +94,9 @@ namespace UnityEngine
 			return found;
 		}
 
-		internal static bool Intersect(Bounds b, Ray ray, out float distance, out Vector3 normal)
+		internal static bool Intersect(Bounds b, Ray ray, out float distance)
 		{
 			distance = 0f;
-			normal = Vector3.zero;
 			float tmin = float.NegativeInfinity, tmax = float.PositiveInfinity;
 			Vector3 o = ray.origin, d = ray.direction, min = b.min, max = b.max;
 			for (int i = 0; i < 3; i++)
@@ -143,10 +107,8 @@ namespace UnityEngine
 					continue;
 				}
 				float t1 = (min[i] - o[i]) / d[i], t2 = (max[i] - o[i]) / d[i];
-				Vector3 n = Vector3.zero;
-				n[i] = t1 < t2 ? -1f : 1f;
 				if (t1 > t2) { float t = t1; t1 = t2; t2 = t; }
-				if (t1 > tmin) { tmin = t1; normal = n; }
+				tmin = Mathf.Max(tmin, t1);
 				tmax = Mathf.Min(tmax, t2);
 				if (tmin > tmax) return false;
 			}

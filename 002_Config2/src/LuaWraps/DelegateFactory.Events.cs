@@ -37,16 +37,8 @@ public partial class DelegateFactory
 		target.method = dgt.Method;
 		return dgt;
 	}
-
-	bool Check_sw_scene_view_Player_DelegateOnShakeCameraCallback(IntPtr L, int pos)
-	{
-		return TypeChecker.CheckDelegateType(typeof(mitevex.scene.view.Player.DelegateOnShakeCameraCallback), L, pos);
-	}
-
-	void Push_sw_scene_view_Player_DelegateOnShakeCameraCallback(IntPtr L, mitevex.scene.view.Player.DelegateOnShakeCameraCallback o)
-	{
-		ToLua.Push(L, o);
-	}
+	bool Check_sw_scene_view_Player_DelegateOnShakeCameraCallback(IntPtr L, int pos) { return TypeChecker.CheckDelegateType(typeof(mitevex.scene.view.Player.DelegateOnShakeCameraCallback), L, pos); }
+	void Push_sw_scene_view_Player_DelegateOnShakeCameraCallback(IntPtr L, mitevex.scene.view.Player.DelegateOnShakeCameraCallback o) { ToLua.Push(L, o); }
 
 	public mitevex.scene.view.Player.DelegateOnPlaySkill sw_scene_view_Player_DelegateOnPlaySkill(LuaFunction func, LuaTable self, bool flag)
 	{
@@ -61,16 +53,8 @@ public partial class DelegateFactory
 		target.method = dgt.Method;
 		return dgt;
 	}
-
-	bool Check_sw_scene_view_Player_DelegateOnPlaySkill(IntPtr L, int pos)
-	{
-		return TypeChecker.CheckDelegateType(typeof(mitevex.scene.view.Player.DelegateOnPlaySkill), L, pos);
-	}
-
-	void Push_sw_scene_view_Player_DelegateOnPlaySkill(IntPtr L, mitevex.scene.view.Player.DelegateOnPlaySkill o)
-	{
-		ToLua.Push(L, o);
-	}
+	bool Check_sw_scene_view_Player_DelegateOnPlaySkill(IntPtr L, int pos) { return TypeChecker.CheckDelegateType(typeof(mitevex.scene.view.Player.DelegateOnPlaySkill), L, pos); }
+	void Push_sw_scene_view_Player_DelegateOnPlaySkill(IntPtr L, mitevex.scene.view.Player.DelegateOnPlaySkill o) { ToLua.Push(L, o); }
 
 	public mitevex.res.GameObjectPool.OnSpawned sw_res_GameObjectPool_OnSpawned(LuaFunction func, LuaTable self, bool flag)
 	{
@@ -85,16 +69,8 @@ public partial class DelegateFactory
 		target.method = dgt.Method;
 		return dgt;
 	}
-
-	bool Check_sw_res_GameObjectPool_OnSpawned(IntPtr L, int pos)
-	{
-		return TypeChecker.CheckDelegateType(typeof(mitevex.res.GameObjectPool.OnSpawned), L, pos);
-	}
-
-	void Push_sw_res_GameObjectPool_OnSpawned(IntPtr L, mitevex.res.GameObjectPool.OnSpawned o)
-	{
-		ToLua.Push(L, o);
-	}
+	bool Check_sw_res_GameObjectPool_OnSpawned(IntPtr L, int pos) { return TypeChecker.CheckDelegateType(typeof(mitevex.res.GameObjectPool.OnSpawned), L, pos); }
+	void Push_sw_res_GameObjectPool_OnSpawned(IntPtr L, mitevex.res.GameObjectPool.OnSpawned o) { ToLua.Push(L, o); }
 
 	public EventDispatcher.EventBack EventDispatcher_EventBack(LuaFunction func, LuaTable self, bool flag)
 	{
@@ -109,16 +85,8 @@ public partial class DelegateFactory
 		target.method = dgt.Method;
 		return dgt;
 	}
-
-	bool Check_EventDispatcher_EventBack(IntPtr L, int pos)
-	{
-		return TypeChecker.CheckDelegateType(typeof(EventDispatcher.EventBack), L, pos);
-	}
-
-	void Push_EventDispatcher_EventBack(IntPtr L, EventDispatcher.EventBack o)
-	{
-		ToLua.Push(L, o);
-	}
+	bool Check_EventDispatcher_EventBack(IntPtr L, int pos) { return TypeChecker.CheckDelegateType(typeof(EventDispatcher.EventBack), L, pos); }
+	void Push_EventDispatcher_EventBack(IntPtr L, EventDispatcher.EventBack o) { ToLua.Push(L, o); }
 
 	public mitevex.res.LoadAssetCallback sw_res_LoadAssetCallback(LuaFunction func, LuaTable self, bool flag)
 	{
@@ -133,16 +101,8 @@ public partial class DelegateFactory
 		target.method = dgt.Method;
 		return dgt;
 	}
-
-	bool Check_sw_res_LoadAssetCallback(IntPtr L, int pos)
-	{
-		return TypeChecker.CheckDelegateType(typeof(mitevex.res.LoadAssetCallback), L, pos);
-	}
-
-	void Push_sw_res_LoadAssetCallback(IntPtr L, mitevex.res.LoadAssetCallback o)
-	{
-		ToLua.Push(L, o);
-	}
+	bool Check_sw_res_LoadAssetCallback(IntPtr L, int pos) { return TypeChecker.CheckDelegateType(typeof(mitevex.res.LoadAssetCallback), L, pos); }
+	void Push_sw_res_LoadAssetCallback(IntPtr L, mitevex.res.LoadAssetCallback o) { ToLua.Push(L, o); }
 
 	public mitevex.res.LoadSceneCallback sw_res_LoadSceneCallback(LuaFunction func, LuaTable self, bool flag)
 	{
@@ -157,16 +117,8 @@ public partial class DelegateFactory
 		target.method = dgt.Method;
 		return dgt;
 	}
-
-	bool Check_sw_res_LoadSceneCallback(IntPtr L, int pos)
-	{
-		return TypeChecker.CheckDelegateType(typeof(mitevex.res.LoadSceneCallback), L, pos);
-	}
-
-	void Push_sw_res_LoadSceneCallback(IntPtr L, mitevex.res.LoadSceneCallback o)
-	{
-		ToLua.Push(L, o);
-	}
+	bool Check_sw_res_LoadSceneCallback(IntPtr L, int pos) { return TypeChecker.CheckDelegateType(typeof(mitevex.res.LoadSceneCallback), L, pos); }
+	void Push_sw_res_LoadSceneCallback(IntPtr L, mitevex.res.LoadSceneCallback o) { ToLua.Push(L, o); }
 
 	public MessageBoxEvent MessageBoxEvent(LuaFunction func, LuaTable self, bool flag)
 	{
@@ -181,16 +133,8 @@ public partial class DelegateFactory
 		target.method = dgt.Method;
 		return dgt;
 	}
-
-	bool Check_MessageBoxEvent(IntPtr L, int pos)
-	{
-		return TypeChecker.CheckDelegateType(typeof(MessageBoxEvent), L, pos);
-	}
-
-	void Push_MessageBoxEvent(IntPtr L, MessageBoxEvent o)
-	{
-		ToLua.Push(L, o);
-	}
+	bool Check_MessageBoxEvent(IntPtr L, int pos) { return TypeChecker.CheckDelegateType(typeof(MessageBoxEvent), L, pos); }
+	void Push_MessageBoxEvent(IntPtr L, MessageBoxEvent o) { ToLua.Push(L, o); }
 
 	public MessageBoxEventMuti MessageBoxEventMuti(LuaFunction func, LuaTable self, bool flag)
 	{
@@ -205,16 +149,8 @@ public partial class DelegateFactory
 		target.method = dgt.Method;
 		return dgt;
 	}
-
-	bool Check_MessageBoxEventMuti(IntPtr L, int pos)
-	{
-		return TypeChecker.CheckDelegateType(typeof(MessageBoxEventMuti), L, pos);
-	}
-
-	void Push_MessageBoxEventMuti(IntPtr L, MessageBoxEventMuti o)
-	{
-		ToLua.Push(L, o);
-	}
+	bool Check_MessageBoxEventMuti(IntPtr L, int pos) { return TypeChecker.CheckDelegateType(typeof(MessageBoxEventMuti), L, pos); }
+	void Push_MessageBoxEventMuti(IntPtr L, MessageBoxEventMuti o) { ToLua.Push(L, o); }
 
 	public mitevex.res.SceneObjectPool.OnSpawned sw_res_SceneObjectPool_OnSpawned(LuaFunction func, LuaTable self, bool flag)
 	{
@@ -229,16 +165,8 @@ public partial class DelegateFactory
 		target.method = dgt.Method;
 		return dgt;
 	}
-
-	bool Check_sw_res_SceneObjectPool_OnSpawned(IntPtr L, int pos)
-	{
-		return TypeChecker.CheckDelegateType(typeof(mitevex.res.SceneObjectPool.OnSpawned), L, pos);
-	}
-
-	void Push_sw_res_SceneObjectPool_OnSpawned(IntPtr L, mitevex.res.SceneObjectPool.OnSpawned o)
-	{
-		ToLua.Push(L, o);
-	}
+	bool Check_sw_res_SceneObjectPool_OnSpawned(IntPtr L, int pos) { return TypeChecker.CheckDelegateType(typeof(mitevex.res.SceneObjectPool.OnSpawned), L, pos); }
+	void Push_sw_res_SceneObjectPool_OnSpawned(IntPtr L, mitevex.res.SceneObjectPool.OnSpawned o) { ToLua.Push(L, o); }
 
 	public EventDelegate.Callback EventDelegate_Callback(LuaFunction func, LuaTable self, bool flag)
 	{
@@ -253,16 +181,8 @@ public partial class DelegateFactory
 		target.method = dgt.Method;
 		return dgt;
 	}
-
-	bool Check_EventDelegate_Callback(IntPtr L, int pos)
-	{
-		return TypeChecker.CheckDelegateType(typeof(EventDelegate.Callback), L, pos);
-	}
-
-	void Push_EventDelegate_Callback(IntPtr L, EventDelegate.Callback o)
-	{
-		ToLua.Push(L, o);
-	}
+	bool Check_EventDelegate_Callback(IntPtr L, int pos) { return TypeChecker.CheckDelegateType(typeof(EventDelegate.Callback), L, pos); }
+	void Push_EventDelegate_Callback(IntPtr L, EventDelegate.Callback o) { ToLua.Push(L, o); }
 
 	public UnityEngine.Camera.CameraCallback UnityEngine_Camera_CameraCallback(LuaFunction func, LuaTable self, bool flag)
 	{
@@ -277,16 +197,8 @@ public partial class DelegateFactory
 		target.method = dgt.Method;
 		return dgt;
 	}
-
-	bool Check_UnityEngine_Camera_CameraCallback(IntPtr L, int pos)
-	{
-		return TypeChecker.CheckDelegateType(typeof(UnityEngine.Camera.CameraCallback), L, pos);
-	}
-
-	void Push_UnityEngine_Camera_CameraCallback(IntPtr L, UnityEngine.Camera.CameraCallback o)
-	{
-		ToLua.Push(L, o);
-	}
+	bool Check_UnityEngine_Camera_CameraCallback(IntPtr L, int pos) { return TypeChecker.CheckDelegateType(typeof(UnityEngine.Camera.CameraCallback), L, pos); }
+	void Push_UnityEngine_Camera_CameraCallback(IntPtr L, UnityEngine.Camera.CameraCallback o) { ToLua.Push(L, o); }
 
 	public UnityEngine.AudioClip.PCMReaderCallback UnityEngine_AudioClip_PCMReaderCallback(LuaFunction func, LuaTable self, bool flag)
 	{
@@ -301,16 +213,8 @@ public partial class DelegateFactory
 		target.method = dgt.Method;
 		return dgt;
 	}
-
-	bool Check_UnityEngine_AudioClip_PCMReaderCallback(IntPtr L, int pos)
-	{
-		return TypeChecker.CheckDelegateType(typeof(UnityEngine.AudioClip.PCMReaderCallback), L, pos);
-	}
-
-	void Push_UnityEngine_AudioClip_PCMReaderCallback(IntPtr L, UnityEngine.AudioClip.PCMReaderCallback o)
-	{
-		ToLua.Push(L, o);
-	}
+	bool Check_UnityEngine_AudioClip_PCMReaderCallback(IntPtr L, int pos) { return TypeChecker.CheckDelegateType(typeof(UnityEngine.AudioClip.PCMReaderCallback), L, pos); }
+	void Push_UnityEngine_AudioClip_PCMReaderCallback(IntPtr L, UnityEngine.AudioClip.PCMReaderCallback o) { ToLua.Push(L, o); }
 
 	public UnityEngine.AudioClip.PCMSetPositionCallback UnityEngine_AudioClip_PCMSetPositionCallback(LuaFunction func, LuaTable self, bool flag)
 	{
@@ -325,16 +229,8 @@ public partial class DelegateFactory
 		target.method = dgt.Method;
 		return dgt;
 	}
-
-	bool Check_UnityEngine_AudioClip_PCMSetPositionCallback(IntPtr L, int pos)
-	{
-		return TypeChecker.CheckDelegateType(typeof(UnityEngine.AudioClip.PCMSetPositionCallback), L, pos);
-	}
-
-	void Push_UnityEngine_AudioClip_PCMSetPositionCallback(IntPtr L, UnityEngine.AudioClip.PCMSetPositionCallback o)
-	{
-		ToLua.Push(L, o);
-	}
+	bool Check_UnityEngine_AudioClip_PCMSetPositionCallback(IntPtr L, int pos) { return TypeChecker.CheckDelegateType(typeof(UnityEngine.AudioClip.PCMSetPositionCallback), L, pos); }
+	void Push_UnityEngine_AudioClip_PCMSetPositionCallback(IntPtr L, UnityEngine.AudioClip.PCMSetPositionCallback o) { ToLua.Push(L, o); }
 
 	public UnityEngine.Application.LowMemoryCallback UnityEngine_Application_LowMemoryCallback(LuaFunction func, LuaTable self, bool flag)
 	{
@@ -349,16 +245,8 @@ public partial class DelegateFactory
 		target.method = dgt.Method;
 		return dgt;
 	}
-
-	bool Check_UnityEngine_Application_LowMemoryCallback(IntPtr L, int pos)
-	{
-		return TypeChecker.CheckDelegateType(typeof(UnityEngine.Application.LowMemoryCallback), L, pos);
-	}
-
-	void Push_UnityEngine_Application_LowMemoryCallback(IntPtr L, UnityEngine.Application.LowMemoryCallback o)
-	{
-		ToLua.Push(L, o);
-	}
+	bool Check_UnityEngine_Application_LowMemoryCallback(IntPtr L, int pos) { return TypeChecker.CheckDelegateType(typeof(UnityEngine.Application.LowMemoryCallback), L, pos); }
+	void Push_UnityEngine_Application_LowMemoryCallback(IntPtr L, UnityEngine.Application.LowMemoryCallback o) { ToLua.Push(L, o); }
 
 	public UnityEngine.Application.AdvertisingIdentifierCallback UnityEngine_Application_AdvertisingIdentifierCallback(LuaFunction func, LuaTable self, bool flag)
 	{
@@ -373,16 +261,8 @@ public partial class DelegateFactory
 		target.method = dgt.Method;
 		return dgt;
 	}
-
-	bool Check_UnityEngine_Application_AdvertisingIdentifierCallback(IntPtr L, int pos)
-	{
-		return TypeChecker.CheckDelegateType(typeof(UnityEngine.Application.AdvertisingIdentifierCallback), L, pos);
-	}
-
-	void Push_UnityEngine_Application_AdvertisingIdentifierCallback(IntPtr L, UnityEngine.Application.AdvertisingIdentifierCallback o)
-	{
-		ToLua.Push(L, o);
-	}
+	bool Check_UnityEngine_Application_AdvertisingIdentifierCallback(IntPtr L, int pos) { return TypeChecker.CheckDelegateType(typeof(UnityEngine.Application.AdvertisingIdentifierCallback), L, pos); }
+	void Push_UnityEngine_Application_AdvertisingIdentifierCallback(IntPtr L, UnityEngine.Application.AdvertisingIdentifierCallback o) { ToLua.Push(L, o); }
 
 	public UnityEngine.Application.LogCallback UnityEngine_Application_LogCallback(LuaFunction func, LuaTable self, bool flag)
 	{
@@ -397,16 +277,8 @@ public partial class DelegateFactory
 		target.method = dgt.Method;
 		return dgt;
 	}
-
-	bool Check_UnityEngine_Application_LogCallback(IntPtr L, int pos)
-	{
-		return TypeChecker.CheckDelegateType(typeof(UnityEngine.Application.LogCallback), L, pos);
-	}
-
-	void Push_UnityEngine_Application_LogCallback(IntPtr L, UnityEngine.Application.LogCallback o)
-	{
-		ToLua.Push(L, o);
-	}
+	bool Check_UnityEngine_Application_LogCallback(IntPtr L, int pos) { return TypeChecker.CheckDelegateType(typeof(UnityEngine.Application.LogCallback), L, pos); }
+	void Push_UnityEngine_Application_LogCallback(IntPtr L, UnityEngine.Application.LogCallback o) { ToLua.Push(L, o); }
 
 	public UnityEngine.Font.FontTextureRebuildCallback UnityEngine_Font_FontTextureRebuildCallback(LuaFunction func, LuaTable self, bool flag)
 	{
@@ -421,16 +293,8 @@ public partial class DelegateFactory
 		target.method = dgt.Method;
 		return dgt;
 	}
-
-	bool Check_UnityEngine_Font_FontTextureRebuildCallback(IntPtr L, int pos)
-	{
-		return TypeChecker.CheckDelegateType(typeof(UnityEngine.Font.FontTextureRebuildCallback), L, pos);
-	}
-
-	void Push_UnityEngine_Font_FontTextureRebuildCallback(IntPtr L, UnityEngine.Font.FontTextureRebuildCallback o)
-	{
-		ToLua.Push(L, o);
-	}
+	bool Check_UnityEngine_Font_FontTextureRebuildCallback(IntPtr L, int pos) { return TypeChecker.CheckDelegateType(typeof(UnityEngine.Font.FontTextureRebuildCallback), L, pos); }
+	void Push_UnityEngine_Font_FontTextureRebuildCallback(IntPtr L, UnityEngine.Font.FontTextureRebuildCallback o) { ToLua.Push(L, o); }
 
 	public System.Action<UnityEngine.Font> System_Action_UnityEngine_Font(LuaFunction func, LuaTable self, bool flag)
 	{
@@ -445,16 +309,8 @@ public partial class DelegateFactory
 		target.method = dgt.Method;
 		return dgt;
 	}
-
-	bool Check_System_Action_UnityEngine_Font(IntPtr L, int pos)
-	{
-		return TypeChecker.CheckDelegateType(typeof(System.Action<UnityEngine.Font>), L, pos);
-	}
-
-	void Push_System_Action_UnityEngine_Font(IntPtr L, System.Action<UnityEngine.Font> o)
-	{
-		ToLua.Push(L, o);
-	}
+	bool Check_System_Action_UnityEngine_Font(IntPtr L, int pos) { return TypeChecker.CheckDelegateType(typeof(System.Action<UnityEngine.Font>), L, pos); }
+	void Push_System_Action_UnityEngine_Font(IntPtr L, System.Action<UnityEngine.Font> o) { ToLua.Push(L, o); }
 
 	public UnityEngine.Events.UnityAction<UnityEngine.Vector2> UnityEngine_Events_UnityAction_UnityEngine_Vector2(LuaFunction func, LuaTable self, bool flag)
 	{
@@ -469,16 +325,8 @@ public partial class DelegateFactory
 		target.method = dgt.Method;
 		return dgt;
 	}
-
-	bool Check_UnityEngine_Events_UnityAction_UnityEngine_Vector2(IntPtr L, int pos)
-	{
-		return TypeChecker.CheckDelegateType(typeof(UnityEngine.Events.UnityAction<UnityEngine.Vector2>), L, pos);
-	}
-
-	void Push_UnityEngine_Events_UnityAction_UnityEngine_Vector2(IntPtr L, UnityEngine.Events.UnityAction<UnityEngine.Vector2> o)
-	{
-		ToLua.Push(L, o);
-	}
+	bool Check_UnityEngine_Events_UnityAction_UnityEngine_Vector2(IntPtr L, int pos) { return TypeChecker.CheckDelegateType(typeof(UnityEngine.Events.UnityAction<UnityEngine.Vector2>), L, pos); }
+	void Push_UnityEngine_Events_UnityAction_UnityEngine_Vector2(IntPtr L, UnityEngine.Events.UnityAction<UnityEngine.Vector2> o) { ToLua.Push(L, o); }
 
 	public UnityEngine.Events.UnityAction<float> UnityEngine_Events_UnityAction_float(LuaFunction func, LuaTable self, bool flag)
 	{

@@ -799,7 +799,7 @@ namespace mitevex.game
 		}
 
 		/// <summary>
-		/// Moving figures go on their own layers (true) or on the scene layer for effects (false).
+		/// Other players go back to the player layer (true) or onto the hidden layer 24 (false).
 		/// </summary>
 		public void toggleMoveNodeLayer(bool on)
 		{
