@@ -87,9 +87,9 @@ namespace UnityEngine.UI
 		public int depth { get { return -1; } }
 
 		public virtual void SetAllDirty() { SetLayoutDirty(); SetVerticesDirty(); SetMaterialDirty(); }
-		public virtual void SetLayoutDirty() { }
-		public virtual void SetVerticesDirty() { }
-		public virtual void SetMaterialDirty() { }
+		public virtual void SetLayoutDirty() { if (IsActive() && m_OnDirtyLayoutCallback != null) m_OnDirtyLayoutCallback(); }
+		public virtual void SetVerticesDirty() { if (IsActive() && m_OnDirtyVertsCallback != null) m_OnDirtyVertsCallback(); }
+		public virtual void SetMaterialDirty() { if (IsActive() && m_OnDirtyMaterialCallback != null) m_OnDirtyMaterialCallback(); }
 		public virtual void SetNativeSize() { }
 		public virtual void Rebuild(CanvasUpdate update) { }
 		public virtual bool Raycast(Vector2 sp, Camera eventCamera) { return isActiveAndEnabled && m_RaycastTarget; }
@@ -202,6 +202,7 @@ namespace UnityEngine.UI
 			{
 				if (m_IsOn == value) return;
 				m_IsOn = value;
+				if (value && m_Group != null) m_Group.NotifyToggleOn(this);
 				onValueChanged.Invoke(value);
 			}
 		}
