@@ -82,6 +82,11 @@ namespace mitevex.game
             get { return DataRepository._instance ?? (DataRepository._instance = new DataRepository()); }
         }
 
+        public static void Dispose()
+        {
+            _instance = null;
+        }
+
         public int qualityLevel
         {
             get

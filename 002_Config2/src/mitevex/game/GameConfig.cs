@@ -23,9 +23,9 @@ namespace mitevex.game
         public static string commUrl = string.Empty;
         public static string srvListUrl = string.Empty;
 
-        public static string resBaseUrl = "http://127.0.0.1:8600/appres/android/release/res";
-        public static string dataBaseUrl = "http://127.0.0.1:8600/appres/android/release/data";
-        public static string appBaseUrl = "http://127.0.0.1:8600/appres/android/release/app";
+        public static string resBaseUrl = "http://127.0.0.1:8601/appres/android/release/res";
+        public static string dataBaseUrl = "http://127.0.0.1:8601/appres/android/release/data";
+        public static string appBaseUrl = "http://127.0.0.1:8601/appres/android/release/app";
 
         public static string uiVer = string.Empty;
         public static string resVer = string.Empty;
