@@ -274,6 +274,7 @@ namespace mitevex
             EventDispatcher.Dispose();
             UILayer.Dispose();
             mitevex.game.UIController.Dispose();
+            mitevex.game.DataRepository.Dispose();
             ServerHandler.DisposeClass();
             LoginHandler.DisposeClass();
             MapController.Dispose();

@@ -3,6 +3,9 @@ using UnityEngine.UI;
 using mitevex.util;
 using mitevex.view;
 using mitevex.res;
+using mitevex.game;
+using mitevex.game.ai;
+using mitevex.scene.story;
 using Config2;
 using LuaFramework;
 
@@ -17,6 +20,7 @@ namespace mitevex
     {
         private MyContext context;
         private bool sdkInit;
+        private VoiceMgr voice;
 
         void Awake()
         {
@@ -65,6 +69,34 @@ namespace mitevex
             SilentDownloadMgr.Instance.Start();
             LuaManager.Create(gameObject);
             ConfigAsset2.Instance.Init();
+            // The singletons Loader.CreateSingleton builds: reading each Instance creates it.
+            SkillController skctrl = SkillController.Instance;
+            GameScene gs = GameScene.Instance;
+            PlayerController player = PlayerController.Instance;
+            BossController boss = BossController.Instance;
+            MonsterController monster = MonsterController.Instance;
+            AttackHelper ah = AttackHelper.Instance;
+            StoryController sc = StoryController.Instance;
+            AudioManager audio = AudioManager.Instance;
+            voice = VoiceMgr.Instance;
+            voice.InitSdk();
+            EventDispatcher.AddEventListener("scene.all.ready.first", OnAllReadyFirst);
+            UIController ui = UIController.Instance;
+            gameObject.AddComponent<LoginRunner>();
+        }
+
+        /// <summary>The main player's data is there once the first map is ready: log in to the voice service.</summary>
+        private void OnAllReadyFirst(params object[] arg)
+        {
+            voice.DoLogin();
+        }
+
+        void OnDestroy()
+        {
+            if (voice != null)
+            {
+                voice.Dispose();
+            }
         }
 
         void Update()
