@@ -107,8 +107,8 @@ namespace mitevex.res
 						{
 							VerData vd = new VerData();
 							vd.readData(data);
-							// Rows with no id are skipped, so no null key reaches dbVer.
-							if (vd.id != null)
+							// Rows with no id are skipped (a NULL cell reads as ""), so no empty key reaches dbVer.
+							if (!string.IsNullOrEmpty(vd.id))
 							{
 								// Marked dirty so that the Save below writes every migrated
 								// record.
@@ -120,7 +120,7 @@ namespace mitevex.res
 						};
 					}
 				}
-				db.CloseDatabase();
+				DBManager.Instance.CloseDB(db);
 				dirty = true;
 				// Writing ver2.ini here means the next PrepareDb2 reads the binary file and skips
 				// this migration.
