@@ -1,0 +1,221 @@
+using System.Collections.Generic;
+using Config2;
+using LuaFramework;
+using ProtoCmd;
+using UnityEngine;
+using mitevex.game;
+using mitevex.game.model;
+using mitevex.res;
+using mitevex.scene.view;
+using mitevex.util;
+using Xunit;
+
+public class SceneTests : HostTest
+{
+	// the pumps of ProjectRoot.Update and Loader.Update
+	class Ticker : MonoBehaviour
+	{
+		void Update()
+		{
+			EventDispatcher.OnUpdate();
+			TimerManager.Tick();
+			TimerManager2.Tick();
+			TimeCtrl.Tick();
+		}
+	}
+
+	public SceneTests()
+	{
+		GameObject root = new GameObject("gameroot");
+		root.AddComponent<Ticker>();
+		AssetLoader2 loader = AssetLoader2.Instance;
+		LuaManager.Create(root);
+		ConfigAsset2.Instance.Init();
+		DefaultModelMgr.Init();
+		GameObject cam = new GameObject("Main Camera");
+		cam.tag = "MainCamera";
+		cam.AddComponent<Camera>();
+		GameScene gs = GameScene.Instance;
+		PlayerController pc = PlayerController.Instance;
+		DataRepository.Instance.mainPlayerData = new PlayerData { userData = new t_MainUserData { dwUserTempID = 7 } };
+	}
+
+	public override void Dispose()
+	{
+		GameScene.DisposeClass();
+		PlayerController.Dispose();
+		ConfigAsset2.Dispose();
+		base.Dispose();
+	}
+
+	static t_MapUserDataPos User(uint id, uint career, uint x, uint y)
+	{
+		t_UserData ud = new t_UserData { dwUserTempID = id, type = career, name = "u" + id, sculpt = new t_UserSculpt() };
+		return new t_MapUserDataPos { parentfield = new t_MapUserData { parentfield = ud, state = new byte[16] }, x = x, y = y };
+	}
+
+	// 8x8 cells of 1 m, all walkable but column 3, which is walled except at row 7
+	static AStarPathFinder Grid(bool closed)
+	{
+		System.IO.MemoryStream ms = new System.IO.MemoryStream();
+		System.IO.BinaryWriter w = new System.IO.BinaryWriter(ms);
+		w.Write(1u); w.Write(8); w.Write(8); w.Write(0f); w.Write(0f);
+		for (int y = 0; y < 8; y++)
+		{
+			for (int x = 0; x < 8; x++)
+			{
+				w.Write((byte)(x == 3 && (closed || y < 7) ? 0 : 1));
+			}
+		}
+		AStarPathFinder finder = (AStarPathFinder)GameScene.Instance.pathFinder;
+		Assert.True(finder.fillData(new ByteArray(ms.ToArray())));
+		return finder;
+	}
+
+	[Fact]
+	public void FindPathGoesAroundTheWallAndFailsWhenClosed()
+	{
+		Grid(false);
+		Queue<Vector3> path = null;
+		Vector3 to = new Vector3(6.5f, 0, 0.5f);
+		Assert.True(GameScene.Instance.FindPath(new Vector3(0.5f, 0, 0.5f), to, ref path));
+		List<Vector3> pts = new List<Vector3>(path);
+		Assert.True(pts.Count >= 2);
+		Assert.Equal(to, pts[pts.Count - 1]);
+		Assert.Contains(pts, p => PathUtil.Real2LogicX(p.z) >= 6);
+		Grid(true);
+		path = null;
+		Assert.False(GameScene.Instance.FindPath(new Vector3(0.5f, 0, 0.5f), to, ref path));
+		Assert.Null(path);
+	}
+
+	[Fact]
+	public void PlayerAddPlacesSelfAndOthersAndRemoveDropsThem()
+	{
+		EventDispatcher.DispatchEvent("player.add", User(7, 1, 64, 128));
+		EventDispatcher.DispatchEvent("player.add", User(8, 2, 320, 64));
+		Engine.RunFrames(2);
+		GameScene gs = GameScene.Instance;
+		Player me = gs.getPlayer(7);
+		Player other = gs.getPlayer(8);
+		Assert.True(me.isSelf && !other.isSelf);
+		Assert.Same(me, gs.getMainPlayer());
+		Assert.Same(me.trans, gs.CameraC.target);
+		Assert.Equal(new Vector2(1, 2), gs.getUserPos(7));
+		Assert.Equal(new Vector2(5, 1), gs.getUserPos(8));
+		Assert.Same(gs.terrain, other.terrainMan);
+		Assert.NotNull(DataRepository.Instance.getUser(8));
+		Assert.Null(gs.getPlayer(99));
+		Assert.Equal(2, gs.getUserCount());
+		// a second add of a known user moves the same view
+		EventDispatcher.DispatchEvent("player.add", User(8, 2, 640, 64));
+		Assert.Same(other, gs.getPlayer(8));
+		Assert.Equal(new Vector2(10, 1), gs.getUserPos(8));
+		gs.onUserRemove(8);
+		Engine.RunFrames(2);
+		Assert.Null(gs.getPlayer(8));
+		Assert.Equal(1, gs.getUserCount());
+	}
+
+	[Fact]
+	public void MovesWalkOverTheirTimeAndFlashJumps()
+	{
+		EventDispatcher.DispatchEvent("player.add", User(7, 1, 0, 0));
+		EventDispatcher.DispatchEvent("player.add", User(8, 2, 0, 0));
+		GameScene gs = GameScene.Instance;
+		int near = 0;
+		EventDispatcher.AddEventListener("UPDATA_SCENE_OBJECT_NEAR", a => near++);
+		gs.onUserMove(8, new MoveData { startPt = Vector3.zero, endPt = new Vector3(4, 0, 0), tm = 1000 });
+		gs.onRolePlayerMove(new MoveData { startPt = Vector3.zero, endPt = new Vector3(0, 0, 2), tm = 1000 });
+		Engine.RunFor(0.5f);
+		float x = gs.getUserPos(8).x;
+		Assert.InRange(x, 1f, 3f);
+		Assert.Equal(gs.getMainUserPosVec3(), Player.rolePos);
+		Assert.True(near > 0);
+		Engine.RunFor(0.6f);
+		Assert.Equal(new Vector2(4, 0), gs.getUserPos(8));
+		Assert.Equal(new Vector2(0, 2), gs.getMainUserPos());
+		gs.onUserFlashMove(8, new MoveData { startPt = Vector3.zero, endPt = new Vector3(9, 0, 9), tm = 1000 });
+		Assert.Equal(new Vector2(9, 9), gs.getUserPos(8));
+		// a move for an unknown id is dropped
+		gs.onUserMove(99, new MoveData { endPt = Vector3.one, tm = 10 });
+		Assert.Equal(Vector3.zero, gs.getUserPosVec3(99));
+	}
+
+	[Fact]
+	public void QualityLimitShowsOnlyTheNearestOthers()
+	{
+		EventDispatcher.DispatchEvent("player.add", User(7, 1, 0, 0));
+		EventDispatcher.DispatchEvent("player.add", User(8, 2, 320, 0));
+		EventDispatcher.DispatchEvent("player.add", User(9, 3, 64, 0));
+		EventDispatcher.DispatchEvent("player.add", User(10, 4, 640, 0));
+		GameScene gs = GameScene.Instance;
+		int old = GameQualityCtrl.screenCurCount;
+		try
+		{
+			GameQualityCtrl.screenCurCount = 2;
+			PlayerController.Instance.RefreshShowingPlayer();
+			Assert.Equal(new List<uint> { 9, 8 }, PlayerController.Instance.GetShowingList());
+			Assert.True(gs.getPlayer(9).show && gs.getPlayer(8).show);
+			Assert.False(gs.getPlayer(10).show);
+			GameQualityCtrl.isShowOtherPlayer = false;
+			PlayerController.Instance.RefreshShowingPlayer();
+			Assert.Empty(PlayerController.Instance.GetShowingList());
+			Assert.False(gs.getPlayer(9).show);
+			Assert.True(gs.getPlayer(7).show);
+		}
+		finally
+		{
+			GameQualityCtrl.screenCurCount = old;
+			GameQualityCtrl.isShowOtherPlayer = true;
+		}
+	}
+
+	[Fact]
+	public void SceneGCClearsThenAsksForTheQueuedLevelOnce()
+	{
+		List<object[]> asked = new List<object[]>();
+		EventDispatcher.AddEventListener("require.load.scene", a => asked.Add(a));
+		DataRepository.Instance.level2Load = "map_101";
+		DataRepository.Instance.levelLoadOnly = true;
+		new GameObject("gc").AddComponent<SceneGC>();
+		Engine.RunFrames(15);
+		Assert.Empty(asked);
+		Engine.RunFrames(30);
+		Assert.Single(asked);
+		Assert.Equal(new object[] { "map_101", true }, asked[0]);
+		Assert.Equal(string.Empty, DataRepository.Instance.level2Load);
+		// nothing queued: a second GC asks for nothing
+		new GameObject("gc2").AddComponent<SceneGC>();
+		Engine.RunFrames(45);
+		Assert.Single(asked);
+	}
+
+	[Fact]
+	public void CamShakeEventShakesByTemplateThenRestores()
+	{
+		Camera cam = Camera.main;
+		cam.fieldOfView = 50;
+		CamShake shake = cam.gameObject.AddComponent<CamShake>();
+		ShakeTemplate2 t = ScriptableObject.CreateInstance<ShakeTemplate2>();
+		t.name = "hit";
+		t.curve[1] = new AnimationCurve { keys = new[] { new Keyframe { time = 0, value = 1 }, new Keyframe { time = 0.5f, value = 1 } } };
+		t.isUsed[1] = true;
+		shake.templates.Add(t);
+		CamShake.SetBaseFOV(50);
+		new GameObject("light").AddComponent<RoleSelectMapLight>().sceneCam = cam;
+		Engine.RunFrames(1);
+		Vector3 rest = cam.transform.localPosition;
+		EventDispatcher.DispatchEvent("CAM_SHAKE", "none");
+		Engine.RunFrames(3);
+		Assert.Equal(rest, cam.transform.localPosition);
+		EventDispatcher.DispatchEvent("CAM_SHAKE", "hit");
+		Engine.RunFrames(3);
+		Assert.Equal(rest.y + 1, cam.transform.localPosition.y, 3);
+		EventDispatcher.DispatchEvent("CAM_SHAKE_STOP");
+		Assert.Equal(rest, cam.transform.localPosition);
+		EventDispatcher.DispatchEvent("CAM_SHAKE", "hit");
+		Engine.RunFrames(30);
+		Assert.Equal(rest, cam.transform.localPosition);
+	}
+}
