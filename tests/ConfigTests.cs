@@ -101,7 +101,7 @@ public class ConfigTests : HostTest
     {
         ConfigAsset2 cfg = StartConfig();
         List<CareerConfig> careers = cfg.getAll<CareerConfig>();
-        Assert.Equal(new[] { "role_1", "role_2", "role_3", "role_4" }, careers.Select(c => c.modelId));
+        Assert.Equal(new[] { "1001", "1001", "1001", "1001" }, careers.Select(c => c.modelId));
         Assert.Same(careers, cfg.getAll<CareerConfig>());
         Assert.Equal(4, cfg.getAll<NpcConfig>().Count);
         Assert.NotSame(careers, cfg.getAll<CareerConfig>());

@@ -13,6 +13,12 @@ public abstract class HostTest : IDisposable
     protected HostTest()
     {
         Engine.Reset(Work, Path.Combine(Repo, "data"));
+        // Game singletons live for the whole process; each test starts as a new program.
+        EventDispatcher.Dispose();
+        mitevex.game.UIController.Dispose();
+        mitevex.game.DataRepository.Dispose();
+        Config2.ConfigAsset2.Dispose();
+        typeof(LoginMgr).GetField("mInstance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
     }
 
     static string FindRepo()

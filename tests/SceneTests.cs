@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using Config2;
 using LuaFramework;
 using ProtoCmd;
@@ -6,8 +8,12 @@ using UnityEngine;
 using mitevex.game;
 using mitevex.game.model;
 using mitevex.res;
+using mitevex.scene.ctrl;
+using mitevex.scene.model;
 using mitevex.scene.view;
+using mitevex.ui.view;
 using mitevex.util;
+using UnityEngine.UI;
 using Xunit;
 
 public class SceneTests : HostTest
@@ -42,6 +48,11 @@ public class SceneTests : HostTest
 
 	public override void Dispose()
 	{
+		CdnServer.Stop();
+		SilentDownloadMgr.Dispose();
+		ResUpdateMgr.DisposeClass();
+		VerMgr.Dispose();
+		SceneObjectPool.Dispose();
 		GameScene.DisposeClass();
 		PlayerController.Dispose();
 		ConfigAsset2.Dispose();
@@ -52,6 +63,46 @@ public class SceneTests : HostTest
 	{
 		t_UserData ud = new t_UserData { dwUserTempID = id, type = career, name = "u" + id, sculpt = new t_UserSculpt() };
 		return new t_MapUserDataPos { parentfield = new t_MapUserData { parentfield = ud, state = new byte[16] }, x = x, y = y };
+	}
+
+	static bool RunUntil(Func<bool> done, float seconds)
+	{
+		for (float t = 0; t < seconds && !done(); t += Engine.FrameTime)
+		{
+			Engine.RunFor(Engine.FrameTime);
+		}
+		return done();
+	}
+
+	static T Child<T>(GameObject parent, string name) where T : Component
+	{
+		GameObject go = new GameObject(name);
+		go.transform.SetParent(parent.transform);
+		return go.AddComponent<T>();
+	}
+
+	// the update check against the CDN stand-in as ProjectRoot runs it, then the background downloads of OnResReady
+	static void UpdateResources()
+	{
+		string cdn = "http://127.0.0.1:" + CdnServer.Start(Path.Combine(Repo, "data", "cdn")) + "/appres/android/release/";
+		GameConfig.resBaseUrl = cdn + "res";
+		GameConfig.dataBaseUrl = cdn + "data";
+		new GameObject("Main").AddComponent<InitConfig>();
+		Engine.Frame();
+		GameObject panel = new GameObject("ResUpdateUI");
+		ResUpdateUI ui = panel.AddComponent<ResUpdateUI>();
+		ui.progressBar = Child<Slider>(panel, "progressBar");
+		ui.updateTipsText = Child<Text>(panel, "updateTipsText");
+		ui.tipsText = Child<Text>(panel, "tipsText");
+		ui.progressNumText = Child<Text>(panel, "progressNumText");
+		ui.tipsBox = Child<ResUpdateTipsUI>(panel, "tipsBox");
+		ui.tipsBox.contentText = Child<Text>(ui.tipsBox.gameObject, "contentText");
+		bool ready = false;
+		ui.OnReady = () => ready = true;
+		ui.StartCheck();
+		Assert.True(RunUntil(() => ready, 15));
+		SilentDownloadMgr.Instance.Init();
+		SilentDownloadMgr.Instance.Start();
 	}
 
 	// 8x8 cells of 1 m, all walkable but column 3, which is walled except at row 7
@@ -217,5 +268,76 @@ public class SceneTests : HostTest
 		EventDispatcher.DispatchEvent("CAM_SHAKE", "hit");
 		Engine.RunFrames(30);
 		Assert.Equal(rest, cam.transform.localPosition);
+	}
+
+	[Fact]
+	public void SpawnBuildsBodiesFromBundlesWithPlaceholdersUntilDownloaded()
+	{
+		UpdateResources();
+		List<object[]> queued = new List<object[]>();
+		EventDispatcher.AddEventListener("res.add.to.first.load", a => queued.Add(a));
+		t_MapUserDataPos item = User(8, 2, 0, 0);
+		item.parentfield.parentfield.sculpt.dwBodyID = 1001;
+		EventDispatcher.DispatchEvent("player.add", User(7, 1, 0, 0));
+		EventDispatcher.DispatchEvent("player.add", item);
+		Player me = GameScene.Instance.getPlayer(7);
+		Player other = GameScene.Instance.getPlayer(8);
+		Assert.True(RunUntil(() => me.body != null && other.body != null, 5));
+		// career model 1001 is shipped; the item's model 1002 is on the CDN only: the placeholder 1001 stands in
+		Assert.Equal("1001(Clone)", me.body.name);
+		Assert.NotNull(me.body.GetComponent<Animator>());
+		Assert.Equal(7u, me.body.GetComponent<RoleCtrl>().id);
+		Assert.Same(me.transform, me.body.transform.parent);
+		Assert.True(RunUntil(() => me.transform.Find("shadow(Clone)") != null, 2));
+		Assert.Equal("1001(Clone)", other.body.name);
+		Assert.Equal("model/1002.unity3d", Assert.Single(queued)[0]);
+		Assert.True(RunUntil(() => other.body != null && other.body.name == "1002(Clone)", 10));
+		Assert.True(AssetLoader2.Instance.CheckAssetInLocal("model/1002.unity3d"));
+		// the replaced placeholder went back to the pool
+		Assert.Single(other.GetComponentsInChildren<Animator>());
+		// a model id naming no bundle keeps the placeholder
+		PlayerAvatarData unknown = new PlayerAvatarData();
+		unknown.bodyId = "nosuch";
+		other.updatePlayerModel(unknown);
+		Assert.True(RunUntil(() => other.body != null && other.body.name == "1001(Clone)", 5));
+		Assert.Equal("model/nosuch.unity3d", queued[1][0]);
+		Engine.RunFor(1);
+		Assert.Equal("1001(Clone)", other.body.name);
+		// an NPC takes the model of its NpcConfig row
+		Npc npc = new GameObject("npc").AddComponent<Npc>();
+		npc.updateBody(ConfigAsset2.Instance.GetById<NpcConfig>(20001).modelId);
+		Assert.True(RunUntil(() => npc.GetComponentInChildren<Animator>() != null, 5));
+		Assert.Equal("2001(Clone)", npc.GetComponentInChildren<Animator>().name);
+	}
+
+	[Fact]
+	public void SkillAnimationSendsTheAttackOnlyForTheMainPlayer()
+	{
+		UpdateResources();
+		List<object> sent = new List<object>();
+		EventDispatcher.AddEventListener("server.send.cmd", a => sent.Add(a[0]));
+		EventDispatcher.DispatchEvent("player.add", User(7, 1, 0, 0));
+		EventDispatcher.DispatchEvent("player.add", User(8, 2, 0, 0));
+		Player me = GameScene.Instance.getPlayer(7);
+		Player other = GameScene.Instance.getPlayer(8);
+		Assert.True(RunUntil(() => me.body != null && other.body != null, 5));
+		Animator anim = me.body.GetComponent<Animator>();
+		me.PlaySkill(ConfigAsset2.Instance.GetById<SkillConfig>(101));
+		Assert.Equal(1, anim.GetInteger("attack"));
+		Assert.Empty(sent);
+		Assert.True(RunUntil(() => sent.Count > 0, 2));
+		Assert.IsType<stAttackMagicUserCmd>(Assert.Single(sent));
+		// slot 2 skips the animator and fires at once
+		me.PlaySkill(ConfigAsset2.Instance.GetById<SkillConfig>(102));
+		Assert.Equal(2, sent.Count);
+		Assert.Equal(1, anim.GetInteger("attack"));
+		// another player's skill plays but sends nothing; a dead player plays nothing
+		other.PlaySkill(ConfigAsset2.Instance.GetById<SkillConfig>(101));
+		Engine.RunFor(1.5f);
+		Assert.Equal(2, sent.Count);
+		me.death = true;
+		me.PlaySkill(ConfigAsset2.Instance.GetById<SkillConfig>(102));
+		Engine.RunFor(1.5f);
+		Assert.Equal(2, sent.Count);
 	}
 }

@@ -299,8 +299,11 @@ namespace LuaInterface
 			l.Pop(1);
 		}
 
+		// none once the state is closed: LuaBehaviour.OnDestroy may run after LuaManager.Close
 		public LuaFunction GetLuaFunction(string name)
 		{
+			if (!IsAlive)
+				return null;
 			Lua l = OpenLua();
 			int top = l.GetTop();
 			luaState.PushField(l, reference, name);

@@ -15,14 +15,14 @@ return {
 		{id = 3, qualityLevel = 2, bloom = 1, shadow = 1, color = 1, showCamEffect = 1, showAttackSelfEffect = 1, maxEffectCount = 30, showSelfNodeEffect = 1, showOtherNodeEffect = 1, screenResolution = 1, refreshRate = 30, camDisRate = 1},
 	},
 	CareerConfig = {
-		{id = 1, modelId = "role_1"},
-		{id = 2, modelId = "role_2"},
-		{id = 3, modelId = "role_3"},
-		{id = 4, modelId = "role_4"},
+		{id = 1, modelId = "1001"},
+		{id = 2, modelId = "1001"},
+		{id = 3, modelId = "1001"},
+		{id = 4, modelId = "1001"},
 	},
 	-- body items: one model per career; weapons: "left,right"
 	ItemConfig = {
-		{id = 1001, modelId = "body_1001_1,body_1001_2,body_1001_3,body_1001_4", cat = 1, kind = 1, cdtype = 0, needlevel = 1, occupy = 0},
+		{id = 1001, modelId = "1002,1002,1002,1002", cat = 1, kind = 1, cdtype = 0, needlevel = 1, occupy = 0},
 		{id = 2001, modelId = "weapon_2001_l,weapon_2001_r", cat = 1, kind = 2, cdtype = 0, needlevel = 1, occupy = 0},
 		{id = 3001, modelId = "0", cat = 2, kind = 1, cdtype = 1, needlevel = 1, occupy = 0},
 	},
@@ -33,9 +33,9 @@ return {
 		{skillid = 103, cat = 1, skillPos = 3, target = 0, enemyType = 15, moveStyle = 1, injuredPrejudge = 0, injuredtype = 0},
 	},
 	SkillShowConfig = {
-		{skillid = 101, skillSound = "", selfEffectId = "", skillEffect = "", hitEffectId = ""},
-		{skillid = 102, skillSound = "", selfEffectId = "", skillEffect = "", hitEffectId = ""},
-		{skillid = 103, skillSound = "", selfEffectId = "", skillEffect = "", hitEffectId = ""},
+		{skillid = 101, skillSound = "", selfEffectId = "", skillEffect = "", hitEffectId = "", flyId = "", flyEffectSpeed = 0, guaRole = 0, effectTm = 0},
+		{skillid = 102, skillSound = "", selfEffectId = "", skillEffect = "", hitEffectId = "", flyId = "", flyEffectSpeed = 0, guaRole = 0, effectTm = 0},
+		{skillid = 103, skillSound = "", selfEffectId = "", skillEffect = "", hitEffectId = "", flyId = "", flyEffectSpeed = 0, guaRole = 0, effectTm = 0},
 	},
 	RoleEffectConfig = {
 		{id = 1, effect = "", guaRole = 0, effectTm = 0},
@@ -49,10 +49,14 @@ return {
 	},
 	-- type 1 monster/boss, 2 npc; kind 2 pet
 	NpcConfig = {
-		{id = 10001, type = 1, kind = 0, rank = 0},
-		{id = 10002, type = 1, kind = 0, rank = 2},
-		{id = 20001, type = 2, kind = 0, rank = 0},
-		{id = 30001, type = 1, kind = 2, rank = 0},
+		{id = 10001, modelId = "2001", type = 1, kind = 0, rank = 0},
+		{id = 10002, modelId = "2001", type = 1, kind = 0, rank = 2},
+		{id = 20001, modelId = "2001", type = 2, kind = 0, rank = 0},
+		{id = 30001, modelId = "2001", type = 1, kind = 2, rank = 0},
+	},
+	-- placeholder model (path) of a model type while the model's bundle is not local
+	DefaultModelConfig = {
+		{id = 1, path = "1001", type = 1},
 	},
 	SkillStateIdConfig = {
 		{id = 17, selfEffectId = "state_17"},

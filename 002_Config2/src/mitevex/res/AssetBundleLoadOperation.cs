@@ -78,8 +78,8 @@ namespace mitevex.res
 
         public override bool Update()
         {
-            // A bundle still being downloaded must not be loaded from its remote url.
-            if (!loader.CheckAssetInLocal(assetBundleName))
+            // A bundle still being downloaded must not be loaded from its remote url; one that failed is reported.
+            if (!loader.CheckAssetInLocal(assetBundleName) && !loader.m_DownloadingErrors.ContainsKey(assetBundleName))
             {
                 return true;
             }

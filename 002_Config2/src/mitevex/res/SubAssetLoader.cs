@@ -18,7 +18,7 @@ namespace mitevex.res
         private float currentTime;
         public bool m_SimulateAssetBundleInEditor;
         public UnityEngine.AssetBundleManifest m_Manifest;
-        private Dictionary<string, string> m_DownloadingErrors = new Dictionary<string, string>();
+        internal Dictionary<string, string> m_DownloadingErrors = new Dictionary<string, string>();
         private Dictionary<string, LoadedAssetBundle> m_LoadedAssetBundles = new Dictionary<string, LoadedAssetBundle>();
         private List<string> pendingLoad;
         public string SubName;

@@ -1,0 +1,349 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Common;
+using LuaInterface;
+using ProtoBuf;
+using ProtoCmd;
+using UnityEngine;
+using mitevex.game;
+using mitevex.game.model;
+using mitevex.ui.ctrl;
+using mitevex.util;
+using mitevex.view;
+using Xunit;
+
+public class NetworkTests : HostTest
+{
+    /// <summary>Pumps main-thread events as Loader.Update does.</summary>
+    public class Pump : MonoBehaviour
+    {
+        void Update() { EventDispatcher.OnUpdate(); }
+    }
+
+    readonly List<string> seen = new List<string>();
+    readonly Dictionary<string, object[]> last = new Dictionary<string, object[]>();
+    readonly string[] savedUrls = GameConfig.baseUrlArr;
+
+    void On(params string[] names)
+    {
+        foreach (string n in names)
+        {
+            string k = n;
+            EventDispatcher.AddEventListener(k, a => { seen.Add(k); last[k] = a; });
+        }
+    }
+
+    /// <summary>The program's own join: CmdRunner, Lua, config, UIController, LoginRunner against local servers.</summary>
+    DataRepository Join()
+    {
+        int gp = GameServer.Start();
+        int lp = LoginServer.Start(0, gp, "http://127.0.0.1:1/");
+        GameConfig.baseUrlArr = new[] { "http://127.0.0.1:" + lp + "/urls" };
+        PlayerPrefs.SetString("uid", "tester");
+        GameObject root = new GameObject("gameroot");
+        root.AddComponent<Pump>();
+        root.AddComponent<CmdRunner>();
+        LuaFramework.LuaManager.Create(root);
+        Config2.ConfigAsset2.Instance.Init();
+        GameScene gs = GameScene.Instance;
+        PlayerController player = PlayerController.Instance;
+        UIController ui = UIController.Instance;
+        root.AddComponent<LoginRunner>();
+        DataRepository dr = DataRepository.Instance;
+        for (int i = 0; i < 300 && !(dr.dataInited && dr.getDropItemStatus(3001) != null); i++)
+        {
+            Run(0.03f);
+        }
+        Assert.True(dr.dataInited, string.Join(" ", seen) + " | " + string.Join(" ", GameServer.Received().Select(c => c.cmdVal + "," + c.paramVal)) + " inited " + dr.dataInited + " drop " + dr.getDropItemStatus(3001));
+        return dr;
+    }
+
+    static void Run(float s)
+    {
+        System.Threading.Thread.Sleep((int)(s * 1000));
+        Engine.Frame();
+        Engine.Frame();
+    }
+
+    /// <summary>Frames until cond holds (messages cross a real socket).</summary>
+    static void Until(Func<bool> cond)
+    {
+        for (int i = 0; i < 200 && !cond(); i++)
+        {
+            Run(0.01f);
+        }
+        Assert.True(cond());
+    }
+
+    public override void Dispose()
+    {
+        GameConfig.baseUrlArr = savedUrls;
+        ServerHandler.DisposeClass();
+        LoginHandler.DisposeClass();
+        GameServer.Stop();
+        LoginServer.Stop();
+        Config2.ConfigAsset2.Dispose();
+        LuaFramework.LuaManager.Instance?.Close();
+        EventDispatcher.Dispose();
+        UIController.Dispose();
+        DataRepository.Dispose();
+        GameScene.DisposeClass();
+        PlayerController.Dispose();
+        // LoginMgr keeps the chosen server for the process; each test has its own ports.
+        base.Dispose();
+    }
+
+    [Fact]
+    public void MessagesLookUpByKeyAndRoundTripWithoutHeaderTags()
+    {
+        var types = typeof(stUserRequestLoginCmd).Assembly.GetTypes()
+            .Where(t => t.Namespace == "ProtoCmd" && typeof(BaseCmd).IsAssignableFrom(t) && CommandFactory.getType(
+                Convert.ToUInt32(t.GetField("TYPE")?.GetValue(null) ?? 0), Convert.ToUInt32(t.GetField("SUBTYPE")?.GetValue(null) ?? 0)) == t).ToList();
+        Assert.Equal(92, types.Count);
+        Assert.Null(CommandFactory.getType(250, 250));
+
+        stUserRequestLoginCmd login = new stUserRequestLoginCmd();
+        login.accName = "tester";
+        login.zone = 7;
+        stMapNpcDataMapScreenUserCmd npcs = new stMapNpcDataMapScreenUserCmd();
+        npcs.mnd.Add(new t_MapNpcDataPos { x = 5, y = 6, parentfield = new t_MapNpcData { parentfield = new t_NpcData { dwMapNpcTempID = 9 } } });
+        npcs.mnd.Add(new t_MapNpcDataPos { x = 7 });
+        MemoryStream wire = new MemoryStream();
+        foreach (BaseCmd c in new BaseCmd[] { login, npcs, new stKickOutUserCmd() })
+        {
+            byte[] b = CmdSocket.pack(c);
+            wire.Write(b, 0, b.Length);
+        }
+        wire.Position = 0;
+        List<object> back = new List<object>();
+        ByteCmd f;
+        while ((f = CmdSocket.read(wire)) != null)
+        {
+            Assert.True(f.data.Length == 0 || f.data[0] >> 3 >= 4);
+            back.Add(Serializer.NonGeneric.Deserialize(CommandFactory.getType(f.cmdVal, f.paramVal), new MemoryStream(f.data)));
+        }
+        Assert.Equal(3, back.Count);
+        Assert.Equal("tester", ((stUserRequestLoginCmd)back[0]).accName);
+        Assert.Equal(7u, ((stUserRequestLoginCmd)back[0]).zone);
+        stMapNpcDataMapScreenUserCmd n = (stMapNpcDataMapScreenUserCmd)back[1];
+        Assert.Equal(new uint[] { 5, 7 }, n.mnd.Select(m => m.x));
+        Assert.Equal(9u, n.mnd[0].parentfield.parentfield.dwMapNpcTempID);
+        Assert.Equal(0u, ((stKickOutUserCmd)back[2]).reason);
+    }
+
+    [Fact]
+    public void ServerListLoginAndGatewayBringTheMap()
+    {
+        On("GET_ALL_URL_RESULT", "RequestServiceList", "paramConfig", "uilayer.show.loading.info", "player.add",
+            "scene.createBoss", "scene.createnpc", "scene.createUserBoss", "scene.createDropItem", "scene.createWayPoint");
+        DataRepository dr = Join();
+        Assert.Equal(0, last["GET_ALL_URL_RESULT"][0]);
+        Assert.Contains("RequestServiceList", seen);
+        ParamConfig p = (ParamConfig)last["paramConfig"][0];
+        Assert.Equal("tester", p.uid);
+        Assert.Equal("127.0.0.1", p.server);
+        Assert.Contains("uilayer.show.loading.info", seen);
+        Assert.Equal("tester", LoggerHelper.userid);
+        Assert.IsType<stPasswdLogonUserCmd>(GameServer.Received()[1]);
+        Assert.True(dr.isSelf(GameServer.MAIN_TEMP_ID));
+        Assert.Equal(101, dr.getMapInfo().cfg.mapid);
+        Assert.NotNull(dr.getUser(2001));
+        Assert.Equal(2001u, ((t_MapUserDataPos)last["player.add"][0]).parentfield.parentfield.dwUserTempID);
+        Assert.Contains("scene.createUserBoss", seen);
+        Assert.EndsWith("的元魂", dr.getBossStatus(2002).displayName);
+        Assert.Equal(100u, dr.getBossStatus(1001).hp);
+        Assert.NotNull(dr.getBossStatus(1002));
+        Assert.NotNull(dr.getBossStatus(1004).petData);
+        Assert.Contains("scene.createDropItem", seen);
+        Assert.Contains("scene.createWayPoint", seen);
+        Assert.NotNull(dr.getWayPoint(1));
+        Assert.Equal(3, dr.getAllSkill().Count);
+    }
+
+    [Fact]
+    public void KickOutAndRefusedLoginCloseTheGateway()
+    {
+        DataRepository dr = Join();
+        On("socket.kickout", "socket.kickout.type", "change.account.handler", "socket.normal.login.fail");
+        stKickOutUserCmd kick = new stKickOutUserCmd();
+        kick.reason = 4;
+        GameServer.Send(kick);
+        Until(() => last.ContainsKey("socket.kickout.type"));
+        Assert.Equal(new[] { "socket.kickout", "socket.kickout.type" }, seen);
+        Assert.Equal(4u, last["socket.kickout.type"][0]);
+        stServerReturnLoginFailedCmd fail = new stServerReturnLoginFailedCmd();
+        fail.byReturnCode = (uint)LOGIN_RETURN_CODE.LOGIN_RETURN_RELOGIN;
+        GameServer.Send(fail);
+        Until(() => last.ContainsKey("socket.normal.login.fail"));
+        Assert.Equal(true, last["change.account.handler"][0]);
+        Assert.Equal(fail.byReturnCode, last["socket.normal.login.fail"][0]);
+        int before = GameServer.Received().Length;
+        EventDispatcher.DispatchEvent("server.send.cmd", new stSelectPropertyUserCmd());
+        Run(0.1f);
+        Assert.Equal(before, GameServer.Received().Length);
+    }
+
+    [Fact]
+    public void RawCommandsGoToLuaAndBackToTheGateway()
+    {
+        Join();
+        List<ByteCmd> raw = new List<ByteCmd>();
+        EventDispatcher.AddEventListener("server.receive.cmd", a => raw.Add((ByteCmd)a[0]));
+        ByteCmd unknown = new ByteCmd { cmdVal = 250, paramVal = 1, data = new byte[] { 1, 2, 3 } };
+        Assert.Equal(0xffffffffu, unknown.timestampVal);
+        GameServer.Send(unknown);
+        GameServer.Send(new stUserVerifyVerCmd());
+        Until(() => raw.Count == 2);
+        Assert.Equal(new byte[] { 1, 2, 3 }, raw[0].ReadBuffer().buffer);
+        Assert.Equal(1u, raw[1].paramVal);
+        ByteCmd up = new ByteCmd { cmdVal = 249, paramVal = 2 };
+        up.WriteBuffer(new LuaByteBuffer(new byte[] { 9, 8 }));
+        EventDispatcher.DispatchEvent("server.send.cmd", up);
+        Until(() => GameServer.Received().Any(c => c.cmdVal == 249));
+        Assert.Equal(new byte[] { 9, 8 }, ((ByteCmd)GameServer.Received().Last(c => c.cmdVal == 249)).data);
+    }
+
+    [Fact]
+    public void MapScreenStatesHpAndRemovals()
+    {
+        DataRepository dr = Join();
+        On("scene.remove.boss", "player.remove", "choice.object.handler", "scene.pickDropItem");
+        GameServer.Send(new stSetStateMapScreenUserCmd { type = 0, dwTempID = 1002, wdState = 17 });
+        GameServer.Send(new stSetStateMapScreenUserCmd { type = 1, dwTempID = 2001, wdState = 17 });
+        GameServer.Send(new stSetStateMapScreenUserCmd { type = 0, dwTempID = 9999, wdState = 17 });
+        stNPCHPMapScreenUserCmd hp = new stNPCHPMapScreenUserCmd { dwMapNpcDataPosition = 1002, dwHP = 150 };
+        GameServer.Send(hp);
+        Until(() => dr.getBossStatus(1002).hp == 150);
+        Assert.True(CommandUtil.checkUState(17, dr.getBossStatus(1002).state));
+        Assert.True(CommandUtil.checkUState(17, dr.getUser(2001).mapData.state));
+        GameServer.Send(new stClearStateMapScreenUserCmd { type = 0, dwTempID = 1002, wdState = 17 });
+        GameServer.Send(new stRemoveMapNpcMapScreenUserCmd { dwMapNpcDataPosition = 1003 });
+        stBatchRemoveUserMapScreenUserCmd rm = new stBatchRemoveUserMapScreenUserCmd();
+        rm.id.Add(2001);
+        GameServer.Send(rm);
+        GameServer.Send(new stRemoveMapObjectMapScreenUserCmd { dwToUsrTempId = GameServer.MAIN_TEMP_ID, dwMapObjectTempID = 3001 });
+        Until(() => dr.getDropItemStatus(3001) == null);
+        Assert.False(CommandUtil.checkUState(17, dr.getBossStatus(1002).state));
+        Assert.Null(dr.getBossStatus(1003));
+        Assert.Null(dr.getUser(2001));
+        Assert.Contains("scene.remove.boss", seen);
+        Assert.Contains("player.remove", seen);
+        Assert.Contains("scene.pickDropItem", seen);
+    }
+
+    [Fact]
+    public void MovesOfSelfAndMonstersAndAMoveRefused()
+    {
+        DataRepository dr = Join();
+        On("player.move.error");
+        uint x0 = dr.getBossStatus(1001).x;
+        EventDispatcher.DispatchEvent("server.send.cmd", new stUserMoveMoveUserCmd { toX = 900, toY = 700, dwMoveSpeed = 100 });
+        Until(() => dr.getBossStatus(1001).x != x0);
+        Assert.Equal(964u, dr.getBossStatus(1001).x);
+        Assert.Equal(3, dr.getBossStatus(1001).status);
+        EventDispatcher.DispatchEvent("server.send.cmd", new stUserMoveMoveUserCmd { toX = 9000, toY = 700 });
+        Until(() => seen.Contains("player.move.error"));
+    }
+
+    [Fact]
+    public void CombatBringsAMonsterToDeath()
+    {
+        DataRepository dr = Join();
+        dr.mapReady();
+        dr.playerReady();
+        Assert.True(dr.allReady());
+        On("skill.attack.result", "skill.object.hp.mp.pop", "data.exp.change", "skill.attack.npcdeath");
+        GameServer.Send(new stPKModeUserCmd { byPKMode = 2 });
+        dr.curSelection = new TargetSelection(1001, 0, null);
+        Until(() => GameServer.Received().Any(c => c is stSelectPropertyUserCmd));
+        for (int i = 0; i < 4; i++)
+        {
+            EventDispatcher.DispatchEvent("server.send.cmd", new ByteCmd { cmdVal = 18, paramVal = 5, data = new byte[0] });
+            Until(() => GameServer.Received().Count(c => c.cmdVal == 18) == i + 1);
+        }
+        Until(() => dr.getBossStatus(1001) == null);
+        Assert.Equal(2u, dr.mainPlayerData.userData.pkmode);
+        Assert.Contains("skill.attack.result", seen);
+        Assert.Contains("skill.object.hp.mp.pop", seen);
+        Assert.Contains("data.exp.change", seen);
+        Assert.Contains("skill.attack.npcdeath", seen);
+        Assert.Null(dr.curSelection);
+        ServerHandler.passCmd = true;
+        seen.Clear();
+        dr.curSelection = new TargetSelection(1002, 0, null);
+        EventDispatcher.DispatchEvent("server.send.cmd", new ByteCmd { cmdVal = 18, paramVal = 5, data = new byte[0] });
+        Until(() => GameServer.Received().Count(c => c.cmdVal == 18) == 5);
+        Run(0.1f);
+        ServerHandler.passCmd = false;
+        Assert.DoesNotContain("skill.attack.result", seen);
+        Assert.Equal(200u, dr.getBossStatus(1002).hp);
+    }
+
+    [Fact]
+    public void DataStoreClearsSelectionAndResetsOnReconnect()
+    {
+        DataRepository dr = Join();
+        On("ADD_LODING", "scene.all.ready", "audio.play.bg");
+        dr.mapReady();
+        dr.playerReady();
+        Assert.True(dr.allReady());
+        Assert.Contains("scene.all.ready", seen);
+        dr.curSelection = new TargetSelection(1002, 0, null);
+        EventDispatcher.DispatchEvent("FORCE_CLEAR_SELECTION");
+        Assert.Null(dr.curSelection);
+        Assert.True(dr.isEnemyNpc(1002));
+        EventDispatcher.DispatchEvent("server.reconnecting");
+        Assert.Null(dr.getBossStatus(1002));
+        Assert.Empty(dr.getAllUser());
+    }
+
+    [Fact]
+    public void UiHubForwardsDialogsSelectionsAndLogout()
+    {
+        DataRepository dr = Join();
+        On("CS_SAY_LUA_SHOW_UI");
+        EventDispatcher.DispatchEvent("ui.show.dialog", "bag.Main", new ShowDialogData { data = "a" });
+        EventDispatcher.DispatchEvent("ui.show.dialog.sub", "bag.Sub", new ShowDialogData { data = "b" });
+        Run(0);
+        Assert.Equal(new object[] { "bag.Sub", "b" }, last["CS_SAY_LUA_SHOW_UI"]);
+        Assert.Equal(2, seen.Count);
+        EventDispatcher.DispatchEvent("scene.selectionChange", new TargetSelection(1002, 0, null));
+        Assert.Same(dr.getBossStatus(1002), dr.curSelection.data);
+        EventDispatcher.DispatchEvent("scene.selectionChange", new TargetSelection(2001, 1, null));
+        Assert.Same(dr.getUser(2001), dr.curSelection.data);
+        EventDispatcher.DispatchEvent("scene.selectionChange", new TargetSelection(1002, 7, null));
+        Assert.Equal(2001u, dr.curSelection.id);
+        EventDispatcher.DispatchEvent("scene.selectionChange");
+        Assert.Null(dr.curSelection);
+        Run(0.1f);
+        EventDispatcher.DispatchEvent("BackSelectService", true);
+        int before = GameServer.Received().Length;
+        EventDispatcher.DispatchEvent("server.send.cmd", new stSelectPropertyUserCmd());
+        Run(0.1f);
+        Assert.Equal(before, GameServer.Received().Length);
+    }
+
+    [Fact]
+    public void MessageTimesGoToOneRowPerKey()
+    {
+        Join();
+        string proj = Path.Combine(Work, "proj");
+        Engine.Reset(Work, Path.Combine(proj, "data"));
+        ProtoTimeCtrl.Instance.WriteRecord();
+        string csv = File.ReadAllText(Directory.GetFiles(Path.Combine(proj, "protoUsedTime"), "proto*.csv").Single());
+        string[] rows = csv.Split('\n');
+        Assert.Contains(rows, r => r.StartsWith("5,20,False,"));
+        Assert.Contains(rows, r => r.StartsWith("3,1,False,"));
+        Assert.Single(rows, r => r.StartsWith("1,4,False,"));
+    }
+
+    [Fact]
+    public void UnixSecondsAreEastEightTime()
+    {
+        Assert.Equal(new DateTime(1970, 1, 1, 8, 0, 0), UnixTime.FromUnixTime(0));
+        Assert.Equal(new DateTime(2001, 9, 9, 9, 46, 40), UnixTime.FromUnixTime(1000000000));
+        Assert.Equal(1000000000L, UnixTime.FromDateTime(new DateTime(2001, 9, 9, 9, 46, 40)));
+    }
+}
