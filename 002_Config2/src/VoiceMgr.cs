@@ -45,6 +45,8 @@ public class VoiceMgr
     private double _PlayUrlIndex;
     private double _StopPlayIndex;
     private double _StopAndParseIndex;
+    private double _StartParseIndex;
+    private double _CancelParseIndex;
     private double _initGMEId;
     #endregion
 
@@ -99,19 +101,17 @@ public class VoiceMgr
     /// </summary>
     private void AddListener()
     {
-        EventDispatcher.AddEventListener("start_record_sound", StartRecord);
-        EventDispatcher.AddEventListener("stop_record_sound", StopRecord);
-        EventDispatcher.AddEventListener("stop_record_and_parse", StopRecordAndParse);
-        EventDispatcher.AddEventListener("cancel_record_sound", CancelRecord);
-        EventDispatcher.AddEventListener("play_record_url", PlayUrl);
-        EventDispatcher.AddEventListener("stop_play_record", StopPlay);
+        _StartRecordIndex = EventDispatcher.AddEventListener("start_record_sound", StartRecord);
+        _StopRecordIndex = EventDispatcher.AddEventListener("stop_record_sound", StopRecord);
+        _StopRecordAndParseIndex = EventDispatcher.AddEventListener("stop_record_and_parse", StopRecordAndParse);
+        _CancelRecordIndex = EventDispatcher.AddEventListener("cancel_record_sound", CancelRecord);
+        _PlayUrlIndex = EventDispatcher.AddEventListener("play_record_url", PlayUrl);
+        _StopPlayIndex = EventDispatcher.AddEventListener("stop_play_record", StopPlay);
         // The parse events reuse the record handlers, so start and cancel behave the same for
         // parsing and recording.
-        EventDispatcher.AddEventListener("start_parse_sound", StartRecord);
-        EventDispatcher.AddEventListener("stop_parse_sound", StopAndParse);
-        EventDispatcher.AddEventListener("cancel_parse_sound", CancelRecord);
-        // Only the GME init id is kept. The other index fields are never assigned, so
-        // RemoveListener passes their default of 0 for those events.
+        _StartParseIndex = EventDispatcher.AddEventListener("start_parse_sound", StartRecord);
+        _StopAndParseIndex = EventDispatcher.AddEventListener("stop_parse_sound", StopAndParse);
+        _CancelParseIndex = EventDispatcher.AddEventListener("cancel_parse_sound", CancelRecord);
         _initGMEId = EventDispatcher.AddEventListener("audio.init.gme", InitGME);
     }
 
@@ -126,9 +126,9 @@ public class VoiceMgr
         EventDispatcher.RemoveEventListener("cancel_record_sound", _CancelRecordIndex);
         EventDispatcher.RemoveEventListener("play_record_url", _PlayUrlIndex);
         EventDispatcher.RemoveEventListener("stop_play_record", _StopPlayIndex);
-        EventDispatcher.RemoveEventListener("start_parse_sound", _StartRecordIndex);
+        EventDispatcher.RemoveEventListener("start_parse_sound", _StartParseIndex);
         EventDispatcher.RemoveEventListener("stop_parse_sound", _StopAndParseIndex);
-        EventDispatcher.RemoveEventListener("cancel_parse_sound", _CancelRecordIndex);
+        EventDispatcher.RemoveEventListener("cancel_parse_sound", _CancelParseIndex);
         // Sets the id to -1 after removing, so a second Dispose does not remove it again.
         if (_initGMEId >= 0)
         {

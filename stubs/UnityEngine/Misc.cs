@@ -295,7 +295,7 @@ namespace UnityEngine
 	{
 		public static bool PlayFullScreenMovie(string path) { return false; }
 		public static bool PlayFullScreenMovie(string path, Color bgColor) { return false; }
-		public static bool PlayFullScreenMovie(string path, Color bgColor, FullScreenMovieControlMode controlMode) { return false; }
+		public static bool PlayFullScreenMovie(string path, Color bgColor, FullScreenMovieControlMode controlMode) { Debug.Log("PlayFullScreenMovie " + path + " " + controlMode); return false; }
 		public static bool PlayFullScreenMovie(string path, Color bgColor, FullScreenMovieControlMode controlMode, FullScreenMovieScalingMode scalingMode) { return false; }
 		public static void Vibrate() { }
 		public static bool use32BitDisplayBuffer { get; set; } = true;
