@@ -18,6 +18,8 @@ public abstract class HostTest : IDisposable
         mitevex.game.UIController.Dispose();
         mitevex.game.DataRepository.Dispose();
         Config2.ConfigAsset2.Dispose();
+        Common.ServerHandler.DisposeClass();
+        Common.LoginHandler.DisposeClass();
         typeof(LoginMgr).GetField("mInstance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
     }
 

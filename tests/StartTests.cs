@@ -134,11 +134,13 @@ public class StartTests : HostTest
     [Fact]
     public void BootReadsTheConfigAndStartsTheLoader()
     {
+        AppConfig.localVer = string.Empty;
         GameObject main = Boot(true, 2);
         Assert.True(Logged("[ChannelSdk] setExtData(") && Logged("\"ACTION\":\"startGame\""));
         Assert.Same(main.GetComponent<InitConfig>(), InitConfig.Instance);
         Assert.Equal(File.ReadAllText(Path.Combine(Repo, "data", "Resources", "AppConfig.txt")), File.ReadAllText(Path.Combine(Work, "config", "AppConfig.txt")));
         Assert.Equal(Loader.GetAppVersionName(), File.ReadAllText(Path.Combine(Work, "config", "Ver.txt")));
+        Assert.Equal(Loader.GetAppVersionName(), AppConfig.localVer);
         Assert.False(AppConfig.noUpdate || AppConfig.useSDK || AppConfig.useInsideUI);
         Assert.Equal(SystemInfo.systemMemorySize, InitConfig.systemMemorySize);
         Assert.NotNull(GameObject.Find("gameroot"));

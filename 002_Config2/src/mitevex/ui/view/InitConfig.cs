@@ -156,13 +156,12 @@ namespace mitevex.ui.view
         /// <returns></returns>
         public static void LoadLocalVer()
         {
-            // On first run the app version name is written to the file but not assigned to
-            // localVer; that only happens on a later run, which reads the file back.
             string verPath = FileUtilNew.GetPersisitPath() + "/config/Ver.txt";
             if (!Tools.FileManager.IsFileExists(verPath))
             {
                 string temp = Loader.GetAppVersionName();
                 Tools.FileManager.SaveFile(verPath, temp);
+                AppConfig.localVer = temp;
             }
             else
             {
