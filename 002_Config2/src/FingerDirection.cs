@@ -43,6 +43,7 @@ public class FingerDirection : FingerEvent
             {
                 this.isStart = true;
                 this.startPos = Input.mousePosition;
+                this.passTime = 0f;
             }
         }
 

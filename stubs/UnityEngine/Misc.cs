@@ -171,17 +171,17 @@ namespace UnityEngine
 		Mouse0 = 323, Mouse1 = 324, Mouse2 = 325, Mouse3 = 326, Mouse4 = 327, Mouse5 = 328, Mouse6 = 329
 	}
 
-	// no input device: nothing is pressed or touched
+	// what the host feeds through Engine.SetMouse/SetTouches/SetKey (Engine.Input.cs); the rest reports no device
 	public sealed partial class Input
 	{
-		public static Vector3 mousePosition { get { return Vector3.zero; } }
+		public static Vector3 mousePosition { get { return s_Mouse; } }
 		public static Vector2 mouseScrollDelta { get { return Vector2.zero; } }
 		public static bool mousePresent { get { return true; } }
 		public static bool anyKey { get { return false; } }
-		public static bool anyKeyDown { get { return false; } }
+		public static bool anyKeyDown { get { return s_Down.ContainsValue(Engine.s_FrameCount); } }
 		public static string inputString { get { return ""; } }
-		public static int touchCount { get { return 0; } }
-		public static Touch[] touches { get { return new Touch[0]; } }
+		public static int touchCount { get { return s_Touches.Length; } }
+		public static Touch[] touches { get { return (Touch[])s_Touches.Clone(); } }
 		public static bool touchSupported { get { return false; } }
 		public static bool multiTouchEnabled { get; set; } = true;
 		public static bool simulateMouseWithTouches { get; set; } = true;
@@ -190,12 +190,12 @@ namespace UnityEngine
 		public static string compositionString { get { return ""; } }
 		public static Vector2 compositionCursorPos { get; set; }
 		public static Touch GetTouch(int index) { throw new ArgumentException("Index out of bounds."); }
-		public static bool GetMouseButton(int button) { return false; }
-		public static bool GetMouseButtonDown(int button) { return false; }
-		public static bool GetMouseButtonUp(int button) { return false; }
-		public static bool GetKey(KeyCode key) { return false; }
+		public static bool GetMouseButton(int button) { return GetKey(KeyCode.Mouse0 + button); }
+		public static bool GetMouseButtonDown(int button) { return WentDown(KeyCode.Mouse0 + button); }
+		public static bool GetMouseButtonUp(int button) { int f; return s_Up.TryGetValue(KeyCode.Mouse0 + button, out f) && f == Engine.s_FrameCount; }
+		public static bool GetKey(KeyCode key) { return s_Down.ContainsKey(key); }
 		public static bool GetKey(string name) { return false; }
-		public static bool GetKeyDown(KeyCode key) { return false; }
+		public static bool GetKeyDown(KeyCode key) { return WentDown(key); }
 		public static bool GetKeyDown(string name) { return false; }
 		public static bool GetKeyUp(KeyCode key) { return false; }
 		public static bool GetKeyUp(string name) { return false; }
