@@ -20,6 +20,9 @@ public abstract class HostTest : IDisposable
         Config2.ConfigAsset2.Dispose();
         Common.ServerHandler.DisposeClass();
         Common.LoginHandler.DisposeClass();
+        mitevex.game.GameScene.DisposeClass();
+        mitevex.game.PlayerController.Dispose();
+        AudioManager.DisposeClass();
         typeof(LoginMgr).GetField("mInstance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
     }
 

@@ -6,6 +6,8 @@ using LuaFramework;
 using ProtoCmd;
 using UnityEngine;
 using mitevex.game;
+using mitevex.game.ai;
+using mitevex.manager;
 using mitevex.game.model;
 using mitevex.res;
 using mitevex.scene.ctrl;
@@ -339,5 +341,301 @@ public class SceneTests : HostTest
 		me.PlaySkill(ConfigAsset2.Instance.GetById<SkillConfig>(102));
 		Engine.RunFor(1.5f);
 		Assert.Equal(2, sent.Count);
+	}
+
+	// a player on the model bundle 1001 riding a horse of the same bundle
+	static Player Mounted(uint id)
+	{
+		if (id == 7)
+		{
+			UpdateResources();
+		}
+		EventDispatcher.DispatchEvent("player.add", User(id, 1, 0, 0));
+		Player p = GameScene.Instance.getPlayer(id);
+		PlayerAvatarData d = new PlayerAvatarData();
+		d.bodyId = "1001";
+		d.horseModelId = "1001";
+		p.updatePlayerModel(d);
+		Assert.True(RunUntil(() => p.body != null && p.horseBody != null, 5));
+		return p;
+	}
+
+	[Fact]
+	public void StateDrivesTheAnimatorAndAttackingDismountsWithACommand()
+	{
+		List<object> sent = new List<object>();
+		EventDispatcher.AddEventListener("server.send.cmd", a => sent.Add(a[0]));
+		Player me = Mounted(7);
+		Animator anim = me.body.GetComponent<Animator>();
+		Assert.True(anim.GetBool("zuoqi"));
+		GameScene.Instance.onRolePlayerMove(new MoveData { startPt = Vector3.zero, endPt = new Vector3(4, 0, 0), tm = 2000 });
+		Engine.Frame();
+		Assert.True(anim.GetBool("run") && !anim.GetBool("stand"));
+		Assert.True(me.horseBody.GetComponent<Animator>().GetBool("run"));
+		me.attacking = true;
+		Assert.IsType<stUnrideHorseCmd>(Assert.Single(sent));
+		Assert.False(anim.GetBool("zuoqi"));
+		Assert.Same(me.transform, me.body.transform.parent);
+		// death dismounts for good and tells the server nothing
+		Player other = Mounted(8);
+		other.death = true;
+		Assert.Single(sent);
+		Assert.Null(other.horseBody);
+		Assert.Equal(string.Empty, other.horseid);
+	}
+
+	[Fact]
+	public void EffectsBindToRolesCountOthersAndGoBackToThePool()
+	{
+		UpdateResources();
+		EventDispatcher.DispatchEvent("player.add", User(7, 1, 0, 0));
+		EventDispatcher.DispatchEvent("player.add", User(8, 2, 64, 64));
+		Player me = GameScene.Instance.getPlayer(7);
+		Player other = GameScene.Instance.getPlayer(8);
+		Assert.True(RunUntil(() => me.body != null && other.body != null, 5));
+		SceneFxManager fx = SceneFxManager.Instance;
+		fx.ResetEffectCount();
+		fx.AddRoleFx(8, "hit", 0.5f);
+		Assert.True(RunUntil(() => other.body.transform.Find("hit(Clone)") != null, 2));
+		GameObject hit = other.body.transform.Find("hit(Clone)").gameObject;
+		Assert.Equal(1, fx.effectCount);
+		fx.AddRoleFx(7, "hit", 0.5f);
+		fx.AddCurPosFx(new Vector3(3, 0, 4), "hit", 0.5f);
+		Assert.True(RunUntil(() => GameObject.Find("SceneFxRoot") != null && GameObject.Find("SceneFxRoot").transform.childCount > 0, 2));
+		Transform atPos = GameObject.Find("SceneFxRoot").transform.GetChild(0);
+		Assert.Equal(new Vector3(3, 0, 4), atPos.position);
+		Assert.Equal(25, atPos.gameObject.layer);
+		Assert.Equal(1, fx.effectCount);
+		Engine.RunFor(0.7f);
+		Assert.False(hit.activeSelf);
+		Assert.False(atPos.gameObject.activeSelf);
+		Assert.Equal(0, fx.effectCount);
+		// no bundle: nothing is shown; an unknown role gets its effect back in the pool
+		fx.AddRoleFx(8, "nofx", 1);
+		fx.AddHurtFx(99, "hit", 1);
+		Engine.RunFrames(3);
+		Assert.Equal(0, fx.effectCount);
+		Assert.Null(other.body.transform.Find("nofx(Clone)"));
+	}
+
+	[Fact]
+	public void JumpAndDashStepTheBodyToTheirEnds()
+	{
+		UpdateResources();
+		EventDispatcher.DispatchEvent("player.add", User(7, 1, 0, 0));
+		Player me = GameScene.Instance.getPlayer(7);
+		Assert.True(RunUntil(() => me.body != null, 5));
+		int ended = 0;
+		EventDispatcher.AddEventListener("player.jump.end", a => ended++);
+		me.startJump(new Vector2(6, 0), 2);
+		Assert.True(me.jumping == false && me.body.GetComponent<Animator>().GetBool("jumpFly"));
+		Engine.RunFor(0.3f);
+		Assert.InRange(me.transform.position.x, 0.1f, 5.9f);
+		Assert.Equal(0, ended);
+		Assert.True(RunUntil(() => ended == 1, 1));
+		Assert.Equal(new Vector3(6, 0, 0), me.transform.position);
+		Assert.False(me.body.GetComponent<Animator>().GetBool("jumpFly"));
+		// the dash runs from the body's event for logical distance x speed ms
+		me.startAssault(new Vector2(6, 4), 100);
+		Engine.RunFor(0.2f);
+		Assert.Equal(new Vector3(6, 0, 0), me.transform.position);
+		me.body.SendMessage("OnStartAssault");
+		Assert.True(RunUntil(() => me.transform.position.z > 0, 1));
+		Assert.True(me.transform.position.z < 4);
+		Assert.True(RunUntil(() => me.transform.position == new Vector3(6, 0, 4), 1));
+	}
+
+	[Fact]
+	public void ClickOnAMountSelectsItsRider()
+	{
+		Mounted(7);
+		Player rider = Mounted(8);
+		CameraCtrl cam = GameScene.Instance.CameraC;
+		cam.gamemode = false;
+		Engine.Frame();
+		rider.transform.position = Camera.main.ScreenPointToRay(Input.mousePosition).GetPoint(10);
+		rider.horseBody.AddComponent<BoxCollider>();
+		Assert.False(PlayerController.Instance.CheckCanClickGround());
+		Assert.Equal(8u, DataRepository.Instance.curSelection.id);
+		// a ground object under the pointer lets the ground be clicked too
+		rider.horseBody.layer = mitevex.scene.util.LayerConst.LAYER_GROUND;
+		Assert.True(PlayerController.Instance.CheckCanClickGround());
+		// nothing under the pointer: no click reaches anyone
+		DataRepository.Instance.curSelection = null;
+		rider.transform.position += Vector3.up * 50;
+		Assert.True(PlayerController.Instance.CheckCanClickGround());
+		Assert.Null(DataRepository.Instance.curSelection);
+	}
+
+	[Fact]
+	public void GridShowsOnlyCellsAroundTheMainPlayerByQuality()
+	{
+		GameObject qt = new GameObject("qt");
+		QuadTreeBuild b = qt.AddComponent<QuadTreeBuild>();
+		b.lt = new GameObject("lt");
+		b.lt.transform.position = new Vector3(0, 0, 100);
+		b.rb = new GameObject("rb");
+		b.rb.transform.position = new Vector3(100, 0, 0);
+		b.gridSize = 10;
+		b.quality3_ExploreSize = new[] { 1, 0, 0, 0, 0 };
+		b.quality1_ExploreSize = new[] { 4, 0, 0, 0, 0 };
+		GameObject group = new GameObject("MapObj");
+		b.groupArray[0] = group;
+		GameObject near = new GameObject("near"), far = new GameObject("far");
+		near.transform.position = new Vector3(5, 0, 5);
+		far.transform.position = new Vector3(25, 0, 5);
+		far.layer = 9;
+		near.transform.SetParent(group.transform);
+		far.transform.SetParent(group.transform);
+		int loaded = 0;
+		EventDispatcher.AddEventListener("scene.init.model.loaded", a => loaded++);
+		Engine.Frame();
+		EventDispatcher.DispatchEvent("quad.tree.build");
+		Assert.Equal(1, loaded);
+		Engine.Frame();
+		Assert.Equal(24, near.layer);
+		// the main player is the actor once he exists
+		EventDispatcher.DispatchEvent("player.add", User(7, 1, 0, 0));
+		Player me = GameScene.Instance.getPlayer(7);
+		me.transform.position = new Vector3(5, 0, 5);
+		Engine.Frame();
+		Assert.Equal(0, near.layer);
+		Assert.Equal(24, far.layer);
+		me.transform.position = new Vector3(15, 0, 5);
+		Engine.Frame();
+		Assert.Equal(9, far.layer);
+		me.transform.position = new Vector3(25, 0, 5);
+		Engine.Frame();
+		Assert.Equal(24, near.layer);
+		// a lower quality explores farther from the next cell on
+		EventDispatcher.DispatchEvent("change.explore.by.quality", 1);
+		me.transform.position = new Vector3(35, 0, 5);
+		Engine.Frame();
+		Assert.Equal(0, near.layer);
+	}
+
+	[Fact]
+	public void CameraFollowsClosesUpAndShakesForTheBossOpening()
+	{
+		EventDispatcher.DispatchEvent("player.add", User(7, 1, 0, 0));
+		Player me = GameScene.Instance.getPlayer(7);
+		CameraCtrl cc = GameScene.Instance.CameraC;
+		Transform cam = cc.transform;
+		Engine.Frame();
+		Vector3 head = me.transform.position + Vector3.up * cc.playerHeight;
+		Assert.Equal(cc.distance, Vector3.Distance(head, cam.position), 3);
+		me.transform.position += new Vector3(4, 0, 0);
+		Engine.Frame();
+		Assert.Equal(cc.distance, Vector3.Distance(head + new Vector3(4, 0, 0), cam.position), 3);
+		// close-up: the camera holds the pose while the player moves, then comes back
+		cc.PlayCamAni(new Vector3(1, 2, 3), Vector3.zero, 0.1f);
+		Engine.RunFor(0.2f);
+		me.transform.position += new Vector3(4, 0, 0);
+		Engine.Frame();
+		Assert.Equal(new Vector3(1, 2, 3), cam.position);
+		cc.PlayCamRecoverAni(0.1f);
+		Engine.RunFor(0.2f);
+		Assert.False(cc.bPlayingAni);
+		Assert.Equal(cc.distance, Vector3.Distance(me.transform.position + Vector3.up * cc.playerHeight, cam.position), 3);
+		// boss opening: the camera keeps its offset from the target and shakes about it
+		cc.gamemode = false;
+		KaiChangBossCameraCtrl kc = cam.gameObject.AddComponent<KaiChangBossCameraCtrl>();
+		kc.Target = me.transform;
+		Engine.Frame();
+		Vector3 rest = me.transform.localPosition + new Vector3(10, 10, 10);
+		Assert.Equal(rest, cam.localPosition);
+		cc.StartShakeKaiChangBoss(2, 0.2f);
+		bool moved = false;
+		for (int i = 0; i < 5; i++)
+		{
+			Engine.Frame();
+			moved |= cam.localPosition != rest;
+		}
+		Assert.True(moved);
+		Engine.RunFor(1);
+		Assert.Equal(rest, cam.localPosition);
+		kc.enabled = false;
+		cc.StartShakeKaiChangBoss(2, 0.2f);
+		Engine.RunFrames(3);
+		Assert.Equal(rest, cam.localPosition);
+	}
+
+	static T Prefab<T>(Action<T> set) where T : Component
+	{
+		GameObject go = new GameObject(typeof(T).Name);
+		go.SetActive(false);
+		go.AddComponent<MeshRenderer>();
+		go.AddComponent<Animator>();
+		T c = go.AddComponent<T>();
+		set(c);
+		go.SetActive(true);
+		return c;
+	}
+
+	[Fact]
+	public void PrefabComponentsDelayFadeAndSpin()
+	{
+		DestroyDelay dd = Prefab<DestroyDelay>(c => c.delayTime = 0.5f);
+		AnimatorDelayPlayCtr ad = Prefab<AnimatorDelayPlayCtr>(c => c.delayTime = 0.5f);
+		FadeUtil fade = Prefab<FadeUtil>(c => { c.delayTime = 0.2f; c.dissTime = 0.4f; });
+		Engine.RunFor(0.4f);
+		DissTimeCtr diss = Prefab<DissTimeCtr>(c => { });
+		Assert.Equal(Time.time, diss.GetComponent<Renderer>().material.GetFloat("_CurTime"));
+		Assert.NotNull(dd);
+		Assert.False(ad.GetComponent<Animator>().enabled);
+		Material m = fade.GetComponent<Renderer>().material;
+		Assert.InRange(m.GetFloat("_fade"), 0.3f, 0.7f);
+		Engine.RunFor(0.4f);
+		Assert.True(dd == null);
+		Assert.True(ad.GetComponent<Animator>().enabled);
+		Assert.True(m.GetFloat("_fade") >= 1);
+		// the spin goes on while the game is paused
+		Time.timeScale = 0;
+		EffectRotate rot = Prefab<EffectRotate>(c => c.SpeedY = 90);
+		Engine.RunFor(0.5f);
+		Time.timeScale = 1;
+		Assert.InRange(rot.transform.eulerAngles.y, 40, 50);
+		// without an Animator or Renderer nothing is scheduled or faded
+		GameObject bare = new GameObject("bare");
+		bare.AddComponent<AnimatorDelayPlayCtr>();
+		bare.AddComponent<FadeUtil>();
+		Engine.RunFor(1.2f);
+		Assert.True(bare.activeSelf);
+	}
+
+	[Fact]
+	public void LuaUsesTheSceneDataObjectsThroughTheirWraps()
+	{
+		UpdateResources();
+		EventDispatcher.DispatchEvent("player.add", User(7, 1, 0, 0));
+		Player me = GameScene.Instance.getPlayer(7);
+		Assert.True(RunUntil(() => me.body != null, 5));
+		LuaManager lua = LuaManager.Instance;
+		RoleData rd = me.body.GetComponent<RoleData>();
+		rd.xpBind = me.body.transform;
+		lua.luaState["ROLE"] = rd;
+		lua.luaState.DoString(@"
+			local ai = sw.game.ai.PlayerAIData.New(3)
+			ai.targetX = 12
+			ai.targetPt = Vector2.New(1, 2)
+			ai.callback_end_lua = function() DONE = true end
+			sw.game.PlayerController.Instance:OnDoAI(ai)
+			EventDispatcher.AddEventListener('paramConfig', function(p) SERVER = p.server .. ':' .. p.port end)
+			ROLE.hitBind = ROLE.xpBind
+			FX = ROLE:GetFx(5)
+		", "@test");
+		Assert.Same(me.body.transform, rd.hitBind);
+		Assert.Equal("", lua.GetObject("FX"));
+		PlayerAIData ai = PlayerController.Instance.CurrentAIData;
+		Assert.Equal(3, ai.tp);
+		Assert.Equal(12, ai.targetX);
+		Assert.Equal(new Vector2(1, 2), ai.targetPt);
+		ai.callback_end_lua.Call();
+		Assert.Equal(true, lua.GetObject("DONE"));
+		ParamConfig cfg = DataRepository.Instance.paramConfig;
+		cfg.server = "127.0.0.1";
+		cfg.port = 7000;
+		EventDispatcher.DispatchEvent("paramConfig", cfg);
+		Assert.Equal("127.0.0.1:7000", lua.GetObject("SERVER"));
 	}
 }
