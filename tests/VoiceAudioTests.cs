@@ -312,6 +312,13 @@ public class VoiceAudioTests : HostTest
         Assert.Contains(log, l => l.Contains("录制失败:-1"));
 
         Send("audio.init.gme", "1400000001", "key", "u42", 0.0);
+        // a recording stopped at once is refused as too short and nothing is uploaded
+        Send("start_record_sound");
+        Send("stop_record_sound");
+        Run(0.3f);
+        Assert.Contains(log, l => l.Contains("录制时长太短"));
+        Assert.DoesNotContain(got, e => e.StartsWith("record_upload"));
+        got.Clear();
         Send("start_record_sound");
         Run(1f);
         Assert.InRange(got.Count, 4, 6);

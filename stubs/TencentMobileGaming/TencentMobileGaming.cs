@@ -105,6 +105,9 @@ namespace TencentMobileGaming
         internal const int ERR_PARAM = 1;
         internal const int ERR_STATE = 2;
         internal const int ERR_FILE = 3;
+        // a recording shorter than this is refused as too short
+        internal const int ERR_TOO_SHORT = 4103;
+        private const int MIN_RECORD_MS = 200;
         internal const int ERR_STOPPED = 4;
 
         public event QAVRecordFileCompleteCallback OnRecordFileComplete;
@@ -154,7 +157,14 @@ namespace TencentMobileGaming
             }
             string path = recordPath;
             recordPath = null;
-            SilentFile.Write(path, (int)((Time.unscaledTime - recordStart) * 1000));
+            int ms = (int)((Time.unscaledTime - recordStart) * 1000);
+            if (ms < MIN_RECORD_MS)
+            {
+                File.Delete(path);
+                posted.Add(() => OnRecordFileComplete?.Invoke(ERR_TOO_SHORT, path));
+                return QAVError.OK;
+            }
+            SilentFile.Write(path, ms);
             posted.Add(() => OnRecordFileComplete?.Invoke(QAVError.OK, path));
             return QAVError.OK;
         }
