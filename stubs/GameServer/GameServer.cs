@@ -278,6 +278,7 @@ public class GameServer
 		data.parentfield.dwUserTempID = tempId;
 		data.parentfield.name = name;
 		data.parentfield.npcType = npcType;
+		data.parentfield.type = 1;
 		data.parentfield.level = 1;
 		data.parentfield.country = 1;
 		data.parentfield.hp = 1000;
