@@ -6,12 +6,13 @@ namespace mitevex.util
     using UnityEngine;
 
     /// <summary>
-    /// Millisecond timers run by Tick once a frame. A timer first fires after its delay, then every
-    /// interval; an interval of 0 fires once and removes the timer. Ids start at 1, 0 means none.
+    /// One list of millisecond timers and next-frame calls, run by Tick once a frame. A timer first
+    /// fires after its delay, then every interval; an interval of 0 fires once and removes the timer.
+    /// Ids start at 1, 0 means none. TimerManager and TimerManager2 each run one.
     /// </summary>
-    public class TimerManager
+    internal class TimerList
     {
-        private class Timer
+        internal class Timer
         {
             public uint id;
             public int next;
@@ -20,19 +21,17 @@ namespace mitevex.util
             public bool removed;
         }
 
-        private static uint nextId = 1;
-        private static List<Timer> timers = new List<Timer>();
-        private static List<Action> nextFrameCalls = new List<Action>();
+        private readonly string name;
+        private uint nextId = 1;
+        internal List<Timer> timers = new List<Timer>();
+        internal List<Action> nextFrameCalls = new List<Action>();
 
-        /// <summary>
-        /// Milliseconds of engine real time since start-up, plus one so the value is never 0.
-        /// </summary>
-        public static int getCurrentTime()
+        public TimerList(string name)
         {
-            return (int)(Time.realtimeSinceStartupAsDouble * 1000) + 1;
+            this.name = name;
         }
 
-        public static uint AddTimer(uint delay, int interval, Action callback)
+        public uint Add(uint delay, int interval, Action callback)
         {
             Timer t = new Timer();
             t.id = nextId++;
@@ -40,42 +39,33 @@ namespace mitevex.util
             {
                 nextId = 1;
             }
-            t.next = getCurrentTime() + (int)delay;
+            t.next = TimerManager.getCurrentTime() + (int)delay;
             t.interval = interval;
             t.callback = callback;
             timers.Add(t);
             return t.id;
         }
 
-        public static uint AddTimer<T>(uint delay, int interval, Callback<T> callback, T arg)
+        /// <summary>
+        /// Removes the timers that match; with first, only the first one.
+        /// </summary>
+        public void Remove(Predicate<Timer> match, bool first)
         {
-            return AddTimer(delay, interval, () => callback(arg));
-        }
-
-        public static void AddTimer2(uint delay, int interval, Action callback)
-        {
-            AddTimer(delay, interval, callback);
-        }
-
-        public static void DelTimer(uint id)
-        {
-            for (int i = 0; i < timers.Count; i++)
+            for (int i = timers.Count - 1; i >= 0; i--)
             {
-                if (timers[i].id == id)
+                if (match(timers[i]))
                 {
                     timers[i].removed = true;
                     timers.RemoveAt(i);
-                    return;
+                    if (first)
+                    {
+                        return;
+                    }
                 }
             }
         }
 
-        public static void CallNextFrame(Action callback)
-        {
-            nextFrameCalls.Add(callback);
-        }
-
-        public static void Reset()
+        public void Reset()
         {
             for (int i = 0; i < timers.Count; i++)
             {
@@ -85,7 +75,7 @@ namespace mitevex.util
             nextFrameCalls.Clear();
         }
 
-        public static void Tick()
+        public void Tick()
         {
             if (nextFrameCalls.Count > 0)
             {
@@ -101,7 +91,7 @@ namespace mitevex.util
             {
                 return;
             }
-            int now = getCurrentTime();
+            int now = TimerManager.getCurrentTime();
             Timer[] snapshot = timers.ToArray();
             for (int i = 0; i < snapshot.Length; i++)
             {
@@ -128,7 +118,7 @@ namespace mitevex.util
             }
         }
 
-        private static void Run(Action callback)
+        public void Run(Action callback)
         {
             try
             {
@@ -136,8 +126,73 @@ namespace mitevex.util
             }
             catch (Exception e)
             {
-                LoggerHelper.Error("timer error:" + e);
+                LoggerHelper.Error(name + " error:" + e);
             }
+        }
+
+        public string Info(int pendingCalls)
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.Append("timers:").Append(timers.Count).Append(",nextframe:").Append(nextFrameCalls.Count + pendingCalls).Append('\n');
+            int now = TimerManager.getCurrentTime();
+            for (int i = 0; i < timers.Count; i++)
+            {
+                Timer t = timers[i];
+                sb.Append(t.id).Append(" in:").Append(t.next - now).Append(" interval:").Append(t.interval)
+                    .Append(' ').Append(t.callback.Method.DeclaringType).Append('.').Append(t.callback.Method.Name).Append('\n');
+            }
+            return sb.ToString();
+        }
+    }
+
+    /// <summary>
+    /// The main timer list (see TimerList for the timing rules).
+    /// </summary>
+    public class TimerManager
+    {
+        private static TimerList list = new TimerList("timer");
+
+        /// <summary>
+        /// Milliseconds of engine real time since start-up, plus one so the value is never 0.
+        /// </summary>
+        public static int getCurrentTime()
+        {
+            return (int)(Time.realtimeSinceStartupAsDouble * 1000) + 1;
+        }
+
+        public static uint AddTimer(uint delay, int interval, Action callback)
+        {
+            return list.Add(delay, interval, callback);
+        }
+
+        public static uint AddTimer<T>(uint delay, int interval, Callback<T> callback, T arg)
+        {
+            return AddTimer(delay, interval, () => callback(arg));
+        }
+
+        public static void AddTimer2(uint delay, int interval, Action callback)
+        {
+            AddTimer(delay, interval, callback);
+        }
+
+        public static void DelTimer(uint id)
+        {
+            list.Remove(t => t.id == id, true);
+        }
+
+        public static void CallNextFrame(Action callback)
+        {
+            list.nextFrameCalls.Add(callback);
+        }
+
+        public static void Reset()
+        {
+            list.Reset();
+        }
+
+        public static void Tick()
+        {
+            list.Tick();
         }
 
         /// <summary>
@@ -171,16 +226,7 @@ namespace mitevex.util
 
         public static string timerlistinfo()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("timers:").Append(timers.Count).Append(",nextframe:").Append(nextFrameCalls.Count).Append('\n');
-            int now = getCurrentTime();
-            for (int i = 0; i < timers.Count; i++)
-            {
-                Timer t = timers[i];
-                sb.Append(t.id).Append(" in:").Append(t.next - now).Append(" interval:").Append(t.interval)
-                    .Append(' ').Append(t.callback.Method.DeclaringType).Append('.').Append(t.callback.Method.Name).Append('\n');
-            }
-            return sb.ToString();
+            return list.Info(0);
         }
     }
 }

@@ -10,18 +10,7 @@ namespace mitevex.util
     /// </summary>
     public class TimerManager2
     {
-        private class Timer
-        {
-            public uint id;
-            public int next;
-            public int interval;
-            public Action callback;
-            public bool removed;
-        }
-
-        private static uint nextId = 1;
-        private static List<Timer> timers = new List<Timer>();
-        private static List<Action> nextFrameCalls = new List<Action>();
+        private static TimerList list = new TimerList("timer2");
         private static Dictionary<string, Action> nextFrameKeyCalls = new Dictionary<string, Action>();
 
         public static int getCurrentTime()
@@ -31,17 +20,7 @@ namespace mitevex.util
 
         public static uint AddTimer(uint delay, int interval, Action callback)
         {
-            Timer t = new Timer();
-            t.id = nextId++;
-            if (nextId == 0)
-            {
-                nextId = 1;
-            }
-            t.next = getCurrentTime() + (int)delay;
-            t.interval = interval;
-            t.callback = callback;
-            timers.Add(t);
-            return t.id;
+            return list.Add(delay, interval, callback);
         }
 
         /// <summary>
@@ -49,19 +28,12 @@ namespace mitevex.util
         /// </summary>
         public static void DelTimer(Action callback)
         {
-            for (int i = timers.Count - 1; i >= 0; i--)
-            {
-                if (timers[i].callback.Equals(callback))
-                {
-                    timers[i].removed = true;
-                    timers.RemoveAt(i);
-                }
-            }
+            list.Remove(t => t.callback.Equals(callback), false);
         }
 
         public static void CallNextFrame(Action callback)
         {
-            nextFrameCalls.Add(callback);
+            list.nextFrameCalls.Add(callback);
         }
 
         /// <summary>
@@ -74,75 +46,22 @@ namespace mitevex.util
 
         public static void Reset()
         {
-            for (int i = 0; i < timers.Count; i++)
-            {
-                timers[i].removed = true;
-            }
-            timers.Clear();
-            nextFrameCalls.Clear();
+            list.Reset();
             nextFrameKeyCalls.Clear();
         }
 
         public static void Tick()
         {
-            if (nextFrameCalls.Count > 0)
-            {
-                List<Action> calls = nextFrameCalls;
-                nextFrameCalls = new List<Action>();
-                for (int i = 0; i < calls.Count; i++)
-                {
-                    Run(calls[i]);
-                }
-            }
             if (nextFrameKeyCalls.Count > 0)
             {
                 Dictionary<string, Action> keyCalls = nextFrameKeyCalls;
                 nextFrameKeyCalls = new Dictionary<string, Action>();
                 foreach (Action a in keyCalls.Values)
                 {
-                    Run(a);
+                    list.Run(a);
                 }
             }
-            if (timers.Count == 0)
-            {
-                return;
-            }
-            int now = getCurrentTime();
-            Timer[] snapshot = timers.ToArray();
-            for (int i = 0; i < snapshot.Length; i++)
-            {
-                Timer t = snapshot[i];
-                if (t.removed || t.next > now)
-                {
-                    continue;
-                }
-                if (t.interval <= 0)
-                {
-                    t.removed = true;
-                    timers.Remove(t);
-                }
-                else
-                {
-                    t.next += t.interval;
-                    if (t.next <= now)
-                    {
-                        t.next = now + t.interval;
-                    }
-                }
-                Run(t.callback);
-            }
-        }
-
-        private static void Run(Action callback)
-        {
-            try
-            {
-                callback();
-            }
-            catch (Exception e)
-            {
-                LoggerHelper.Error("timer2 error:" + e);
-            }
+            list.Tick();
         }
 
         public static string getTimeFmt(uint seconds)
@@ -186,16 +105,7 @@ namespace mitevex.util
 
         public static string timerlistinfo()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("timers:").Append(timers.Count).Append(",nextframe:").Append(nextFrameCalls.Count + nextFrameKeyCalls.Count).Append('\n');
-            int now = getCurrentTime();
-            for (int i = 0; i < timers.Count; i++)
-            {
-                Timer t = timers[i];
-                sb.Append(t.id).Append(" in:").Append(t.next - now).Append(" interval:").Append(t.interval)
-                    .Append(' ').Append(t.callback.Method.DeclaringType).Append('.').Append(t.callback.Method.Name).Append('\n');
-            }
-            return sb.ToString();
+            return list.Info(nextFrameKeyCalls.Count);
         }
     }
 }
