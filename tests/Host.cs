@@ -23,6 +23,15 @@ public abstract class HostTest : IDisposable
         mitevex.game.GameScene.DisposeClass();
         mitevex.game.PlayerController.Dispose();
         AudioManager.DisposeClass();
+        mitevex.res.SilentDownloadMgr.Dispose();
+        mitevex.res.VerMgr.Dispose();
+        mitevex.res.AssetLoader2.Dispose();
+        mitevex.res.SceneObjectPool.Dispose();
+        mitevex.res.ResUpdateMgr.DisposeClass();
+        mitevex.res.AssetsWeakMgr.DisposeClass();
+        mitevex.DBManager.Dispose();
+        mitevex.util.TimerManager.Reset();
+        mitevex.util.TimerManager2.Reset();
         typeof(LoginMgr).GetField("mInstance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
     }
 

@@ -84,6 +84,7 @@ public class NetworkTests : HostTest
         LoginHandler.DisposeClass();
         GameServer.Stop();
         LoginServer.Stop();
+        CdnServer.Stop();
         Config2.ConfigAsset2.Dispose();
         LuaFramework.LuaManager.Instance?.Close();
         EventDispatcher.Dispose();
@@ -188,21 +189,27 @@ public class NetworkTests : HostTest
     [Fact]
     public void RawCommandsGoToLuaAndBackToTheGateway()
     {
-        Join();
-        List<ByteCmd> raw = new List<ByteCmd>();
-        EventDispatcher.AddEventListener("server.receive.cmd", a => raw.Add((ByteCmd)a[0]));
-        ByteCmd unknown = new ByteCmd { cmdVal = 250, paramVal = 1, data = new byte[] { 1, 2, 3 } };
-        Assert.Equal(0xffffffffu, unknown.timestampVal);
-        GameServer.Send(unknown);
+        DataRepository dr = Join();
+        LuaFramework.LuaManager.Instance.luaState.DoString(@"
+            SEEN = ''
+            EventDispatcher.AddEventListener('server.receive.cmd', function(cmd)
+                SEEN = SEEN .. cmd.cmdVal .. ',' .. cmd.paramVal .. ' '
+                if cmd.cmdVal ~= 250 then return end
+                local up = ByteCmd.New()
+                up.cmdVal = 249
+                up.paramVal = cmd.paramVal + 1
+                up:WriteBuffer(cmd:ReadBuffer() .. string.char(cmd.timestampVal, up.timestampVal % 256))
+                EventDispatcher.DispatchEvent('server.send.cmd', up)
+            end)", "@test");
+        GameServer.Send(new stNPCHPMapScreenUserCmd { dwMapNpcDataPosition = 1002, dwHP = 150 });
         GameServer.Send(new stUserVerifyVerCmd());
-        Until(() => raw.Count == 2);
-        Assert.Equal(new byte[] { 1, 2, 3 }, raw[0].ReadBuffer().buffer);
-        Assert.Equal(1u, raw[1].paramVal);
-        ByteCmd up = new ByteCmd { cmdVal = 249, paramVal = 2 };
-        up.WriteBuffer(new LuaByteBuffer(new byte[] { 9, 8 }));
-        EventDispatcher.DispatchEvent("server.send.cmd", up);
+        GameServer.Send(new ByteCmd { cmdVal = 250, paramVal = 1, timestampVal = 7, data = new byte[] { 1, 2, 3 } });
         Until(() => GameServer.Received().Any(c => c.cmdVal == 249));
-        Assert.Equal(new byte[] { 9, 8 }, ((ByteCmd)GameServer.Received().Last(c => c.cmdVal == 249)).data);
+        ByteCmd up = (ByteCmd)GameServer.Received().Last(c => c.cmdVal == 249);
+        Assert.Equal(2u, up.paramVal);
+        Assert.Equal(new byte[] { 1, 2, 3, 7, 255 }, up.data);
+        Assert.Equal("1,1 250,1 ", LuaFramework.LuaManager.Instance.GetObject("SEEN"));
+        Assert.Equal(150u, dr.getBossStatus(1002).hp);
     }
 
     [Fact]
@@ -234,6 +241,53 @@ public class NetworkTests : HostTest
     }
 
     [Fact]
+    public void DropsShowForTheirOwnerAndGoOnPickOrBatch()
+    {
+        DataRepository dr = Join();
+        On("scene.createDropItem", "scene.pickDropItem");
+        GameServer.Send(new stAddMapObjectMapScreenUserCmd { data = new t_MapObjectData { dwMapObjectTempID = 3002, dwOwner = 2001 } });
+        GameServer.Send(new stAddMapObjectMapScreenUserCmd { data = new t_MapObjectData { dwMapObjectTempID = 3003, dwOwner = 2001 } });
+        Until(() => dr.getDropItemStatus(3003) != null);
+        Assert.Empty(seen);
+        GameServer.Send(new stClearObjectOwnerMapScreenUserCmd { dwMapObjectTempID = 3002 });
+        GameServer.Send(new stClearObjectOwnerMapScreenUserCmd { dwMapObjectTempID = 9999 });
+        GameServer.Send(new stRemoveMapObjectMapScreenUserCmd { dwToUsrTempId = 2001, dwMapObjectTempID = 3002 });
+        stBatchRemoveMapObjectMapScreenUserCmd batch = new stBatchRemoveMapObjectMapScreenUserCmd();
+        batch.id.AddRange(new uint[] { 3001, 9999 });
+        GameServer.Send(batch);
+        Until(() => dr.getDropItemStatus(3001) == null);
+        Assert.Equal(new[] { "scene.createDropItem" }, seen);
+        Assert.Equal(3002u, ((t_MapObjectData)last["scene.createDropItem"][0]).dwMapObjectTempID);
+        Assert.Equal(0u, ((t_MapObjectData)last["scene.createDropItem"][0]).dwOwner);
+        Assert.Null(dr.getDropItemStatus(3002));
+        Assert.Equal(2001u, dr.getDropItemStatus(3003).dwOwner);
+    }
+
+    [Fact]
+    public void PetsAttachToTheirBossAndWayPointsUpdate()
+    {
+        DataRepository dr = Join();
+        Run(0);
+        On("scene.createBoss", "scene.createWayPoint");
+        stMapPetDataMapScreenUserCmd pets = new stMapPetDataMapScreenUserCmd();
+        pets.mpd.Add(new t_MapPetData { tempID = 9999, masterID = 2001, masterType = 1 });
+        pets.mpd.Add(new t_MapPetData { tempID = 1004, masterID = 2002, masterType = 1 });
+        GameServer.Send(pets);
+        GameServer.Send(new stUpdateWayPointMapScreenUserCmd { wp = new t_WayPoint { index = 2, state = 0 } });
+        GameServer.Send(new stUpdateWayPointMapScreenUserCmd { wp = new t_WayPoint { index = 1, state = 2 } });
+        GameServer.Send(new stUpdateWayPointMapScreenUserCmd { wp = new t_WayPoint { index = 3, state = 1 } });
+        Until(() => dr.getWayPoint(3) != null);
+        Run(0.05f);
+        Assert.Equal(2002u, dr.getBossStatus(1004).petData.masterID);
+        Assert.Null(dr.getBossStatus(9999));
+        Assert.Equal(new[] { "scene.createBoss", "scene.createWayPoint" }, seen);
+        Assert.Same(dr.getBossStatus(1004), last["scene.createBoss"][0]);
+        Assert.Equal(3u, ((List<t_WayPoint>)last["scene.createWayPoint"][0]).Single().index);
+        Assert.Equal(0u, dr.getWayPoint(2).state);
+        Assert.Equal(2u, dr.getWayPoint(1).state);
+    }
+
+    [Fact]
     public void MovesOfSelfAndMonstersAndAMoveRefused()
     {
         DataRepository dr = Join();
@@ -245,6 +299,12 @@ public class NetworkTests : HostTest
         Assert.Equal(3, dr.getBossStatus(1001).status);
         EventDispatcher.DispatchEvent("server.send.cmd", new stUserMoveMoveUserCmd { toX = 9000, toY = 700 });
         Until(() => seen.Contains("player.move.error"));
+        mitevex.scene.view.Player other = GameScene.Instance.getPlayer(2001);
+        Vector3 to = PathUtil.pixel2Real(new Vector2(1000 / 2, 900 / 2));
+        GameServer.Send(new stUseSkillFlashUserCmd { dwUserTempID = 9999, fromX = 720, fromY = 660, toX = 1200, toY = 1200, dwMoveSpeed = 10 });
+        GameServer.Send(new stUseSkillFlashUserCmd { dwUserTempID = 2001, fromX = 720, fromY = 660, toX = 1000, toY = 900, dwMoveSpeed = 10 });
+        Until(() => Math.Abs(other.trans.position.x - to.x) < 0.01f);
+        Assert.Equal(to.z, other.trans.position.z, 2);
     }
 
     [Fact]
@@ -275,10 +335,23 @@ public class NetworkTests : HostTest
         dr.curSelection = new TargetSelection(1002, 0, null);
         EventDispatcher.DispatchEvent("server.send.cmd", new ByteCmd { cmdVal = 18, paramVal = 5, data = new byte[0] });
         Until(() => GameServer.Received().Count(c => c.cmdVal == 18) == 5);
-        Run(0.1f);
+        // Only a failed cast clears a cooldown; nothing in C# starts one, so the test sets it.
+        Dictionary<int, float> cd = (Dictionary<int, float>)typeof(CDManager).GetField("_readyTime", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(CDManager.Instance);
+        cd[7] = float.MaxValue;
+        On("skill.attack.backoff");
+        GameServer.Send(new stMagicFailUserCmd { skillId = 7 });
+        GameServer.Send(new stBackOffMagicUserCmd());
+        GameServer.Send(new stObtainExpUserCmd { dwTempID = GameServer.MAIN_TEMP_ID, exp = 5 });
+        Until(() => seen.Contains("data.exp.change"));
         ServerHandler.passCmd = false;
         Assert.DoesNotContain("skill.attack.result", seen);
+        Assert.Contains("skill.attack.backoff", seen);
         Assert.Equal(200u, dr.getBossStatus(1002).hp);
+        Assert.False(CDManager.Instance.checkSkillCD(7));
+        GameServer.Send(new stMagicFailUserCmd { skillId = 7 });
+        GameServer.Send(new stPKModeUserCmd { byPKMode = 0 });
+        Until(() => dr.mainPlayerData.userData.pkmode == 0);
+        Assert.True(CDManager.Instance.checkSkillCD(7));
     }
 
     [Fact]
@@ -323,6 +396,51 @@ public class NetworkTests : HostTest
         EventDispatcher.DispatchEvent("server.send.cmd", new stSelectPropertyUserCmd());
         Run(0.1f);
         Assert.Equal(before, GameServer.Received().Length);
+    }
+
+    [Fact]
+    public void UrlListFailuresReportTheirCodes()
+    {
+        string dir = Path.Combine(Work, "cdn");
+        Directory.CreateDirectory(dir);
+        File.WriteAllText(Path.Combine(dir, "bad"), "<html>busy</html>");
+        File.WriteAllText(Path.Combine(dir, "empty"), "{\"data\":[],\"sign\":\"-\"}");
+        string cdn = "http://127.0.0.1:" + CdnServer.Start(dir) + "/";
+        On("UPDATEUI_SHOW_TIPS", "RequestServiceList");
+        List<object> codes = new List<object>();
+        EventDispatcher.AddEventListener("GET_ALL_URL_RESULT", a => codes.Add(a[0]));
+        GameConfig.baseUrlArr = new[] { "", "http://127.0.0.1:1/urls" };
+        GameObject root = new GameObject("Main");
+        root.AddComponent<Pump>();
+        root.AddComponent<mitevex.ui.view.InitConfig>();
+        root.AddComponent<LoginRunner>();
+        Until(() => codes.Count == 1);
+        foreach (string url in new[] { cdn + "bad", cdn + "empty" })
+        {
+            int n = codes.Count + 1;
+            GameConfig.baseUrlArr = new[] { url };
+            EventDispatcher.DispatchEvent("server.request_url");
+            Until(() => codes.Count == n);
+        }
+        Assert.Equal(new object[] { -4, -1, -3 }, codes);
+        Assert.Equal(new[] { "UPDATEUI_SHOW_TIPS", "UPDATEUI_SHOW_TIPS", "UPDATEUI_SHOW_TIPS" }, seen);
+        Assert.False(File.Exists(Path.Combine(Work, "config", "urls.txt")));
+    }
+
+    [Fact]
+    public void AServerInMaintenanceIsNotEntered()
+    {
+        string s = "{\"zname\":\"local\",\"zid\":\"1\",\"ip\":\"127.0.0.1\",\"port\":\"1\",\"state\":\"3\",\"open_time\":\"0\","
+            + "\"maintain_starttime\":\"0\",\"maintain_endtime\":\"0\",\"isShield\":\"0\"}";
+        Directory.CreateDirectory(Path.Combine(Work, "config"));
+        File.WriteAllText(Path.Combine(Work, "config", "mine.txt"), s);
+        File.WriteAllText(Path.Combine(Work, "config", "selectzone.txt"), "{\"tj\":[" + s + "],\"mine\":[" + s + "],\"total\":\"1\"}");
+        On("RequestServiceList", "ui.start.login");
+        LoginMgr.Instance.RequestSerListLocal();
+        LoginMgr.Instance.OnEnterGame();
+        Assert.Equal(new[] { "RequestServiceList" }, seen);
+        Assert.Contains("维护", UnityEngine.Object.FindObjectOfType<MessageBoxData>().content.text);
+        Assert.False(PlayerPrefs.HasKey("ip"));
     }
 
     [Fact]

@@ -3,7 +3,147 @@ using LuaInterface;
 
 public class ByteCmdWrap
 {
-	public static void Register(LuaState L) { L.BeginClass(typeof(ByteCmd), typeof(ProtoCmd.BaseCmd)); L.EndClass(); }
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(ByteCmd), typeof(ProtoCmd.BaseCmd));
+		L.RegFunction("ReadBuffer", ReadBuffer);
+		L.RegFunction("WriteBuffer", WriteBuffer);
+		L.RegFunction("New", _CreateByteCmd);
+		L.RegVar("cmdVal", get_cmdVal, set_cmdVal);
+		L.RegVar("paramVal", get_paramVal, set_paramVal);
+		L.RegVar("timestampVal", get_timestampVal, null);
+		L.EndClass();
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int _CreateByteCmd(System.IntPtr L)
+	{
+		try
+		{
+			if (LuaDLL.lua_gettop(L) == 0)
+			{
+				ToLua.PushObject(L, new ByteCmd());
+				return 1;
+			}
+			return LuaDLL.luaL_throw(L, "invalid arguments to ctor method: ByteCmd.New");
+		}
+		catch (System.Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int ReadBuffer(System.IntPtr L)
+	{
+		try
+		{
+			ToLua.CheckArgsCount(L, 1);
+			ByteCmd obj = (ByteCmd)ToLua.CheckObject(L, 1, typeof(ByteCmd));
+			ToLua.Push(L, obj.ReadBuffer());
+			return 1;
+		}
+		catch (System.Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int WriteBuffer(System.IntPtr L)
+	{
+		try
+		{
+			ToLua.CheckArgsCount(L, 2);
+			ByteCmd obj = (ByteCmd)ToLua.CheckObject(L, 1, typeof(ByteCmd));
+			obj.WriteBuffer(new LuaByteBuffer(ToLua.CheckByteBuffer(L, 2)));
+			return 0;
+		}
+		catch (System.Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int get_cmdVal(System.IntPtr L)
+	{
+		object o = null;
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			LuaDLL.lua_pushinteger(L, ((ByteCmd)o).cmdVal);
+			return 1;
+		}
+		catch (System.Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o, "attempt to index cmdVal on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int set_cmdVal(System.IntPtr L)
+	{
+		object o = null;
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			((ByteCmd)o).cmdVal = (uint)LuaDLL.luaL_checknumber(L, 2);
+			return 0;
+		}
+		catch (System.Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o, "attempt to index cmdVal on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int get_paramVal(System.IntPtr L)
+	{
+		object o = null;
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			LuaDLL.lua_pushinteger(L, ((ByteCmd)o).paramVal);
+			return 1;
+		}
+		catch (System.Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o, "attempt to index paramVal on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int set_paramVal(System.IntPtr L)
+	{
+		object o = null;
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			((ByteCmd)o).paramVal = (uint)LuaDLL.luaL_checknumber(L, 2);
+			return 0;
+		}
+		catch (System.Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o, "attempt to index paramVal on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int get_timestampVal(System.IntPtr L)
+	{
+		object o = null;
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			LuaDLL.lua_pushinteger(L, ((ByteCmd)o).timestampVal);
+			return 1;
+		}
+		catch (System.Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o, "attempt to index timestampVal on a nil value");
+		}
+	}
 }
 
 public class CenterOnChildWrap
