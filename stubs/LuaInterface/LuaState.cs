@@ -355,16 +355,6 @@ return { wrap, index, newindex, { __index = sindex, __newindex = snewindex }, se
 			return func;
 		}
 
-		public LuaTable GetTable(string name)
-		{
-			Lua l = Open();
-			int top = l.GetTop();
-			PushPath(l, name);
-			LuaTable table = l.Type(-1) == LuaType.Table ? (LuaTable)GetRef(l, -1) : null;
-			l.SetTop(top);
-			return table;
-		}
-
 		public int LuaGC(LuaGCOptions what, int data = 0)
 		{
 			Lua l = Open();
@@ -380,16 +370,6 @@ return { wrap, index, newindex, { __index = sindex, __newindex = snewindex }, se
 			delayDispose.Clear();
 			foreach (LuaBaseRef r in list)
 				r.Dispose();
-		}
-
-		public void CheckTop()
-		{
-			int top = Open().GetTop();
-			if (top != 0)
-			{
-				Debugger.Log("Lua stack top is {0}", top);
-				lua.SetTop(0);
-			}
 		}
 
 		public int LuaGetTop()
