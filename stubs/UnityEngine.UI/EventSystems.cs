@@ -30,11 +30,6 @@ namespace UnityEngine.EventSystems
 	{
 		readonly EventSystem m_EventSystem;
 		public BaseEventData(EventSystem eventSystem) { m_EventSystem = eventSystem; }
-		public GameObject selectedObject
-		{
-			get { return (object)m_EventSystem != null ? m_EventSystem.currentSelectedGameObject : null; }
-			set { if ((object)m_EventSystem != null) m_EventSystem.SetSelectedGameObject(value, this); }
-		}
 	}
 
 	public class PointerEventData : BaseEventData
@@ -44,26 +39,13 @@ namespace UnityEngine.EventSystems
 		public PointerEventData(EventSystem eventSystem) : base(eventSystem) { eligibleForClick = false; pointerId = -1; }
 
 		public GameObject pointerEnter { get; set; }
-		public GameObject pointerPress { get; set; }
-		public GameObject rawPointerPress { get; set; }
-		public GameObject pointerDrag { get; set; }
 		public bool eligibleForClick { get; set; }
 		public int pointerId { get; set; }
 		public Vector2 position { get; set; }
 		public Vector2 delta { get; set; }
-		public Vector2 pressPosition { get; set; }
-		public float clickTime { get; set; }
-		public int clickCount { get; set; }
 		public Vector2 scrollDelta { get; set; }
-		public bool useDragThreshold { get; set; }
 		public bool dragging { get; set; }
 		public InputButton button { get; set; }
-		public Camera enterEventCamera { get; set; }
-		public Camera pressEventCamera { get; set; }
-		public List<GameObject> hovered = new List<GameObject>();
-
-		public bool IsPointerMoving() { return delta.sqrMagnitude > 0f; }
-		public bool IsScrolling() { return scrollDelta.sqrMagnitude > 0f; }
 	}
 
 	/// <summary>
@@ -85,13 +67,7 @@ namespace UnityEngine.EventSystems
 		public static EventFunction<IPointerDownHandler> pointerDownHandler { get; } = (h, d) => h.OnPointerDown(ValidateEventData<PointerEventData>(d));
 		public static EventFunction<IPointerUpHandler> pointerUpHandler { get; } = (h, d) => h.OnPointerUp(ValidateEventData<PointerEventData>(d));
 		public static EventFunction<IPointerClickHandler> pointerClickHandler { get; } = (h, d) => h.OnPointerClick(ValidateEventData<PointerEventData>(d));
-		public static EventFunction<IBeginDragHandler> beginDragHandler { get; } = (h, d) => h.OnBeginDrag(ValidateEventData<PointerEventData>(d));
 		public static EventFunction<IDragHandler> dragHandler { get; } = (h, d) => h.OnDrag(ValidateEventData<PointerEventData>(d));
-		public static EventFunction<IEndDragHandler> endDragHandler { get; } = (h, d) => h.OnEndDrag(ValidateEventData<PointerEventData>(d));
-		public static EventFunction<IDropHandler> dropHandler { get; } = (h, d) => h.OnDrop(ValidateEventData<PointerEventData>(d));
-		public static EventFunction<IScrollHandler> scrollHandler { get; } = (h, d) => h.OnScroll(ValidateEventData<PointerEventData>(d));
-		public static EventFunction<ISelectHandler> selectHandler { get; } = (h, d) => h.OnSelect(d);
-		public static EventFunction<IDeselectHandler> deselectHandler { get; } = (h, d) => h.OnDeselect(d);
 
 		static void GetEventList<T>(GameObject go, List<IEventSystemHandler> results) where T : IEventSystemHandler
 		{
@@ -122,30 +98,6 @@ namespace UnityEngine.EventSystems
 				catch (Exception e) { Debug.LogException(e); }
 			}
 			return handlers.Count > 0;
-		}
-
-		/// <summary>
-		/// Sends the event to the first object from root upwards that handles it.
-		/// </summary>
-		public static GameObject ExecuteHierarchy<T>(GameObject root, BaseEventData eventData, EventFunction<T> callbackFunction) where T : IEventSystemHandler
-		{
-			GameObject handler = GetEventHandler<T>(root);
-			if (handler != null) Execute(handler, eventData, callbackFunction);
-			return handler;
-		}
-
-		public static bool CanHandleEvent<T>(GameObject go) where T : IEventSystemHandler
-		{
-			List<IEventSystemHandler> handlers = new List<IEventSystemHandler>();
-			GetEventList<T>(go, handlers);
-			return handlers.Count > 0;
-		}
-
-		public static GameObject GetEventHandler<T>(GameObject root) where T : IEventSystemHandler
-		{
-			for (Transform t = root != null ? root.transform : null; t != null; t = t.parent)
-				if (CanHandleEvent<T>(t.gameObject)) return t.gameObject;
-			return null;
 		}
 	}
 }

@@ -30,11 +30,8 @@ namespace UnityEngine.UI
 		public bool useLegacyMeshGeneration { get; protected set; }
 
 		public void RegisterDirtyLayoutCallback(UnityAction action) { m_OnDirtyLayoutCallback += action; }
-		public void UnregisterDirtyLayoutCallback(UnityAction action) { m_OnDirtyLayoutCallback -= action; }
 		public void RegisterDirtyMaterialCallback(UnityAction action) { m_OnDirtyMaterialCallback += action; }
-		public void UnregisterDirtyMaterialCallback(UnityAction action) { m_OnDirtyMaterialCallback -= action; }
 		public void RegisterDirtyVerticesCallback(UnityAction action) { m_OnDirtyVertsCallback += action; }
-		public void UnregisterDirtyVerticesCallback(UnityAction action) { m_OnDirtyVertsCallback -= action; }
 
 		public virtual void LayoutComplete() { }
 		public virtual void GraphicUpdateComplete() { }
@@ -54,7 +51,6 @@ namespace UnityEngine.UI
 	public static class GraphicRegistry
 	{
 		static readonly Dictionary<Canvas, List<Graphic>> s_Graphics = new Dictionary<Canvas, List<Graphic>>();
-		static readonly List<Graphic> s_Empty = new List<Graphic>();
 
 		public static void RegisterGraphicForCanvas(Canvas c, Graphic graphic)
 		{
@@ -70,12 +66,6 @@ namespace UnityEngine.UI
 			if (c == null || !s_Graphics.TryGetValue(c, out list)) return;
 			list.Remove(graphic);
 			if (list.Count == 0) s_Graphics.Remove(c);
-		}
-
-		public static IList<Graphic> GetGraphicsForCanvas(Canvas canvas)
-		{
-			List<Graphic> list;
-			return canvas != null && s_Graphics.TryGetValue(canvas, out list) ? list : s_Empty;
 		}
 	}
 
@@ -98,30 +88,11 @@ namespace UnityEngine.UI
 
 		public static CanvasUpdateRegistry instance { get { return s_Instance; } }
 
-		public static void RegisterCanvasElementForLayoutRebuild(ICanvasElement element) { TryRegisterCanvasElementForLayoutRebuild(element); }
-		public static bool TryRegisterCanvasElementForLayoutRebuild(ICanvasElement element)
-		{
-			if (element == null || s_Instance.m_PerformingLayout || s_Instance.m_LayoutQueue.Contains(element)) return false;
-			s_Instance.m_LayoutQueue.Add(element);
-			return true;
-		}
-
-		public static void RegisterCanvasElementForGraphicRebuild(ICanvasElement element) { TryRegisterCanvasElementForGraphicRebuild(element); }
-		public static bool TryRegisterCanvasElementForGraphicRebuild(ICanvasElement element)
-		{
-			if (element == null || s_Instance.m_PerformingGraphic || s_Instance.m_GraphicQueue.Contains(element)) return false;
-			s_Instance.m_GraphicQueue.Add(element);
-			return true;
-		}
-
 		public static void UnRegisterCanvasElementForRebuild(ICanvasElement element)
 		{
 			s_Instance.m_LayoutQueue.Remove(element);
 			s_Instance.m_GraphicQueue.Remove(element);
 		}
-
-		public static bool IsRebuildingLayout() { return s_Instance.m_PerformingLayout; }
-		public static bool IsRebuildingGraphics() { return s_Instance.m_PerformingGraphic; }
 
 		void PerformUpdate()
 		{

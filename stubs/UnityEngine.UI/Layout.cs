@@ -7,14 +7,10 @@ namespace UnityEngine.UI
 {
 	public interface ILayoutElement
 	{
-		void CalculateLayoutInputHorizontal();
-		void CalculateLayoutInputVertical();
 		float minWidth { get; }
 		float preferredWidth { get; }
-		float flexibleWidth { get; }
 		float minHeight { get; }
 		float preferredHeight { get; }
-		float flexibleHeight { get; }
 		int layoutPriority { get; }
 	}
 
@@ -26,22 +22,15 @@ namespace UnityEngine.UI
 
 	public interface ILayoutGroup : ILayoutController { }
 	public interface ILayoutSelfController : ILayoutController { }
-	public interface ILayoutIgnorer { bool ignoreLayout { get; } }
 
-	public partial class LayoutElement : ILayoutElement, ILayoutIgnorer
+	public partial class LayoutElement : ILayoutElement
 	{
-		public virtual void CalculateLayoutInputHorizontal() { }
-		public virtual void CalculateLayoutInputVertical() { }
 	}
 
 	public partial class Text : ILayoutElement
 	{
-		public virtual void CalculateLayoutInputHorizontal() { }
-		public virtual void CalculateLayoutInputVertical() { }
 		public virtual float minWidth { get { return 0f; } }
-		public virtual float flexibleWidth { get { return -1f; } }
 		public virtual float minHeight { get { return 0f; } }
-		public virtual float flexibleHeight { get { return -1f; } }
 		public virtual int layoutPriority { get { return 0; } }
 	}
 
@@ -49,13 +38,10 @@ namespace UnityEngine.UI
 	{
 		public static float GetMinSize(RectTransform rect, int axis) { return axis == 0 ? GetMinWidth(rect) : GetMinHeight(rect); }
 		public static float GetPreferredSize(RectTransform rect, int axis) { return axis == 0 ? GetPreferredWidth(rect) : GetPreferredHeight(rect); }
-		public static float GetFlexibleSize(RectTransform rect, int axis) { return axis == 0 ? GetFlexibleWidth(rect) : GetFlexibleHeight(rect); }
 		public static float GetMinWidth(RectTransform rect) { return GetLayoutProperty(rect, e => e.minWidth, 0f); }
 		public static float GetPreferredWidth(RectTransform rect) { return Mathf.Max(GetMinWidth(rect), GetLayoutProperty(rect, e => e.preferredWidth, 0f)); }
-		public static float GetFlexibleWidth(RectTransform rect) { return GetLayoutProperty(rect, e => e.flexibleWidth, 0f); }
 		public static float GetMinHeight(RectTransform rect) { return GetLayoutProperty(rect, e => e.minHeight, 0f); }
 		public static float GetPreferredHeight(RectTransform rect) { return Mathf.Max(GetMinHeight(rect), GetLayoutProperty(rect, e => e.preferredHeight, 0f)); }
-		public static float GetFlexibleHeight(RectTransform rect) { return GetLayoutProperty(rect, e => e.flexibleHeight, 0f); }
 
 		public static float GetLayoutProperty(RectTransform rect, Func<ILayoutElement, float> property, float defaultValue)
 		{
@@ -88,44 +74,20 @@ namespace UnityEngine.UI
 
 	public abstract partial class LayoutGroup : UIBehaviour, ILayoutElement, ILayoutGroup
 	{
-		public TextAnchor childAlignment { get; set; }
 
 		protected Vector2 m_TotalMin, m_TotalPreferred, m_TotalFlexible;
 		protected List<RectTransform> m_RectChildren = new List<RectTransform>();
 
 		protected RectTransform rectTransform { get { return transform as RectTransform; } }
 		protected List<RectTransform> rectChildren { get { return m_RectChildren; } }
-
-		public virtual void CalculateLayoutInputHorizontal()
-		{
-			m_RectChildren.Clear();
-			for (int i = 0; i < transform.childCount; i++)
-			{
-				RectTransform rect = transform.GetChild(i) as RectTransform;
-				if (rect == null || !rect.gameObject.activeInHierarchy) continue;
-				LayoutElement le = rect.GetComponent<LayoutElement>();
-				if (le != null && le.isActiveAndEnabled && le.ignoreLayout) continue;
-				m_RectChildren.Add(rect);
-			}
-		}
-		public abstract void CalculateLayoutInputVertical();
 		public abstract void SetLayoutHorizontal();
 		public abstract void SetLayoutVertical();
 
 		public virtual float minWidth { get { return m_TotalMin.x; } }
 		public virtual float preferredWidth { get { return m_TotalPreferred.x; } }
-		public virtual float flexibleWidth { get { return m_TotalFlexible.x; } }
 		public virtual float minHeight { get { return m_TotalMin.y; } }
 		public virtual float preferredHeight { get { return m_TotalPreferred.y; } }
-		public virtual float flexibleHeight { get { return m_TotalFlexible.y; } }
 		public virtual int layoutPriority { get { return 0; } }
-
-		protected void SetLayoutInputForAxis(float totalMin, float totalPreferred, float totalFlexible, int axis)
-		{
-			m_TotalMin[axis] = totalMin;
-			m_TotalPreferred[axis] = totalPreferred;
-			m_TotalFlexible[axis] = totalFlexible;
-		}
 
 		/// <summary>
 		/// Anchors the child to the top left corner and puts it pos from that corner along axis.
@@ -142,11 +104,6 @@ namespace UnityEngine.UI
 			ap[axis] = axis == 0 ? pos + size * rect.pivot[axis] : -pos - size * (1f - rect.pivot[axis]);
 			rect.anchoredPosition = ap;
 		}
-
-		protected void SetDirty()
-		{
-			if (rectTransform != null && isActiveAndEnabled) LayoutRebuilder.MarkLayoutForRebuild(rectTransform);
-		}
 	}
 
 	/// <summary>
@@ -156,8 +113,6 @@ namespace UnityEngine.UI
 	public abstract partial class HorizontalOrVerticalLayoutGroup : LayoutGroup
 	{
 		public float spacing { get; set; }
-		public bool childForceExpandWidth { get; set; } = true;
-		public bool childForceExpandHeight { get; set; } = true;
 		public bool childControlWidth { get; set; }
 		public bool childControlHeight { get; set; }
 
@@ -165,19 +120,6 @@ namespace UnityEngine.UI
 		{
 			bool control = axis == 0 ? childControlWidth : childControlHeight;
 			return control ? LayoutUtility.GetPreferredSize(child, axis) : child.rect.size[axis];
-		}
-
-		protected void CalcAlongAxis(int axis, bool isVertical)
-		{
-			float total = 0f;
-			bool alongOtherAxis = isVertical ^ (axis == 1);
-			for (int i = 0; i < rectChildren.Count; i++)
-			{
-				float size = ChildSize(rectChildren[i], axis);
-				if (alongOtherAxis) total = Mathf.Max(total, size);
-				else total += size + (i > 0 ? spacing : 0f);
-			}
-			SetLayoutInputForAxis(total, total, 0f, axis);
 		}
 
 		protected void SetChildrenAlongAxis(int axis, bool isVertical)
@@ -195,18 +137,8 @@ namespace UnityEngine.UI
 
 	public partial class VerticalLayoutGroup : HorizontalOrVerticalLayoutGroup
 	{
-		public override void CalculateLayoutInputHorizontal() { base.CalculateLayoutInputHorizontal(); CalcAlongAxis(0, true); }
-		public override void CalculateLayoutInputVertical() { CalcAlongAxis(1, true); }
 		public override void SetLayoutHorizontal() { SetChildrenAlongAxis(0, true); }
 		public override void SetLayoutVertical() { SetChildrenAlongAxis(1, true); }
-	}
-
-	public partial class HorizontalLayoutGroup : HorizontalOrVerticalLayoutGroup
-	{
-		public override void CalculateLayoutInputHorizontal() { base.CalculateLayoutInputHorizontal(); CalcAlongAxis(0, false); }
-		public override void CalculateLayoutInputVertical() { CalcAlongAxis(1, false); }
-		public override void SetLayoutHorizontal() { SetChildrenAlongAxis(0, false); }
-		public override void SetLayoutVertical() { SetChildrenAlongAxis(1, false); }
 	}
 
 	/// <summary>
@@ -215,12 +147,8 @@ namespace UnityEngine.UI
 	/// </summary>
 	public partial class GridLayoutGroup : LayoutGroup
 	{
-		public enum Corner { UpperLeft = 0, UpperRight = 1, LowerLeft = 2, LowerRight = 3 }
 		public enum Axis { Horizontal = 0, Vertical = 1 }
 		public enum Constraint { Flexible = 0, FixedColumnCount = 1, FixedRowCount = 2 }
-
-		public Corner startCorner { get; set; }
-		public Axis startAxis { get; set; }
 		public Vector2 cellSize { get; set; } = new Vector2(100f, 100f);
 		public Vector2 spacing { get; set; }
 		public Constraint constraint { get; set; }
@@ -233,21 +161,6 @@ namespace UnityEngine.UI
 			if (constraint == Constraint.FixedRowCount) return Mathf.CeilToInt(n / (float)Mathf.Max(1, constraintCount));
 			float width = rectTransform.rect.width;
 			return Mathf.Max(1, Mathf.FloorToInt((width + spacing.x + 0.001f) / (cellSize.x + spacing.x)));
-		}
-
-		public override void CalculateLayoutInputHorizontal()
-		{
-			base.CalculateLayoutInputHorizontal();
-			int cols = constraint == Constraint.Flexible ? 1 : Columns();
-			float w = cols * cellSize.x + (cols - 1) * spacing.x;
-			SetLayoutInputForAxis(w, w, 0f, 0);
-		}
-
-		public override void CalculateLayoutInputVertical()
-		{
-			int rows = Mathf.CeilToInt(rectChildren.Count / (float)Columns());
-			float h = rows * cellSize.y + Mathf.Max(0, rows - 1) * spacing.y;
-			SetLayoutInputForAxis(h, h, 0f, 1);
 		}
 
 		public override void SetLayoutHorizontal()
@@ -294,48 +207,5 @@ namespace UnityEngine.UI
 	/// </summary>
 	public class LayoutRebuilder
 	{
-		public static void ForceRebuildLayoutImmediate(RectTransform layoutRoot)
-		{
-			if (layoutRoot == null) return;
-			CalcInputs(layoutRoot, 0);
-			SetLayouts(layoutRoot, 0);
-			CalcInputs(layoutRoot, 1);
-			SetLayouts(layoutRoot, 1);
-		}
-
-		/// <summary>
-		/// Rebuilds now from the topmost parent that is a layout group.
-		/// </summary>
-		public static void MarkLayoutForRebuild(RectTransform rect)
-		{
-			RectTransform root = rect;
-			for (RectTransform p = rect != null ? rect.parent as RectTransform : null; p != null && p.GetComponent<ILayoutGroup>() != null; p = p.parent as RectTransform)
-				root = p;
-			ForceRebuildLayoutImmediate(root);
-		}
-
-		static void CalcInputs(Transform t, int axis)
-		{
-			for (int i = 0; i < t.childCount; i++)
-				if (t.GetChild(i).gameObject.activeInHierarchy) CalcInputs(t.GetChild(i), axis);
-			foreach (ILayoutElement e in t.GetComponents<ILayoutElement>())
-			{
-				if (axis == 0) e.CalculateLayoutInputHorizontal();
-				else e.CalculateLayoutInputVertical();
-			}
-		}
-
-		static void SetLayouts(Transform t, int axis)
-		{
-			foreach (ILayoutController c in t.GetComponents<ILayoutController>())
-			{
-				Behaviour b = c as Behaviour;
-				if ((object)b != null && !b.isActiveAndEnabled) continue;
-				if (axis == 0) c.SetLayoutHorizontal();
-				else c.SetLayoutVertical();
-			}
-			for (int i = 0; i < t.childCount; i++)
-				if (t.GetChild(i).gameObject.activeInHierarchy) SetLayouts(t.GetChild(i), axis);
-		}
 	}
 }

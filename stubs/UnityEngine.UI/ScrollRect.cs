@@ -12,23 +12,15 @@ namespace UnityEngine.UI
 	public partial class ScrollRect : UIBehaviour, IBeginDragHandler, IDragHandler, IEndDragHandler, IScrollHandler
 	{
 		public enum MovementType { Unrestricted = 0, Elastic = 1, Clamped = 2 }
-		public enum ScrollbarVisibility { Permanent = 0, AutoHide = 1, AutoHideAndExpandViewport = 2 }
 		[Serializable] public class ScrollRectEvent : UnityEvent<Vector2> { }
 
 		public RectTransform content;
 		public bool horizontal = true;
 		public bool vertical = true;
 		public MovementType movementType = MovementType.Elastic;
-		public float elasticity = 0.1f;
-		public bool inertia = true;
-		public float decelerationRate = 0.135f;
 		public float scrollSensitivity = 1f;
 		public RectTransform viewport;
-		public Scrollbar horizontalScrollbar;
-		public Scrollbar verticalScrollbar;
 		public ScrollRectEvent onValueChanged = new ScrollRectEvent();
-
-		public Vector2 velocity { get; set; }
 
 		RectTransform viewRect { get { return viewport != null ? viewport : transform as RectTransform; } }
 
@@ -64,7 +56,6 @@ namespace UnityEngine.UI
 			get { return new Vector2(GetNormalized(0), GetNormalized(1)); }
 			set { SetNormalized(value.x, 0); SetNormalized(value.y, 1); }
 		}
-		public float horizontalNormalizedPosition { get { return GetNormalized(0); } set { SetNormalized(value, 0); } }
 		public float verticalNormalizedPosition { get { return GetNormalized(1); } set { SetNormalized(value, 1); } }
 
 		protected virtual void SetContentAnchoredPosition(Vector2 position)
@@ -75,8 +66,6 @@ namespace UnityEngine.UI
 			content.anchoredPosition = position;
 			onValueChanged.Invoke(normalizedPosition);
 		}
-
-		public void StopMovement() { velocity = Vector2.zero; }
 
 		public virtual void OnBeginDrag(PointerEventData eventData) { }
 		public virtual void OnEndDrag(PointerEventData eventData) { }
@@ -109,9 +98,7 @@ namespace UnityEngine.UI
 
 		[SerializeField] float m_Value;
 		[SerializeField] float m_Size = 0.2f;
-		public RectTransform handleRect;
 		public Direction direction;
-		public int numberOfSteps;
 		public ScrollEvent onValueChanged = new ScrollEvent();
 
 		public float size { get { return m_Size; } set { m_Size = Mathf.Clamp01(value); } }

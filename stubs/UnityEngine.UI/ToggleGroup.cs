@@ -11,8 +11,6 @@ namespace UnityEngine.UI
 	{
 		readonly List<Toggle> m_Toggles = new List<Toggle>();
 
-		public bool allowSwitchOff { get; set; }
-
 		public void RegisterToggle(Toggle toggle) { if (!m_Toggles.Contains(toggle)) m_Toggles.Add(toggle); }
 		public void UnregisterToggle(Toggle toggle) { m_Toggles.Remove(toggle); }
 
@@ -20,14 +18,6 @@ namespace UnityEngine.UI
 		{
 			foreach (Toggle t in m_Toggles.ToArray())
 				if (t != toggle) t.isOn = false;
-		}
-
-		public bool AnyTogglesOn() { return m_Toggles.Find(t => t.isOn) != null; }
-		public IEnumerable<Toggle> ActiveToggles() { return m_Toggles.FindAll(t => t.isOn); }
-
-		public void SetAllTogglesOff()
-		{
-			foreach (Toggle t in m_Toggles.ToArray()) t.isOn = false;
 		}
 	}
 

@@ -30,34 +30,13 @@ namespace UnityEngine.UI
 	{
 		readonly List<UIVertex> m_Verts = new List<UIVertex>();
 		readonly List<int> m_Indices = new List<int>();
-
-		public int currentVertCount { get { return m_Verts.Count; } }
-		public int currentIndexCount { get { return m_Indices.Count; } }
 		public void Clear() { m_Verts.Clear(); m_Indices.Clear(); }
-		public void PopulateUIVertex(ref UIVertex vertex, int i) { vertex = m_Verts[i]; }
-		public void SetUIVertex(UIVertex vertex, int i) { m_Verts[i] = vertex; }
 		public void AddVert(Vector3 position, Color32 color, Vector2 uv0)
 		{
 			AddVert(new UIVertex { position = position, color = color, uv0 = uv0 });
 		}
 		public void AddVert(UIVertex v) { m_Verts.Add(v); }
 		public void AddTriangle(int idx0, int idx1, int idx2) { m_Indices.Add(idx0); m_Indices.Add(idx1); m_Indices.Add(idx2); }
-		public void AddUIVertexQuad(UIVertex[] verts)
-		{
-			int start = m_Verts.Count;
-			for (int i = 0; i < 4; i++) AddVert(verts[i]);
-			AddTriangle(start, start + 1, start + 2);
-			AddTriangle(start + 2, start + 3, start);
-		}
-		public void GetUIVertexStream(List<UIVertex> stream)
-		{
-			stream.Clear();
-			foreach (int i in m_Indices) stream.Add(m_Verts[i]);
-		}
-		public void AddUIVertexTriangleStream(List<UIVertex> verts)
-		{
-			for (int i = 0; i < verts.Count; i++) { m_Indices.Add(m_Verts.Count); m_Verts.Add(verts[i]); }
-		}
 		public void Dispose() { Clear(); }
 	}
 
@@ -65,13 +44,8 @@ namespace UnityEngine.UI
 	{
 		public Vector3 position;
 		public Vector3 normal;
-		public Vector4 tangent;
 		public Color32 color;
 		public Vector2 uv0;
-		public Vector2 uv1;
-		public Vector2 uv2;
-		public Vector2 uv3;
-		public static UIVertex simpleVert = new UIVertex { color = new Color32(255, 255, 255, 255), normal = Vector3.back, tangent = new Vector4(1f, 0f, 0f, -1f) };
 	}
 
 	[RequireComponent(typeof(RectTransform))]
@@ -81,7 +55,6 @@ namespace UnityEngine.UI
 		[SerializeField] bool m_RaycastTarget = true;
 
 		public virtual Color color { get { return m_Color; } set { m_Color = value; SetVerticesDirty(); } }
-		public virtual bool raycastTarget { get { return m_RaycastTarget; } set { m_RaycastTarget = value; } }
 		public RectTransform rectTransform { get { return transform as RectTransform; } }
 		public Canvas canvas { get { return GetComponentInParent<Canvas>(); } }
 		public int depth { get { return -1; } }
@@ -90,11 +63,8 @@ namespace UnityEngine.UI
 		public virtual void SetLayoutDirty() { if (IsActive() && m_OnDirtyLayoutCallback != null) m_OnDirtyLayoutCallback(); }
 		public virtual void SetVerticesDirty() { if (IsActive() && m_OnDirtyVertsCallback != null) m_OnDirtyVertsCallback(); }
 		public virtual void SetMaterialDirty() { if (IsActive() && m_OnDirtyMaterialCallback != null) m_OnDirtyMaterialCallback(); }
-		public virtual void SetNativeSize() { }
 		public virtual void Rebuild(CanvasUpdate update) { }
 		public virtual bool Raycast(Vector2 sp, Camera eventCamera) { return isActiveAndEnabled && m_RaycastTarget; }
-		public virtual void CrossFadeColor(Color targetColor, float duration, bool ignoreTimeScale, bool useAlpha) { m_Color = targetColor; }
-		public virtual void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale) { m_Color.a = alpha; }
 
 		// builds the mesh into vh (nothing draws it)
 		protected virtual void OnPopulateMesh(VertexHelper vh)
@@ -115,7 +85,6 @@ namespace UnityEngine.UI
 
 	public abstract partial class MaskableGraphic : Graphic
 	{
-		public bool maskable { get; set; } = true;
 	}
 
 	public partial class Image : MaskableGraphic
@@ -124,24 +93,15 @@ namespace UnityEngine.UI
 		public enum FillMethod { Horizontal = 0, Vertical = 1, Radial90 = 2, Radial180 = 3, Radial360 = 4 }
 
 		[SerializeField] Sprite m_Sprite;
-		[SerializeField] float m_FillAmount = 1f;
 
 		public Sprite sprite { get { return m_Sprite; } set { m_Sprite = value; SetAllDirty(); } }
-		public Sprite overrideSprite { get { return m_Sprite; } set { sprite = value; } }
 		public Type type { get; set; }
-		public FillMethod fillMethod { get; set; } = FillMethod.Radial360;
-		public int fillOrigin { get; set; }
-		public bool fillClockwise { get; set; } = true;
-		public bool fillCenter { get; set; } = true;
-		public bool preserveAspect { get; set; }
-		public float fillAmount { get { return m_FillAmount; } set { m_FillAmount = Mathf.Clamp01(value); SetVerticesDirty(); } }
 	}
 
 	public partial class RawImage : MaskableGraphic
 	{
 		[SerializeField] Texture m_Texture;
 		public Texture texture { get { return m_Texture; } set { m_Texture = value; SetVerticesDirty(); } }
-		public Rect uvRect { get; set; } = new Rect(0f, 0f, 1f, 1f);
 	}
 
 	public partial class Text : MaskableGraphic
@@ -150,25 +110,15 @@ namespace UnityEngine.UI
 		public virtual string text { get { return m_Text; } set { m_Text = value ?? ""; SetVerticesDirty(); } }
 		public int fontSize { get; set; } = 14;
 		public TextAnchor alignment { get; set; } = TextAnchor.UpperLeft;
-		public FontStyle fontStyle { get; set; }
-		public bool supportRichText { get; set; } = true;
-		public bool resizeTextForBestFit { get; set; }
 		public float lineSpacing { get; set; } = 1f;
-		public HorizontalWrapMode horizontalOverflow { get; set; }
-		public VerticalWrapMode verticalOverflow { get; set; }
 		public float preferredWidth { get { return m_Text.Length * fontSize * 0.6f; } }
 		public float preferredHeight { get { return fontSize * 1.2f * (1 + m_Text.Split('\n').Length - 1); } }
 	}
-
-	public enum HorizontalWrapMode { Wrap = 0, Overflow = 1 }
-	public enum VerticalWrapMode { Truncate = 0, Overflow = 1 }
 
 	public partial class Selectable : UIBehaviour
 	{
 		[SerializeField] bool m_Interactable = true;
 		[SerializeField] Graphic m_TargetGraphic;
-		public bool interactable { get { return m_Interactable; } set { m_Interactable = value; } }
-		public Graphic targetGraphic { get { return m_TargetGraphic; } set { m_TargetGraphic = value; } }
 		public Image image { get { return m_TargetGraphic as Image; } set { m_TargetGraphic = value; } }
 		public virtual bool IsInteractable() { return m_Interactable; }
 		public virtual void Select() { }
@@ -220,9 +170,6 @@ namespace UnityEngine.UI
 		[SerializeField] float m_MinValue;
 		[SerializeField] float m_MaxValue = 1f;
 		public SliderEvent onValueChanged = new SliderEvent();
-
-		public float minValue { get { return m_MinValue; } set { m_MinValue = value; this.value = m_Value; } }
-		public float maxValue { get { return m_MaxValue; } set { m_MaxValue = value; this.value = m_Value; } }
 		public bool wholeNumbers { get; set; }
 		public float value
 		{
@@ -236,44 +183,29 @@ namespace UnityEngine.UI
 				onValueChanged.Invoke(v);
 			}
 		}
-		public float normalizedValue
-		{
-			get { return Mathf.Approximately(m_MinValue, m_MaxValue) ? 0f : Mathf.InverseLerp(m_MinValue, m_MaxValue, m_Value); }
-			set { this.value = Mathf.Lerp(m_MinValue, m_MaxValue, value); }
-		}
 	}
 
 	[RequireComponent(typeof(Canvas))]
 	public partial class CanvasScaler : UIBehaviour
 	{
 		public enum ScaleMode { ConstantPixelSize = 0, ScaleWithScreenSize = 1, ConstantPhysicalSize = 2 }
-		public enum ScreenMatchMode { MatchWidthOrHeight = 0, Expand = 1, Shrink = 2 }
 
 		public ScaleMode uiScaleMode { get; set; }
 		public Vector2 referenceResolution { get; set; } = new Vector2(800f, 600f);
-		public ScreenMatchMode screenMatchMode { get; set; }
 		public float matchWidthOrHeight { get; set; }
-		public float scaleFactor { get; set; } = 1f;
-		public float referencePixelsPerUnit { get; set; } = 100f;
 	}
 
 	[RequireComponent(typeof(Canvas))]
 	public partial class GraphicRaycaster : BaseRaycaster
 	{
-		public enum BlockingObjects { None = 0, TwoD = 1, ThreeD = 2, All = 3 }
-		public bool ignoreReversedGraphics { get; set; } = true;
-		public BlockingObjects blockingObjects { get; set; }
 	}
 
 	public partial class LayoutElement : UIBehaviour
 	{
-		public bool ignoreLayout { get; set; }
 		public float minWidth { get; set; } = -1f;
 		public float minHeight { get; set; } = -1f;
 		public float preferredWidth { get; set; } = -1f;
 		public float preferredHeight { get; set; } = -1f;
-		public float flexibleWidth { get; set; } = -1f;
-		public float flexibleHeight { get; set; } = -1f;
 		public int layoutPriority { get; set; } = 1;
 	}
 }

@@ -21,28 +21,14 @@ namespace UnityEngine
 
 		public void Call(string methodName, params object[] args) { }
 		public T Call<T>(string methodName, params object[] args) { return Answer<T>(m_ClassName, methodName); }
-		public void CallStatic(string methodName, params object[] args) { }
-		public T CallStatic<T>(string methodName, params object[] args) { return Answer<T>(m_ClassName, methodName); }
 		public T Get<T>(string fieldName) { return Answer<T>(m_ClassName, fieldName); }
 		public void Set<T>(string fieldName, T val) { }
 		public T GetStatic<T>(string fieldName) { return Answer<T>(m_ClassName, fieldName); }
-		public void SetStatic<T>(string fieldName, T val) { }
-		public IntPtr GetRawObject() { return IntPtr.Zero; }
-		public IntPtr GetRawClass() { return IntPtr.Zero; }
 		public void Dispose() { }
 	}
 
 	public partial class AndroidJavaClass : AndroidJavaObject
 	{
 		public AndroidJavaClass(string className) : base(className, true) { }
-	}
-
-	public partial class AndroidJavaProxy
-	{
-		public readonly AndroidJavaClass javaInterface;
-		public AndroidJavaProxy(string javaInterface) { this.javaInterface = new AndroidJavaClass(javaInterface); }
-		public AndroidJavaProxy(AndroidJavaClass javaInterface) { this.javaInterface = javaInterface; }
-		public virtual AndroidJavaObject Invoke(string methodName, object[] args) { return null; }
-		public virtual AndroidJavaObject Invoke(string methodName, AndroidJavaObject[] javaArgs) { return null; }
 	}
 }

@@ -14,14 +14,6 @@ namespace UnityEngine
 	public enum NetworkReachability { NotReachable = 0, ReachableViaCarrierDataNetwork = 1, ReachableViaLocalAreaNetwork = 2 }
 	public enum ThreadPriority { Low = 0, BelowNormal = 1, Normal = 2, High = 4 }
 	public enum LogType { Error = 0, Assert = 1, Warning = 2, Log = 3, Exception = 4 }
-	public enum SystemLanguage
-	{
-		Afrikaans, Arabic, Basque, Belarusian, Bulgarian, Catalan, Chinese, Czech, Danish, Dutch, English, Estonian, Faroese,
-		Finnish, French, German, Greek, Hebrew, Hugarian, Icelandic, Indonesian, Italian, Japanese, Korean, Latvian, Lithuanian,
-		Norwegian, Polish, Portuguese, Romanian, Russian, SerboCroatian, Slovak, Slovenian, Spanish, Swedish, Thai, Turkish,
-		Ukrainian, Vietnamese, ChineseSimplified, ChineseTraditional, Unknown, Hungarian = 18
-	}
-	public enum ApplicationInstallMode { Unknown, Store, DeveloperBuild, Adhoc, Enterprise, Editor }
 
 	public partial class Application
 	{
@@ -31,7 +23,6 @@ namespace UnityEngine
 
 		public static event LogCallback logMessageReceived;
 		public static event LogCallback logMessageReceivedThreaded;
-		public static event LowMemoryCallback lowMemory;
 		public static event Action quitting;
 
 		static int s_TargetFrameRate = -1;
@@ -59,39 +50,15 @@ namespace UnityEngine
 		public static string persistentDataPath { get { return Engine.s_PersistentDataPath.Replace('\\', '/'); } }
 		public static string dataPath { get { return Engine.s_DataRoot.Replace('\\', '/'); } }
 		public static string streamingAssetsPath { get { return Path.Combine(Engine.s_DataRoot, "StreamingAssets").Replace('\\', '/'); } }
-		public static string temporaryCachePath
-		{
-			get
-			{
-				string p = Path.Combine(Engine.s_PersistentDataPath, "cache");
-				Directory.CreateDirectory(p);
-				return p.Replace('\\', '/');
-			}
-		}
 		public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
 		public static bool isEditor { get { return false; } }
 		public static bool isPlaying { get { return true; } }
-		public static bool isMobilePlatform { get { return false; } }
 		public static bool isFocused { get { return true; } }
-		public static bool isBatchMode { get { return true; } }
 		public static string version { get { return "1.0"; } }
-		public static string unityVersion { get { return "2017.4.0f1"; } }
-		public static string productName { get { return "Game"; } }
-		public static string companyName { get { return "mitevex"; } }
-		public static string identifier { get { return "com.mitevex.game"; } }
-		public static string bundleIdentifier { get { return identifier; } }
-		public static string cloudProjectId { get { return ""; } }
-		public static string buildGUID { get { return ""; } }
-		public static bool genuine { get { return true; } }
-		public static bool genuineCheckAvailable { get { return false; } }
-		public static ApplicationInstallMode installMode { get { return ApplicationInstallMode.Unknown; } }
-		public static SystemLanguage systemLanguage { get { return SystemLanguage.ChineseSimplified; } }
 		public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
 		public static int targetFrameRate { get { return s_TargetFrameRate; } set { s_TargetFrameRate = value; } }
 		public static ThreadPriority backgroundLoadingPriority { get { return s_BackgroundLoadingPriority; } set { s_BackgroundLoadingPriority = value; } }
 		public static bool runInBackground { get; set; }
-		public static int streamedBytes { get { return 0; } }
-		public static bool isShowingSplashScreen { get { return false; } }
 
 		public static void Quit()
 		{
@@ -105,14 +72,5 @@ namespace UnityEngine
 		public static void Quit(int exitCode) { Quit(); }
 		public static void CaptureScreenshot(string filename) { }
 		public static void CaptureScreenshot(string filename, int superSize) { }
-		public static void OpenURL(string url) { Debug.Log("Application.OpenURL " + url); }
-		public static void RegisterLogCallback(LogCallback handler) { logMessageReceived += handler; }
-		public static void RegisterLogCallbackThreaded(LogCallback handler) { logMessageReceivedThreaded += handler; }
-		public static bool RequestAdvertisingIdentifierAsync(AdvertisingIdentifierCallback delegateMethod) { return false; }
-		public static bool CanStreamedLevelBeLoaded(string levelName) { return Engine.s_Scenes.ContainsKey(levelName); }
-		public static bool HasUserAuthorization(UserAuthorization mode) { return true; }
-		public static AsyncOperation RequestUserAuthorization(UserAuthorization mode) { return new AsyncOperation(); }
 	}
-
-	public enum UserAuthorization { WebCam = 1, Microphone = 2 }
 }

@@ -24,13 +24,6 @@ namespace UnityEngine
 		public TooltipAttribute(string tooltip) { this.tooltip = tooltip; }
 	}
 
-	[AttributeUsage(AttributeTargets.Field, Inherited = true, AllowMultiple = true)]
-	public class HeaderAttribute : PropertyAttribute
-	{
-		public readonly string header;
-		public HeaderAttribute(string header) { this.header = header; }
-	}
-
 	[AttributeUsage(AttributeTargets.Field, Inherited = true, AllowMultiple = false)]
 	public sealed class RangeAttribute : PropertyAttribute
 	{
@@ -45,31 +38,6 @@ namespace UnityEngine
 		public readonly float height;
 		public SpaceAttribute() { height = 8f; }
 		public SpaceAttribute(float height) { this.height = height; }
-	}
-
-	[AttributeUsage(AttributeTargets.Field, Inherited = true, AllowMultiple = false)]
-	public class TextAreaAttribute : PropertyAttribute
-	{
-		public readonly int minLines;
-		public readonly int maxLines;
-		public TextAreaAttribute() { minLines = 3; maxLines = 3; }
-		public TextAreaAttribute(int minLines, int maxLines) { this.minLines = minLines; this.maxLines = maxLines; }
-	}
-
-	[AttributeUsage(AttributeTargets.Field, Inherited = true, AllowMultiple = false)]
-	public sealed class MultilineAttribute : PropertyAttribute
-	{
-		public readonly int lines;
-		public MultilineAttribute() { lines = 3; }
-		public MultilineAttribute(int lines) { this.lines = lines; }
-	}
-
-	[AttributeUsage(AttributeTargets.Field, Inherited = true, AllowMultiple = false)]
-	public sealed class ContextMenuItemAttribute : PropertyAttribute
-	{
-		public readonly string name;
-		public readonly string function;
-		public ContextMenuItemAttribute(string name, string function) { this.name = name; this.function = function; }
 	}
 
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
@@ -96,13 +64,7 @@ namespace UnityEngine
 	public sealed class ExecuteInEditMode : Attribute { }
 
 	[AttributeUsage(AttributeTargets.Class)]
-	public sealed class ExecuteAlways : Attribute { }
-
-	[AttributeUsage(AttributeTargets.Class)]
 	public sealed class DisallowMultipleComponent : Attribute { }
-
-	[AttributeUsage(AttributeTargets.Class)]
-	public sealed class SelectionBaseAttribute : Attribute { }
 
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = false)]
 	public sealed class CreateAssetMenuAttribute : Attribute
@@ -122,21 +84,6 @@ namespace UnityEngine
 		public ContextMenu(string itemName, bool isValidateFunction) { menuItem = itemName; validate = isValidateFunction; }
 		public ContextMenu(string itemName, bool isValidateFunction, int priority) { menuItem = itemName; validate = isValidateFunction; this.priority = priority; }
 	}
-
-	[AttributeUsage(AttributeTargets.Method)]
-	public sealed class RuntimeInitializeOnLoadMethodAttribute : Attribute
-	{
-		public RuntimeInitializeOnLoadMethodAttribute() { }
-		public RuntimeInitializeOnLoadMethodAttribute(RuntimeInitializeLoadType loadType) { this.loadType = loadType; }
-		public RuntimeInitializeLoadType loadType { get; }
-	}
-	public enum RuntimeInitializeLoadType { AfterSceneLoad = 0, BeforeSceneLoad = 1 }
-
-	[AttributeUsage(AttributeTargets.Method)]
-	public sealed class ImageEffectOpaque : Attribute { }
-
-	[AttributeUsage(AttributeTargets.Method)]
-	public sealed class ImageEffectTransformsToLDR : Attribute { }
 }
 
 namespace UnityEngine.Serialization
@@ -147,10 +94,4 @@ namespace UnityEngine.Serialization
 		public FormerlySerializedAsAttribute(string oldName) { this.oldName = oldName; }
 		public string oldName { get; }
 	}
-}
-
-namespace UnityEngine.Scripting
-{
-	[System.AttributeUsage(System.AttributeTargets.All, Inherited = false)]
-	public class PreserveAttribute : System.Attribute { }
 }

@@ -5,22 +5,14 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
 	public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
-	[Flags] public enum DepthTextureMode { None = 0, Depth = 1, DepthNormals = 2, MotionVectors = 4 }
-	public enum RenderingPath { UsePlayerSettings = -1, VertexLit = 0, Forward = 1, DeferredLighting = 2, DeferredShading = 3 }
-	public enum OpaqueSortMode { Default = 0, FrontToBack = 1, NoDistanceSort = 2 }
-	public enum TransparencySortMode { Default = 0, Perspective = 1, Orthographic = 2, CustomAxis = 3 }
 
 	public partial class Camera : Behaviour
 	{
 		public delegate void CameraCallback(Camera cam);
-		public static CameraCallback onPreCull;
-		public static CameraCallback onPreRender;
-		public static CameraCallback onPostRender;
 
 		public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
 		public Color backgroundColor { get; set; } = new Color(0.19f, 0.3f, 0.47f, 0f);
 		public int cullingMask { get; set; } = -1;
-		public int eventMask { get; set; } = -1;
 		public float depth { get; set; }
 		public float fieldOfView { get; set; } = 60f;
 		public bool orthographic { get; set; }
@@ -28,18 +20,8 @@ namespace UnityEngine
 		public float nearClipPlane { get; set; } = 0.3f;
 		public float farClipPlane { get; set; } = 1000f;
 		public Rect rect { get; set; } = new Rect(0f, 0f, 1f, 1f);
-		public bool useOcclusionCulling { get; set; } = true;
 		public bool allowHDR { get; set; }
 		public bool hdr { get { return allowHDR; } set { allowHDR = value; } }
-		public bool allowMSAA { get; set; } = true;
-		public DepthTextureMode depthTextureMode { get; set; }
-		public RenderingPath renderingPath { get; set; } = RenderingPath.UsePlayerSettings;
-		public OpaqueSortMode opaqueSortMode { get; set; }
-		public TransparencySortMode transparencySortMode { get; set; }
-		public float[] layerCullDistances { get; set; } = new float[32];
-		public bool layerCullSpherical { get; set; }
-		public int targetDisplay { get; set; }
-		public bool stereoEnabled { get { return false; } }
 		public Matrix4x4 worldToCameraMatrix { get { return Matrix4x4.Scale(new Vector3(1f, 1f, -1f)) * transform.worldToLocalMatrix; } }
 		public Matrix4x4 projectionMatrix
 		{
@@ -49,16 +31,12 @@ namespace UnityEngine
 					: Matrix4x4.Perspective(fieldOfView, aspect, nearClipPlane, farClipPlane);
 			}
 		}
-		public Matrix4x4 cameraToWorldMatrix { get { return worldToCameraMatrix.inverse; } }
 		public Rect pixelRect
 		{
 			get { Rect r = rect; return new Rect(r.x * Screen.width, r.y * Screen.height, r.width * Screen.width, r.height * Screen.height); }
 			set { rect = new Rect(value.x / Screen.width, value.y / Screen.height, value.width / Screen.width, value.height / Screen.height); }
 		}
-		public int pixelWidth { get { return (int)pixelRect.width; } }
-		public int pixelHeight { get { return (int)pixelRect.height; } }
 		public float aspect { get { Rect r = pixelRect; return r.height > 0f ? r.width / r.height : 1f; } set { } }
-		public Vector3 velocity { get { return Vector3.zero; } }
 
 		public static Camera main
 		{
@@ -74,28 +52,6 @@ namespace UnityEngine
 			}
 		}
 		public static Camera current { get { return null; } }
-		public static Camera[] allCameras
-		{
-			get
-			{
-				List<Camera> r = new List<Camera>();
-				foreach (GameObject go in Engine.LiveObjects())
-				{
-					if (!go.activeInHierarchy) continue;
-					foreach (Component c in go.m_Components)
-						if (c is Camera && !c.m_Destroyed && ((Camera)c).enabled) r.Add((Camera)c);
-				}
-				return r.ToArray();
-			}
-		}
-		public static int allCamerasCount { get { return allCameras.Length; } }
-		public static int GetAllCameras(Camera[] cameras)
-		{
-			Camera[] all = allCameras;
-			int n = Math.Min(all.Length, cameras.Length);
-			Array.Copy(all, cameras, n);
-			return n;
-		}
 
 		// local camera space: +z forward
 		float HalfHeight(float z) { return orthographic ? orthographicSize : Mathf.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad) * z; }
@@ -138,18 +94,6 @@ namespace UnityEngine
 		public Ray ScreenPointToRay(Vector3 position) { return ViewportPointToRay(ScreenToViewportPoint(position)); }
 
 		public void Render() { }
-		public void ResetAspect() { }
-		public void ResetProjectionMatrix() { }
-		public void ResetWorldToCameraMatrix() { }
-		public void ResetReplacementShader() { }
 		public void SetReplacementShader(Shader shader, string replacementTag) { }
-		public void RenderWithShader(Shader shader, string replacementTag) { }
-		public void CopyFrom(Camera other)
-		{
-			clearFlags = other.clearFlags; backgroundColor = other.backgroundColor; cullingMask = other.cullingMask; depth = other.depth;
-			fieldOfView = other.fieldOfView; orthographic = other.orthographic; orthographicSize = other.orthographicSize;
-			nearClipPlane = other.nearClipPlane; farClipPlane = other.farClipPlane; rect = other.rect;
-			transform.position = other.transform.position; transform.rotation = other.transform.rotation;
-		}
 	}
 }

@@ -107,26 +107,11 @@ namespace UnityEngine
 		public virtual void Reset() { }
 	}
 
-	public partial class WaitForSecondsRealtime : CustomYieldInstruction
-	{
-		double m_Until;
-		public float waitTime { get; set; }
-		public WaitForSecondsRealtime(float time) { waitTime = time; m_Until = Engine.s_UnscaledTime + time; }
-		public override bool keepWaiting { get { return Engine.s_UnscaledTime + 1E-5 < m_Until; } }
-	}
-
 	public sealed partial class WaitUntil : CustomYieldInstruction
 	{
 		Func<bool> m_Predicate;
 		public WaitUntil(Func<bool> predicate) { m_Predicate = predicate; }
 		public override bool keepWaiting { get { return !m_Predicate(); } }
-	}
-
-	public sealed partial class WaitWhile : CustomYieldInstruction
-	{
-		Func<bool> m_Predicate;
-		public WaitWhile(Func<bool> predicate) { m_Predicate = predicate; }
-		public override bool keepWaiting { get { return m_Predicate(); } }
 	}
 
 	// Done at the end of a frame once Poll() says so (the base: the frame it was made); subclasses override Poll.

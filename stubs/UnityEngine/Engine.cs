@@ -163,17 +163,6 @@ namespace UnityEngine
 		// ---------------- objects ----------------
 		internal static void Register(GameObject go) { s_Objects.Add(go); }
 		internal static List<GameObject> LiveObjects() { return s_Objects; }
-		internal static int RootIndex(GameObject go)
-		{
-			int i = 0;
-			foreach (GameObject g in s_Objects)
-			{
-				if ((object)g.m_Transform.m_Parent != null) continue;
-				if (ReferenceEquals(g, go)) return i;
-				i++;
-			}
-			return -1;
-		}
 		internal static Scene SceneOf(GameObject go)
 		{
 			return go.m_Transform.root.m_GameObject.m_Kept ? new Scene("DontDestroyOnLoad", -1) : SceneManager.GetActiveScene();
@@ -515,11 +504,6 @@ namespace UnityEngine
 		internal static void CancelInvoke(MonoBehaviour mb, string name)
 		{
 			s_Invokes.RemoveAll(i => ReferenceEquals(i.mb, mb) && (name == null || i.name == name));
-		}
-
-		internal static bool IsInvoking(MonoBehaviour mb, string name)
-		{
-			return s_Invokes.Exists(i => ReferenceEquals(i.mb, mb) && (name == null || i.name == name));
 		}
 
 		static void RunInvokes()

@@ -10,9 +10,6 @@ namespace UnityEngine.Events
 	public delegate void UnityAction<T0, T1, T2>(T0 arg0, T1 arg1, T2 arg2);
 	public delegate void UnityAction<T0, T1, T2, T3>(T0 arg0, T1 arg1, T2 arg2, T3 arg3);
 
-	public enum PersistentListenerMode { EventDefined, Void, Object, Int, Float, String, Bool }
-	public enum UnityEventCallState { Off = 0, EditorAndRuntime = 1, RuntimeOnly = 2 }
-
 	[Serializable]
 	public abstract partial class UnityEventBase
 	{
@@ -24,11 +21,6 @@ namespace UnityEngine.Events
 			int i = m_Calls.LastIndexOf(d);
 			if (i >= 0) m_Calls.RemoveAt(i);
 		}
-		public void RemoveAllListeners() { m_Calls.Clear(); }
-		public int GetPersistentEventCount() { return 0; }
-		public string GetPersistentMethodName(int index) { return ""; }
-		public Object GetPersistentTarget(int index) { return null; }
-		public void SetPersistentListenerState(int index, UnityEventCallState state) { }
 		public override string ToString() { return base.ToString() + " " + GetType().FullName; }
 	}
 

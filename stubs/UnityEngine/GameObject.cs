@@ -57,13 +57,6 @@ namespace UnityEngine
 			m_ActiveSelf = value;
 			if (before != activeInHierarchy) Engine.ActivationChanged(this, !before);
 		}
-		public void SetActiveRecursively(bool state)
-		{
-			SetActive(state);
-			foreach (Transform c in m_Transform.m_Children.ToArray()) c.gameObject.SetActiveRecursively(state);
-		}
-
-		public bool CompareTag(string tag) { return m_Tag == tag; }
 
 		// --- components ---
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
@@ -95,7 +88,6 @@ namespace UnityEngine
 			}
 			return null;
 		}
-		public bool TryGetComponent<T>(out T component) { component = GetComponent<T>(); return component != null; }
 		public T[] GetComponents<T>() { List<T> r = new List<T>(); GetComponents(r); return r.ToArray(); }
 		public void GetComponents<T>(List<T> results)
 		{
@@ -170,28 +162,6 @@ namespace UnityEngine
 			}
 			return null;
 		}
-		public T[] GetComponentsInParent<T>() { return GetComponentsInParent<T>(false); }
-		public T[] GetComponentsInParent<T>(bool includeInactive)
-		{
-			List<T> r = new List<T>();
-			for (Transform t = m_Transform; (object)t != null; t = t.m_Parent)
-			{
-				if (!includeInactive && !t.m_GameObject.activeInHierarchy) continue;
-				foreach (Component c in t.m_GameObject.m_Components)
-					if (c is T && !c.m_Destroyed) r.Add((T)(object)c);
-			}
-			return r.ToArray();
-		}
-		public Component[] GetComponentsInParent(Type type, bool includeInactive = false)
-		{
-			List<Component> r = new List<Component>();
-			for (Transform t = m_Transform; (object)t != null; t = t.m_Parent)
-			{
-				if (!includeInactive && !t.m_GameObject.activeInHierarchy) continue;
-				r.AddRange(t.m_GameObject.GetComponents(type));
-			}
-			return r.ToArray();
-		}
 
 		// --- messages ---
 		public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
@@ -207,21 +177,6 @@ namespace UnityEngine
 			}
 			if (!found && options == SendMessageOptions.RequireReceiver)
 				Debug.LogError("SendMessage " + methodName + " has no receiver!");
-		}
-		public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-		{
-			for (Transform t = m_Transform; (object)t != null; t = t.m_Parent)
-				t.m_GameObject.SendMessage(methodName, value, SendMessageOptions.DontRequireReceiver);
-		}
-		public void SendMessageUpwards(string methodName, SendMessageOptions options) { SendMessageUpwards(methodName, null, options); }
-		public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string methodName, object parameter) { BroadcastMessage(methodName, parameter, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string methodName, SendMessageOptions options) { BroadcastMessage(methodName, null, options); }
-		public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options)
-		{
-			if (!activeInHierarchy) return;
-			SendMessage(methodName, parameter, SendMessageOptions.DontRequireReceiver);
-			foreach (Transform t in m_Transform.m_Children.ToArray()) t.m_GameObject.BroadcastMessage(methodName, parameter, options);
 		}
 
 		// --- static lookup ---
@@ -243,19 +198,11 @@ namespace UnityEngine
 			}
 			return null;
 		}
-		public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
 		public static GameObject FindGameObjectWithTag(string tag)
 		{
 			foreach (GameObject go in Engine.LiveObjects())
 				if (go.m_Tag == tag && go.activeInHierarchy) return go;
 			return null;
-		}
-		public static GameObject[] FindGameObjectsWithTag(string tag)
-		{
-			List<GameObject> r = new List<GameObject>();
-			foreach (GameObject go in Engine.LiveObjects())
-				if (go.m_Tag == tag && go.activeInHierarchy) r.Add(go);
-			return r.ToArray();
 		}
 	}
 }

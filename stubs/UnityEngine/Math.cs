@@ -7,7 +7,6 @@ namespace UnityEngine
 	public static partial class Mathf
 	{
 		public const float PI = (float)Math.PI;
-		public const float Infinity = float.PositiveInfinity;
 		public const float NegativeInfinity = float.NegativeInfinity;
 		public const float Deg2Rad = PI / 180f;
 		public const float Rad2Deg = 180f / PI;
@@ -32,11 +31,8 @@ namespace UnityEngine
 		public static int Max(int a, int b) { return a > b ? a : b; }
 		public static int Max(params int[] v) { int m = v.Length > 0 ? v[0] : 0; foreach (int f in v) if (f > m) m = f; return m; }
 		public static float Pow(float f, float p) { return (float)Math.Pow(f, p); }
-		public static float Exp(float p) { return (float)Math.Exp(p); }
 		public static float Log(float f, float p) { return (float)Math.Log(f, p); }
 		public static float Log(float f) { return (float)Math.Log(f); }
-		public static float Log10(float f) { return (float)Math.Log10(f); }
-		public static float Ceil(float f) { return (float)Math.Ceiling(f); }
 		public static float Floor(float f) { return (float)Math.Floor(f); }
 		public static float Round(float f) { return (float)Math.Round(f, MidpointRounding.ToEven); }
 		public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }
@@ -48,77 +44,7 @@ namespace UnityEngine
 		public static float Clamp01(float value) { return value < 0f ? 0f : (value > 1f ? 1f : value); }
 		public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
 		public static float LerpUnclamped(float a, float b, float t) { return a + (b - a) * t; }
-		public static float LerpAngle(float a, float b, float t)
-		{
-			float num = Repeat(b - a, 360f);
-			if (num > 180f) num -= 360f;
-			return a + num * Clamp01(t);
-		}
-		public static float MoveTowards(float current, float target, float maxDelta)
-		{
-			if (Abs(target - current) <= maxDelta) return target;
-			return current + Sign(target - current) * maxDelta;
-		}
-		public static float MoveTowardsAngle(float current, float target, float maxDelta)
-		{
-			float d = DeltaAngle(current, target);
-			if (-maxDelta < d && d < maxDelta) return target;
-			return MoveTowards(current, current + d, maxDelta);
-		}
-		public static float SmoothStep(float from, float to, float t)
-		{
-			t = Clamp01(t);
-			t = -2f * t * t * t + 3f * t * t;
-			return to * t + from * (1f - t);
-		}
-		public static bool Approximately(float a, float b)
-		{
-			return Abs(b - a) < Max(1E-06f * Max(Abs(a), Abs(b)), Epsilon * 8f);
-		}
-		public static float SmoothDamp(float current, float target, ref float currentVelocity, float smoothTime)
-		{
-			return SmoothDamp(current, target, ref currentVelocity, smoothTime, Infinity, Time.deltaTime);
-		}
-		public static float SmoothDamp(float current, float target, ref float currentVelocity, float smoothTime, float maxSpeed)
-		{
-			return SmoothDamp(current, target, ref currentVelocity, smoothTime, maxSpeed, Time.deltaTime);
-		}
-		public static float SmoothDamp(float current, float target, ref float currentVelocity, float smoothTime, float maxSpeed, float deltaTime)
-		{
-			smoothTime = Max(0.0001f, smoothTime);
-			float num = 2f / smoothTime;
-			float num2 = num * deltaTime;
-			float num3 = 1f / (1f + num2 + 0.48f * num2 * num2 + 0.235f * num2 * num2 * num2);
-			float num4 = current - target;
-			float num5 = target;
-			float num6 = maxSpeed * smoothTime;
-			num4 = Clamp(num4, -num6, num6);
-			target = current - num4;
-			float num7 = (currentVelocity + num * num4) * deltaTime;
-			currentVelocity = (currentVelocity - num * num7) * num3;
-			float num8 = target + (num4 + num7) * num3;
-			if (num5 - current > 0f == num8 > num5)
-			{
-				num8 = num5;
-				currentVelocity = (num8 - num5) / deltaTime;
-			}
-			return num8;
-		}
-		public static float Repeat(float t, float length) { return Clamp(t - Floor(t / length) * length, 0f, length); }
-		public static float PingPong(float t, float length) { t = Repeat(t, length * 2f); return length - Abs(t - length); }
-		public static float InverseLerp(float a, float b, float value) { return a != b ? Clamp01((value - a) / (b - a)) : 0f; }
-		public static float DeltaAngle(float current, float target)
-		{
-			float num = Repeat(target - current, 360f);
-			if (num > 180f) num -= 360f;
-			return num;
-		}
-		public static bool IsPowerOfTwo(int value) { return value > 0 && (value & (value - 1)) == 0; }
-		public static int NextPowerOfTwo(int value) { int p = 1; while (p < value) p <<= 1; return p; }
-		public static int ClosestPowerOfTwo(int value) { int n = NextPowerOfTwo(value); int lo = n >> 1; return (lo > 0 && value - lo < n - value) ? lo : n; }
 		public static float GammaToLinearSpace(float v) { return Pow(v, 2.2f); }
-		public static float LinearToGammaSpace(float v) { return Pow(v, 1f / 2.2f); }
-		public static float PerlinNoise(float x, float y) { return 0.5f + 0.5f * Sin(x * 12.9898f + y * 78.233f); }
 
 		internal static string F(float f) { return f.ToString("F1", CultureInfo.InvariantCulture); }
 	}
@@ -148,25 +74,10 @@ namespace UnityEngine
 		public static Vector2 Scale(Vector2 a, Vector2 b) { return new Vector2(a.x * b.x, a.y * b.y); }
 		public static float Dot(Vector2 a, Vector2 b) { return a.x * b.x + a.y * b.y; }
 		public static float Distance(Vector2 a, Vector2 b) { return (a - b).magnitude; }
-		public static float Angle(Vector2 from, Vector2 to)
-		{
-			float d = Mathf.Sqrt(from.sqrMagnitude * to.sqrMagnitude);
-			if (d < 1E-15f) return 0f;
-			return Mathf.Acos(Mathf.Clamp(Dot(from, to) / d, -1f, 1f)) * Mathf.Rad2Deg;
-		}
-		public static float SignedAngle(Vector2 from, Vector2 to) { return Angle(from, to) * Mathf.Sign(from.x * to.y - from.y * to.x); }
 		public static Vector2 Lerp(Vector2 a, Vector2 b, float t) { t = Mathf.Clamp01(t); return new Vector2(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t); }
 		public static Vector2 LerpUnclamped(Vector2 a, Vector2 b, float t) { return new Vector2(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t); }
-		public static Vector2 MoveTowards(Vector2 current, Vector2 target, float maxDistanceDelta)
-		{
-			Vector2 d = target - current; float m = d.magnitude;
-			if (m <= maxDistanceDelta || m == 0f) return target;
-			return current + d / m * maxDistanceDelta;
-		}
-		public static Vector2 ClampMagnitude(Vector2 v, float maxLength) { return v.sqrMagnitude > maxLength * maxLength ? v.normalized * maxLength : v; }
 		public static Vector2 Min(Vector2 a, Vector2 b) { return new Vector2(Mathf.Min(a.x, b.x), Mathf.Min(a.y, b.y)); }
 		public static Vector2 Max(Vector2 a, Vector2 b) { return new Vector2(Mathf.Max(a.x, b.x), Mathf.Max(a.y, b.y)); }
-		public static Vector2 Reflect(Vector2 dir, Vector2 n) { return -2f * Dot(n, dir) * n + dir; }
 		public static Vector2 operator +(Vector2 a, Vector2 b) { return new Vector2(a.x + b.x, a.y + b.y); }
 		public static Vector2 operator -(Vector2 a, Vector2 b) { return new Vector2(a.x - b.x, a.y - b.y); }
 		public static Vector2 operator *(Vector2 a, Vector2 b) { return new Vector2(a.x * b.x, a.y * b.y); }
@@ -186,24 +97,6 @@ namespace UnityEngine
 		public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2); }
 		public override string ToString() { return "(" + Mathf.F(x) + ", " + Mathf.F(y) + ")"; }
 		public string ToString(string format) { return "(" + x.ToString(format, CultureInfo.InvariantCulture) + ", " + y.ToString(format, CultureInfo.InvariantCulture) + ")"; }
-	}
-
-	public partial struct Vector2Int : IEquatable<Vector2Int>
-	{
-		public int x;
-		public int y;
-		public Vector2Int(int x, int y) { this.x = x; this.y = y; }
-		public static Vector2Int zero { get { return new Vector2Int(0, 0); } }
-		public static Vector2Int one { get { return new Vector2Int(1, 1); } }
-		public static implicit operator Vector2(Vector2Int v) { return new Vector2(v.x, v.y); }
-		public static Vector2Int operator +(Vector2Int a, Vector2Int b) { return new Vector2Int(a.x + b.x, a.y + b.y); }
-		public static Vector2Int operator -(Vector2Int a, Vector2Int b) { return new Vector2Int(a.x - b.x, a.y - b.y); }
-		public static bool operator ==(Vector2Int a, Vector2Int b) { return a.x == b.x && a.y == b.y; }
-		public static bool operator !=(Vector2Int a, Vector2Int b) { return !(a == b); }
-		public bool Equals(Vector2Int o) { return this == o; }
-		public override bool Equals(object o) { return o is Vector2Int v && Equals(v); }
-		public override int GetHashCode() { return x ^ (y << 2); }
-		public override string ToString() { return "(" + x + ", " + y + ")"; }
 	}
 
 	public partial struct Vector3 : IEquatable<Vector3>
@@ -235,13 +128,9 @@ namespace UnityEngine
 		public static Vector3 right { get { return new Vector3(1f, 0f, 0f); } }
 		public static Vector3 forward { get { return new Vector3(0f, 0f, 1f); } }
 		public static Vector3 back { get { return new Vector3(0f, 0f, -1f); } }
-		public static Vector3 positiveInfinity { get { return new Vector3(float.PositiveInfinity, float.PositiveInfinity, float.PositiveInfinity); } }
-		public static Vector3 negativeInfinity { get { return new Vector3(float.NegativeInfinity, float.NegativeInfinity, float.NegativeInfinity); } }
 		public float magnitude { get { return Mathf.Sqrt(x * x + y * y + z * z); } }
 		public float sqrMagnitude { get { return x * x + y * y + z * z; } }
 		public Vector3 normalized { get { return Normalize(this); } }
-		public static float Magnitude(Vector3 v) { return v.magnitude; }
-		public static float SqrMagnitude(Vector3 v) { return v.sqrMagnitude; }
 		public static Vector3 Normalize(Vector3 v) { float m = v.magnitude; return m > kEpsilon ? v / m : zero; }
 		public void Normalize() { this = Normalize(this); }
 		public void Scale(Vector3 s) { x *= s.x; y *= s.y; z *= s.z; }
@@ -249,16 +138,6 @@ namespace UnityEngine
 		public static float Dot(Vector3 a, Vector3 b) { return a.x * b.x + a.y * b.y + a.z * b.z; }
 		public static Vector3 Cross(Vector3 a, Vector3 b) { return new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x); }
 		public static float Distance(Vector3 a, Vector3 b) { return (a - b).magnitude; }
-		public static float Angle(Vector3 from, Vector3 to)
-		{
-			float d = Mathf.Sqrt(from.sqrMagnitude * to.sqrMagnitude);
-			if (d < 1E-15f) return 0f;
-			return Mathf.Acos(Mathf.Clamp(Dot(from, to) / d, -1f, 1f)) * Mathf.Rad2Deg;
-		}
-		public static float SignedAngle(Vector3 from, Vector3 to, Vector3 axis)
-		{
-			return Angle(from, to) * Mathf.Sign(Dot(axis, Cross(from, to)));
-		}
 		public static Vector3 Lerp(Vector3 a, Vector3 b, float t) { t = Mathf.Clamp01(t); return LerpUnclamped(a, b, t); }
 		public static Vector3 LerpUnclamped(Vector3 a, Vector3 b, float t) { return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t); }
 		public static Vector3 Slerp(Vector3 a, Vector3 b, float t)
@@ -269,40 +148,7 @@ namespace UnityEngine
 			Quaternion q = Quaternion.Slerp(Quaternion.identity, Quaternion.FromToRotation(a, b), t);
 			return (q * (a / ma)) * Mathf.Lerp(ma, mb, t);
 		}
-		public static Vector3 MoveTowards(Vector3 current, Vector3 target, float maxDistanceDelta)
-		{
-			Vector3 d = target - current; float m = d.magnitude;
-			if (m <= maxDistanceDelta || m == 0f) return target;
-			return current + d / m * maxDistanceDelta;
-		}
-		public static Vector3 RotateTowards(Vector3 current, Vector3 target, float maxRadiansDelta, float maxMagnitudeDelta)
-		{
-			float angle = Angle(current, target) * Mathf.Deg2Rad;
-			if (angle < kEpsilon) return MoveTowards(current, target, maxMagnitudeDelta);
-			float t = Mathf.Min(1f, maxRadiansDelta / angle);
-			return Slerp(current, target, t);
-		}
-		public static Vector3 SmoothDamp(Vector3 current, Vector3 target, ref Vector3 currentVelocity, float smoothTime)
-		{
-			return SmoothDamp(current, target, ref currentVelocity, smoothTime, Mathf.Infinity, Time.deltaTime);
-		}
-		public static Vector3 SmoothDamp(Vector3 current, Vector3 target, ref Vector3 currentVelocity, float smoothTime, float maxSpeed)
-		{
-			return SmoothDamp(current, target, ref currentVelocity, smoothTime, maxSpeed, Time.deltaTime);
-		}
-		public static Vector3 SmoothDamp(Vector3 current, Vector3 target, ref Vector3 currentVelocity, float smoothTime, float maxSpeed, float deltaTime)
-		{
-			float vx = currentVelocity.x, vy = currentVelocity.y, vz = currentVelocity.z;
-			Vector3 r = new Vector3(Mathf.SmoothDamp(current.x, target.x, ref vx, smoothTime, maxSpeed, deltaTime),
-				Mathf.SmoothDamp(current.y, target.y, ref vy, smoothTime, maxSpeed, deltaTime),
-				Mathf.SmoothDamp(current.z, target.z, ref vz, smoothTime, maxSpeed, deltaTime));
-			currentVelocity = new Vector3(vx, vy, vz);
-			return r;
-		}
-		public static Vector3 ClampMagnitude(Vector3 v, float maxLength) { return v.sqrMagnitude > maxLength * maxLength ? v.normalized * maxLength : v; }
 		public static Vector3 Project(Vector3 v, Vector3 n) { float d = Dot(n, n); return d < Mathf.Epsilon ? zero : n * Dot(v, n) / d; }
-		public static Vector3 ProjectOnPlane(Vector3 v, Vector3 n) { return v - Project(v, n); }
-		public static Vector3 Reflect(Vector3 dir, Vector3 n) { return -2f * Dot(n, dir) * n + dir; }
 		public static Vector3 Min(Vector3 a, Vector3 b) { return new Vector3(Mathf.Min(a.x, b.x), Mathf.Min(a.y, b.y), Mathf.Min(a.z, b.z)); }
 		public static Vector3 Max(Vector3 a, Vector3 b) { return new Vector3(Mathf.Max(a.x, b.x), Mathf.Max(a.y, b.y), Mathf.Max(a.z, b.z)); }
 		public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
@@ -322,22 +168,6 @@ namespace UnityEngine
 			CultureInfo c = CultureInfo.InvariantCulture;
 			return "(" + x.ToString(format, c) + ", " + y.ToString(format, c) + ", " + z.ToString(format, c) + ")";
 		}
-	}
-
-	public partial struct Vector3Int : IEquatable<Vector3Int>
-	{
-		public int x;
-		public int y;
-		public int z;
-		public Vector3Int(int x, int y, int z) { this.x = x; this.y = y; this.z = z; }
-		public static Vector3Int zero { get { return new Vector3Int(0, 0, 0); } }
-		public static implicit operator Vector3(Vector3Int v) { return new Vector3(v.x, v.y, v.z); }
-		public static bool operator ==(Vector3Int a, Vector3Int b) { return a.x == b.x && a.y == b.y && a.z == b.z; }
-		public static bool operator !=(Vector3Int a, Vector3Int b) { return !(a == b); }
-		public bool Equals(Vector3Int o) { return this == o; }
-		public override bool Equals(object o) { return o is Vector3Int v && Equals(v); }
-		public override int GetHashCode() { return x ^ (y << 2) ^ (z >> 2); }
-		public override string ToString() { return "(" + x + ", " + y + ", " + z + ")"; }
 	}
 
 	public partial struct Vector4 : IEquatable<Vector4>
@@ -432,11 +262,6 @@ namespace UnityEngine
 		public static bool operator ==(Quaternion a, Quaternion b) { return Dot(a, b) > 0.999999f; }
 		public static bool operator !=(Quaternion a, Quaternion b) { return !(a == b); }
 		public static float Dot(Quaternion a, Quaternion b) { return a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w; }
-		public static float Angle(Quaternion a, Quaternion b)
-		{
-			float d = Mathf.Min(Mathf.Abs(Dot(a, b)), 1f);
-			return d > 0.999999f ? 0f : Mathf.Acos(d) * 2f * Mathf.Rad2Deg;
-		}
 		public static Quaternion Inverse(Quaternion q)
 		{
 			float n = Dot(q, q);
@@ -458,13 +283,6 @@ namespace UnityEngine
 			float h = angle * Mathf.Deg2Rad * 0.5f;
 			float s = Mathf.Sin(h);
 			return new Quaternion(axis.x * s, axis.y * s, axis.z * s, Mathf.Cos(h));
-		}
-		public void ToAngleAxis(out float angle, out Vector3 axis)
-		{
-			Quaternion q = Normalize(this);
-			angle = 2f * Mathf.Acos(Mathf.Clamp(q.w, -1f, 1f)) * Mathf.Rad2Deg;
-			float s = Mathf.Sqrt(1f - q.w * q.w);
-			axis = s < 0.0001f ? Vector3.right : new Vector3(q.x / s, q.y / s, q.z / s);
 		}
 		public static Quaternion Euler(float x, float y, float z)
 		{
@@ -513,7 +331,6 @@ namespace UnityEngine
 			Vector3 c = Vector3.Cross(from, to);
 			return Normalize(new Quaternion(c.x, c.y, c.z, 1f + d));
 		}
-		public void SetFromToRotation(Vector3 from, Vector3 to) { this = FromToRotation(from, to); }
 		public static Quaternion LookRotation(Vector3 forward) { return LookRotation(forward, Vector3.up); }
 		public static Quaternion LookRotation(Vector3 forward, Vector3 upwards)
 		{
@@ -550,8 +367,6 @@ namespace UnityEngine
 			}
 			return Normalize(q);
 		}
-		public void SetLookRotation(Vector3 view) { this = LookRotation(view); }
-		public void SetLookRotation(Vector3 view, Vector3 up) { this = LookRotation(view, up); }
 		public static Quaternion Slerp(Quaternion a, Quaternion b, float t) { return SlerpUnclamped(a, b, Mathf.Clamp01(t)); }
 		public static Quaternion SlerpUnclamped(Quaternion a, Quaternion b, float t)
 		{
@@ -569,12 +384,6 @@ namespace UnityEngine
 			if (Dot(a, b) < 0f) b = new Quaternion(-b.x, -b.y, -b.z, -b.w);
 			return Normalize(new Quaternion(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t, a.w + (b.w - a.w) * t));
 		}
-		public static Quaternion RotateTowards(Quaternion from, Quaternion to, float maxDegreesDelta)
-		{
-			float a = Angle(from, to);
-			if (a == 0f) return to;
-			return SlerpUnclamped(from, to, Mathf.Min(1f, maxDegreesDelta / a));
-		}
 		public bool Equals(Quaternion o) { return x == o.x && y == o.y && z == o.z && w == o.w; }
 		public override bool Equals(object o) { return o is Quaternion q && Equals(q); }
 		public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2) ^ (z.GetHashCode() >> 2) ^ (w.GetHashCode() >> 1); }
@@ -588,7 +397,6 @@ namespace UnityEngine
 		public Rect(Vector2 position, Vector2 size) : this(position.x, position.y, size.x, size.y) { }
 		public Rect(Rect source) : this(source.x, source.y, source.width, source.height) { }
 		public static Rect zero { get { return new Rect(0f, 0f, 0f, 0f); } }
-		public static Rect MinMaxRect(float xmin, float ymin, float xmax, float ymax) { return new Rect(xmin, ymin, xmax - xmin, ymax - ymin); }
 		public void Set(float x, float y, float width, float height) { m_XMin = x; m_YMin = y; m_Width = width; m_Height = height; }
 		public float x { get { return m_XMin; } set { m_XMin = value; } }
 		public float y { get { return m_YMin; } set { m_YMin = value; } }
@@ -605,7 +413,6 @@ namespace UnityEngine
 		public float yMax { get { return m_Height + m_YMin; } set { m_Height = value - m_YMin; } }
 		public bool Contains(Vector2 p) { return p.x >= xMin && p.x < xMax && p.y >= yMin && p.y < yMax; }
 		public bool Contains(Vector3 p) { return Contains((Vector2)p); }
-		public bool Overlaps(Rect o) { return o.xMax > xMin && o.xMin < xMax && o.yMax > yMin && o.yMin < yMax; }
 		public static bool operator ==(Rect a, Rect b) { return a.x == b.x && a.y == b.y && a.width == b.width && a.height == b.height; }
 		public static bool operator !=(Rect a, Rect b) { return !(a == b); }
 		public bool Equals(Rect o) { return this == o; }
@@ -624,17 +431,10 @@ namespace UnityEngine
 		public Vector3 min { get { return m_Center - m_Extents; } set { SetMinMax(value, max); } }
 		public Vector3 max { get { return m_Center + m_Extents; } set { SetMinMax(min, value); } }
 		public void SetMinMax(Vector3 min, Vector3 max) { m_Extents = (max - min) * 0.5f; m_Center = min + m_Extents; }
-		public void Encapsulate(Vector3 p) { SetMinMax(Vector3.Min(min, p), Vector3.Max(max, p)); }
-		public void Encapsulate(Bounds b) { Encapsulate(b.min); Encapsulate(b.max); }
-		public void Expand(float amount) { m_Extents += new Vector3(amount, amount, amount) * 0.5f; }
 		public bool Contains(Vector3 p)
 		{
 			Vector3 a = min, b = max;
 			return p.x >= a.x && p.x <= b.x && p.y >= a.y && p.y <= b.y && p.z >= a.z && p.z <= b.z;
-		}
-		public bool Intersects(Bounds o)
-		{
-			return min.x <= o.max.x && max.x >= o.min.x && min.y <= o.max.y && max.y >= o.min.y && min.z <= o.max.z && max.z >= o.min.z;
 		}
 		public static bool operator ==(Bounds a, Bounds b) { return a.center == b.center && a.extents == b.extents; }
 		public static bool operator !=(Bounds a, Bounds b) { return !(a == b); }
@@ -652,25 +452,6 @@ namespace UnityEngine
 		public Vector3 direction { get { return m_Direction; } set { m_Direction = value.normalized; } }
 		public Vector3 GetPoint(float distance) { return m_Origin + m_Direction * distance; }
 		public override string ToString() { return "Origin: " + m_Origin + ", Dir: " + m_Direction; }
-	}
-
-	public partial struct Plane
-	{
-		Vector3 m_Normal; float m_Distance;
-		public Plane(Vector3 inNormal, Vector3 inPoint) { m_Normal = inNormal.normalized; m_Distance = -Vector3.Dot(m_Normal, inPoint); }
-		public Plane(Vector3 inNormal, float d) { m_Normal = inNormal.normalized; m_Distance = d; }
-		public Vector3 normal { get { return m_Normal; } set { m_Normal = value; } }
-		public float distance { get { return m_Distance; } set { m_Distance = value; } }
-		public float GetDistanceToPoint(Vector3 p) { return Vector3.Dot(m_Normal, p) + m_Distance; }
-		public bool GetSide(Vector3 p) { return GetDistanceToPoint(p) > 0f; }
-		public bool Raycast(Ray ray, out float enter)
-		{
-			float a = Vector3.Dot(ray.direction, m_Normal);
-			float num = -Vector3.Dot(ray.origin, m_Normal) - m_Distance;
-			if (Mathf.Approximately(a, 0f)) { enter = 0f; return false; }
-			enter = num / a;
-			return enter > 0f;
-		}
 	}
 
 	public partial struct Matrix4x4 : IEquatable<Matrix4x4>
@@ -704,10 +485,6 @@ namespace UnityEngine
 				}
 			}
 		}
-		public Vector4 GetColumn(int i) { return new Vector4(this[0, i], this[1, i], this[2, i], this[3, i]); }
-		public Vector4 GetRow(int i) { return new Vector4(this[i, 0], this[i, 1], this[i, 2], this[i, 3]); }
-		public void SetColumn(int i, Vector4 c) { this[0, i] = c.x; this[1, i] = c.y; this[2, i] = c.z; this[3, i] = c.w; }
-		public void SetRow(int i, Vector4 r) { this[i, 0] = r.x; this[i, 1] = r.y; this[i, 2] = r.z; this[i, 3] = r.w; }
 		public static Matrix4x4 operator *(Matrix4x4 a, Matrix4x4 b)
 		{
 			Matrix4x4 r = new Matrix4x4();
@@ -731,25 +508,8 @@ namespace UnityEngine
 			m.m03 = pos.x; m.m13 = pos.y; m.m23 = pos.z;
 			return m;
 		}
-		public static Matrix4x4 Translate(Vector3 v) { return TRS(v, Quaternion.identity, Vector3.one); }
 		public static Matrix4x4 Rotate(Quaternion q) { return TRS(Vector3.zero, q, Vector3.one); }
 		public static Matrix4x4 Scale(Vector3 v) { return TRS(Vector3.zero, Quaternion.identity, v); }
-		public void SetTRS(Vector3 pos, Quaternion q, Vector3 s) { this = TRS(pos, q, s); }
-		public Vector3 MultiplyPoint(Vector3 p)
-		{
-			Vector3 r = MultiplyPoint3x4(p);
-			float w = m30 * p.x + m31 * p.y + m32 * p.z + m33;
-			return w != 0f && w != 1f ? r / w : r;
-		}
-		public Vector3 MultiplyPoint3x4(Vector3 p)
-		{
-			return new Vector3(m00 * p.x + m01 * p.y + m02 * p.z + m03, m10 * p.x + m11 * p.y + m12 * p.z + m13, m20 * p.x + m21 * p.y + m22 * p.z + m23);
-		}
-		public Vector3 MultiplyVector(Vector3 v)
-		{
-			return new Vector3(m00 * v.x + m01 * v.y + m02 * v.z, m10 * v.x + m11 * v.y + m12 * v.z, m20 * v.x + m21 * v.y + m22 * v.z);
-		}
-		public Matrix4x4 transpose { get { Matrix4x4 r = new Matrix4x4(); for (int i = 0; i < 4; i++) for (int j = 0; j < 4; j++) r[i, j] = this[j, i]; return r; } }
 		public Matrix4x4 inverse
 		{
 			get

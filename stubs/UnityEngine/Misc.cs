@@ -10,16 +10,6 @@ namespace UnityEngine
 		public UnityException(string message) : base(message) { }
 		public UnityException(string message, Exception inner) : base(message, inner) { }
 	}
-	public class MissingReferenceException : Exception
-	{
-		public MissingReferenceException() { }
-		public MissingReferenceException(string message) : base(message) { }
-	}
-	public class MissingComponentException : Exception
-	{
-		public MissingComponentException() { }
-		public MissingComponentException(string message) : base(message) { }
-	}
 
 	public sealed partial class Random
 	{
@@ -31,26 +21,7 @@ namespace UnityEngine
 		public static float value { get { return (float)s_Random.NextDouble(); } }
 		public static float Range(float min, float max) { return min + (float)s_Random.NextDouble() * (max - min); }
 		public static int Range(int min, int max) { return max <= min ? min : s_Random.Next(min, max); }
-		public static Vector2 insideUnitCircle
-		{
-			get
-			{
-				float a = value * 2f * Mathf.PI, r = Mathf.Sqrt(value);
-				return new Vector2(Mathf.Cos(a) * r, Mathf.Sin(a) * r);
-			}
-		}
-		public static Vector3 onUnitSphere
-		{
-			get
-			{
-				float z = Range(-1f, 1f), a = value * 2f * Mathf.PI, r = Mathf.Sqrt(1f - z * z);
-				return new Vector3(r * Mathf.Cos(a), r * Mathf.Sin(a), z);
-			}
-		}
-		public static Vector3 insideUnitSphere { get { return onUnitSphere * Mathf.Pow(value, 1f / 3f); } }
 		public static Quaternion rotation { get { return Quaternion.Euler(Range(0f, 360f), Range(0f, 360f), Range(0f, 360f)); } }
-		public static Quaternion rotationUniform { get { return rotation; } }
-		public static Color ColorHSV() { return Color.HSVToRGB(value, value, value); }
 	}
 
 	public partial struct LayerMask
@@ -66,33 +37,12 @@ namespace UnityEngine
 		public int value { get { return m_Mask; } set { m_Mask = value; } }
 		public static implicit operator int(LayerMask mask) { return mask.m_Mask; }
 		public static implicit operator LayerMask(int intVal) { LayerMask m; m.m_Mask = intVal; return m; }
-		public static string LayerToName(int layer) { return layer >= 0 && layer < 32 ? (s_Names[layer] ?? "") : ""; }
-		public static int NameToLayer(string layerName) { return Array.IndexOf(s_Names, layerName); }
-		public static int GetMask(params string[] layerNames)
-		{
-			int mask = 0;
-			foreach (string n in layerNames)
-			{
-				int l = NameToLayer(n);
-				if (l != -1) mask |= 1 << l;
-			}
-			return mask;
-		}
 	}
 
 	public enum TextAnchor { UpperLeft = 0, UpperCenter = 1, UpperRight = 2, MiddleLeft = 3, MiddleCenter = 4, MiddleRight = 5, LowerLeft = 6, LowerCenter = 7, LowerRight = 8 }
 	public enum FontStyle { Normal = 0, Bold = 1, Italic = 2, BoldAndItalic = 3 }
 
 	public enum ScreenOrientation { Unknown = 0, Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, AutoRotation = 5, Landscape = 3 }
-	public enum FullScreenMode { ExclusiveFullScreen = 0, FullScreenWindow = 1, MaximizedWindow = 2, Windowed = 3 }
-
-	public partial struct Resolution
-	{
-		public int width { get; set; }
-		public int height { get; set; }
-		public int refreshRate { get; set; }
-		public override string ToString() { return width + " x " + height + " @ " + refreshRate + "Hz"; }
-	}
 
 	public sealed partial class Screen
 	{
@@ -108,26 +58,13 @@ namespace UnityEngine
 
 		public static int width { get { return s_Width; } }
 		public static int height { get { return s_Height; } }
-		public static float dpi { get { return 96f; } }
 		public static int sleepTimeout { get; set; }
 		public static ScreenOrientation orientation { get; set; }
 		public static bool fullScreen { get; set; }
-		public static FullScreenMode fullScreenMode { get; set; }
-		public static bool autorotateToPortrait { get; set; }
-		public static bool autorotateToPortraitUpsideDown { get; set; }
-		public static bool autorotateToLandscapeLeft { get; set; } = true;
-		public static bool autorotateToLandscapeRight { get; set; } = true;
-		public static bool showCursor { get; set; } = true;
-		public static Rect safeArea { get { return new Rect(0f, 0f, s_Width, s_Height); } }
-		public static Resolution currentResolution { get { return new Resolution { width = s_Width, height = s_Height, refreshRate = 60 }; } }
-		public static Resolution[] resolutions { get { return new Resolution[] { currentResolution }; } }
-		public static void SetResolution(int width, int height, bool fullscreen) { s_Width = width; s_Height = height; fullScreen = fullscreen; }
-		public static void SetResolution(int width, int height, bool fullscreen, int preferredRefreshRate) { SetResolution(width, height, fullscreen); }
 	}
 
 	public sealed partial class SleepTimeout
 	{
-		public const int NeverSleep = -1;
 		public const int SystemSetting = -2;
 	}
 
@@ -138,13 +75,9 @@ namespace UnityEngine
 	{
 		public int fingerId { get; set; }
 		public Vector2 position { get; set; }
-		public Vector2 rawPosition { get; set; }
 		public Vector2 deltaPosition { get; set; }
 		public float deltaTime { get; set; }
-		public int tapCount { get; set; }
 		public TouchPhase phase { get; set; }
-		public float pressure { get; set; }
-		public float maximumPossiblePressure { get; set; }
 		public TouchType type { get; set; }
 		public float radius { get; set; }
 	}
@@ -175,21 +108,9 @@ namespace UnityEngine
 	public sealed partial class Input
 	{
 		public static Vector3 mousePosition { get { return s_Mouse; } }
-		public static Vector2 mouseScrollDelta { get { return Vector2.zero; } }
-		public static bool mousePresent { get { return true; } }
-		public static bool anyKey { get { return false; } }
 		public static bool anyKeyDown { get { return s_Down.ContainsValue(Engine.s_FrameCount); } }
-		public static string inputString { get { return ""; } }
 		public static int touchCount { get { return s_Touches.Length; } }
 		public static Touch[] touches { get { return (Touch[])s_Touches.Clone(); } }
-		public static bool touchSupported { get { return false; } }
-		public static bool multiTouchEnabled { get; set; } = true;
-		public static bool simulateMouseWithTouches { get; set; } = true;
-		public static Vector3 acceleration { get { return Vector3.zero; } }
-		public static bool imeIsSelected { get { return false; } }
-		public static string compositionString { get { return ""; } }
-		public static Vector2 compositionCursorPos { get; set; }
-		public static Touch GetTouch(int index) { throw new ArgumentException("Index out of bounds."); }
 		public static bool GetMouseButton(int button) { return GetKey(KeyCode.Mouse0 + button); }
 		public static bool GetMouseButtonDown(int button) { return WentDown(KeyCode.Mouse0 + button); }
 		public static bool GetMouseButtonUp(int button) { int f; return s_Up.TryGetValue(KeyCode.Mouse0 + button, out f) && f == Engine.s_FrameCount; }
@@ -197,57 +118,16 @@ namespace UnityEngine
 		public static bool GetKey(string name) { return false; }
 		public static bool GetKeyDown(KeyCode key) { return WentDown(key); }
 		public static bool GetKeyDown(string name) { return false; }
-		public static bool GetKeyUp(KeyCode key) { return false; }
-		public static bool GetKeyUp(string name) { return false; }
-		public static float GetAxis(string axisName) { return 0f; }
-		public static float GetAxisRaw(string axisName) { return 0f; }
-		public static bool GetButton(string buttonName) { return false; }
-		public static bool GetButtonDown(string buttonName) { return false; }
-		public static bool GetButtonUp(string buttonName) { return false; }
-		public static void ResetInputAxes() { }
 	}
-
-	public enum DeviceType { Unknown = 0, Handheld = 1, Console = 2, Desktop = 3 }
-	public enum OperatingSystemFamily { Other = 0, MacOSX = 1, Windows = 2, Linux = 3 }
 	public sealed partial class SystemInfo
 	{
-		public const string unsupportedIdentifier = "n/a";
 		public static int systemMemorySize { get { return 4096; } }
-		public static int graphicsMemorySize { get { return 1024; } }
-		public static string deviceModel { get { return "PC"; } }
-		public static string deviceName { get { return Environment.MachineName; } }
 		public static string deviceUniqueIdentifier { get { return "0123456789abcdef0123456789abcdef"; } }
-		public static DeviceType deviceType { get { return DeviceType.Desktop; } }
-		public static string operatingSystem { get { return Environment.OSVersion.ToString(); } }
-		public static OperatingSystemFamily operatingSystemFamily { get { return OperatingSystemFamily.Linux; } }
-		public static int processorCount { get { return Environment.ProcessorCount; } }
-		public static string processorType { get { return "x86_64"; } }
-		public static int processorFrequency { get { return 2000; } }
-		public static string graphicsDeviceName { get { return "Null Device"; } }
-		public static string graphicsDeviceVendor { get { return "None"; } }
-		public static int graphicsDeviceID { get { return 0; } }
-		public static int graphicsDeviceVendorID { get { return 0; } }
-		public static string graphicsDeviceVersion { get { return "NULL 1.0 [1.0]"; } }
-		public static int graphicsShaderLevel { get { return 50; } }
-		public static bool graphicsMultiThreaded { get { return false; } }
-		public static int maxTextureSize { get { return 8192; } }
-		public static bool supportsInstancing { get { return true; } }
-		public static bool supportsShadows { get { return true; } }
-		public static bool supportsImageEffects { get { return true; } }
-		public static bool supportsRenderTextures { get { return true; } }
-		public static bool supportsComputeShaders { get { return false; } }
-		public static bool supportsGyroscope { get { return false; } }
-		public static bool supportsAccelerometer { get { return false; } }
-		public static bool supportsLocationService { get { return false; } }
-		public static bool supportsVibration { get { return false; } }
-		public static bool supportsAudio { get { return true; } }
-		public static int supportedRenderTargetCount { get { return 8; } }
 		public static float batteryLevel { get { return -1f; } }
 		public static bool SupportsRenderTextureFormat(RenderTextureFormat format) { return true; }
 	}
 
 	public enum ShadowQuality { Disable = 0, HardOnly = 1, All = 2 }
-	public enum ColorSpace { Uninitialized = -1, Gamma = 0, Linear = 1 }
 	public enum AnisotropicFiltering { Disable = 0, Enable = 1, ForceEnable = 2 }
 
 	public sealed partial class QualitySettings
@@ -268,8 +148,6 @@ namespace UnityEngine
 		public static int GetQualityLevel() { return s_Level; }
 		public static void SetQualityLevel(int index) { SetQualityLevel(index, true); }
 		public static void SetQualityLevel(int index, bool applyExpensiveChanges) { s_Level = Mathf.Clamp(index, 0, s_Names.Length - 1); }
-		public static void IncreaseLevel(bool applyExpensiveChanges = false) { SetQualityLevel(s_Level + 1); }
-		public static void DecreaseLevel(bool applyExpensiveChanges = false) { SetQualityLevel(s_Level - 1); }
 		public static int vSyncCount { get; set; }
 		public static int antiAliasing { get; set; }
 		public static float shadowDistance { get; set; }
@@ -284,8 +162,6 @@ namespace UnityEngine
 		public static bool realtimeReflectionProbes { get; set; }
 		public static bool billboardsFaceCameraPosition { get; set; }
 		public static AnisotropicFiltering anisotropicFiltering { get; set; }
-		public static ColorSpace activeColorSpace { get { return ColorSpace.Gamma; } }
-		public static ColorSpace desiredColorSpace { get { return ColorSpace.Gamma; } }
 	}
 
 	public enum FullScreenMovieControlMode { Full = 0, Minimal = 1, CancelOnInput = 2, Hidden = 3 }
@@ -297,11 +173,5 @@ namespace UnityEngine
 		public static bool PlayFullScreenMovie(string path, Color bgColor) { return false; }
 		public static bool PlayFullScreenMovie(string path, Color bgColor, FullScreenMovieControlMode controlMode) { Debug.Log("PlayFullScreenMovie " + path + " " + controlMode); return false; }
 		public static bool PlayFullScreenMovie(string path, Color bgColor, FullScreenMovieControlMode controlMode, FullScreenMovieScalingMode scalingMode) { return false; }
-		public static void Vibrate() { }
-		public static bool use32BitDisplayBuffer { get; set; } = true;
-		public static void SetActivityIndicatorStyle(int style) { }
-		public static void StartActivityIndicator() { }
-		public static void StopActivityIndicator() { }
-		public static void ClearShaderCache() { }
 	}
 }

@@ -11,8 +11,6 @@ namespace UnityEngine
 		[NonSerialized] internal bool m_Started;
 		[NonSerialized] internal bool m_EnableSent;
 
-		public bool useGUILayout { get; set; }
-
 		// 001_part overrides these; the frame loop finds lifecycle methods by reflection and never calls these bases
 		public virtual void Start() { }
 		public virtual void Update() { }
@@ -28,7 +26,6 @@ namespace UnityEngine
 			}
 			return Engine.StartCoroutine(this, routine, null);
 		}
-		public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
 		public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
 		public Coroutine StartCoroutine(string methodName, object value)
 		{
@@ -37,17 +34,12 @@ namespace UnityEngine
 			if (m_Destroyed || !m_GameObject.activeInHierarchy) { Debug.LogError("Coroutine couldn't be started because the the game object '" + name + "' is inactive!"); return null; }
 			return Engine.StartCoroutine(this, e, methodName);
 		}
-		public void StopCoroutine(Coroutine routine) { if (routine != null) routine.Stop(); }
-		public void StopCoroutine(IEnumerator routine) { Engine.StopCoroutines(this, c => c.m_Root == routine); }
-		public void StopCoroutine(string methodName) { Engine.StopCoroutines(this, c => c.m_MethodName == methodName); }
 		public void StopAllCoroutines() { Engine.StopCoroutines(this, c => true); }
 
 		public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time, -1f); }
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.AddInvoke(this, methodName, time, repeatRate); }
 		public void CancelInvoke() { Engine.CancelInvoke(this, null); }
 		public void CancelInvoke(string methodName) { Engine.CancelInvoke(this, methodName); }
-		public bool IsInvoking() { return Engine.IsInvoking(this, null); }
-		public bool IsInvoking(string methodName) { return Engine.IsInvoking(this, methodName); }
 
 		public static void print(object message) { Debug.Log(message); }
 	}

@@ -75,8 +75,6 @@ namespace UnityEngine
 			if (obj == null) return;
 			Engine.DestroyNow(obj);
 		}
-		public static void DestroyObject(Object obj) { Destroy(obj, 0f); }
-		public static void DestroyObject(Object obj, float t) { Destroy(obj, t); }
 
 		internal virtual void OnEngineDestroy() { m_Destroyed = true; }
 
@@ -125,7 +123,6 @@ namespace UnityEngine
 			}
 			return r.ToArray();
 		}
-		public static T FindAnyObjectByType<T>() where T : Object { return FindObjectOfType<T>(); }
 
 		// --- instantiation ---
 		public static Object Instantiate(Object original) { return Engine.Clone(original, null, false, false, Vector3.zero, Quaternion.identity); }

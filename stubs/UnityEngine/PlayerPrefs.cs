@@ -7,10 +7,6 @@ using System.Text;
 
 namespace UnityEngine
 {
-	public class PlayerPrefsException : Exception
-	{
-		public PlayerPrefsException(string error) : base(error) { }
-	}
 
 	// file format: one entry a line, "<kind>\t<escaped key>\t<escaped value>", kind s/i/f
 	public partial class PlayerPrefs
@@ -86,21 +82,6 @@ namespace UnityEngine
 		public static string GetString(string key) { return GetString(key, ""); }
 		public static string GetString(string key, string defaultValue) { object v = Get(key); return v is string ? (string)v : defaultValue; }
 		public static bool HasKey(string key) { return Get(key) != null; }
-		public static void DeleteKey(string key)
-		{
-			lock (s_Lock)
-			{
-				if (Values.Remove(key)) Save();
-			}
-		}
-		public static void DeleteAll()
-		{
-			lock (s_Lock)
-			{
-				Values.Clear();
-				Save();
-			}
-		}
 		public static void Save()
 		{
 			lock (s_Lock)

@@ -28,14 +28,7 @@ namespace UnityEngine
 			}
 		}
 		public byte[] bytes { get { return m_Bytes ?? (m_Bytes = Encoding.UTF8.GetBytes(m_Text)); } }
-		public long dataSize { get { return bytes.Length; } }
 		public override string ToString() { return text; }
-	}
-
-	public partial class ResourceRequest : AsyncOperation
-	{
-		internal Object m_Asset;
-		public Object asset { get { return m_Asset; } }
 	}
 
 	public sealed partial class Resources
@@ -65,48 +58,6 @@ namespace UnityEngine
 			return null;
 		}
 
-		public static Object[] LoadAll(string path) { return LoadAll(path, typeof(Object)); }
-		public static T[] LoadAll<T>(string path) where T : Object { return Array.ConvertAll(LoadAll(path, typeof(T)), o => (T)o); }
-		public static Object[] LoadAll(string path, Type systemTypeInstance)
-		{
-			List<Object> r = new List<Object>();
-			string dir = Path.Combine(Root, path ?? "");
-			if (!Directory.Exists(dir)) return r.ToArray();
-			HashSet<string> seen = new HashSet<string>();
-			foreach (string f in Directory.GetFiles(dir))
-			{
-				string rel = Path.Combine(path ?? "", Path.GetFileNameWithoutExtension(f)).Replace('\\', '/');
-				if (!seen.Add(rel)) continue;
-				Object o = Load(rel, systemTypeInstance);
-				if (o != null) r.Add(o);
-			}
-			return r.ToArray();
-		}
-
-		public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
-		public static ResourceRequest LoadAsync<T>(string path) where T : Object { return LoadAsync(path, typeof(T)); }
-		public static ResourceRequest LoadAsync(string path, Type type)
-		{
-			ResourceRequest r = new ResourceRequest();
-			r.m_Asset = Load(path, type);
-			return r;
-		}
-
 		public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
-		public static void UnloadAsset(Object assetToUnload) { }
-		public static T GetBuiltinResource<T>(string path) where T : Object { return null; }
-		public static Object GetBuiltinResource(Type type, string path) { return null; }
-		public static Object[] FindObjectsOfTypeAll(Type type)
-		{
-			List<Object> r = new List<Object>();
-			foreach (GameObject go in Engine.LiveObjects())
-			{
-				if (type.IsInstanceOfType(go)) r.Add(go);
-				foreach (Component c in go.m_Components)
-					if (!c.m_Destroyed && type.IsInstanceOfType(c)) r.Add(c);
-			}
-			return r.ToArray();
-		}
-		public static T[] FindObjectsOfTypeAll<T>() where T : Object { return Array.ConvertAll(FindObjectsOfTypeAll(typeof(T)), o => (T)o); }
 	}
 }

@@ -6,7 +6,6 @@ using UnityEngine.Events;
 namespace UnityEngine.SceneManagement
 {
 	public enum LoadSceneMode { Single = 0, Additive = 1 }
-	public enum UnloadSceneOptions { None = 0, UnloadAllEmbeddedSceneObjects = 1 }
 
 	public partial struct Scene : IEquatable<Scene>
 	{
@@ -18,18 +17,7 @@ namespace UnityEngine.SceneManagement
 		public string name { get { return m_Name ?? ""; } set { m_Name = value; } }
 		public string path { get { return "Assets/Scenes/" + name + ".unity"; } }
 		public int buildIndex { get { return m_BuildIndex; } }
-		public bool isLoaded { get { return m_Name != null; } }
-		public bool isDirty { get { return false; } }
 		public int handle { get { return name.GetHashCode(); } }
-		public int rootCount { get { return GetRootGameObjects().Length; } }
-		public bool IsValid() { return m_Name != null; }
-		public GameObject[] GetRootGameObjects()
-		{
-			List<GameObject> r = new List<GameObject>();
-			foreach (GameObject go in Engine.LiveObjects())
-				if ((object)go.transform.parent == null && go.scene == this) r.Add(go);
-			return r.ToArray();
-		}
 		public static bool operator ==(Scene a, Scene b) { return a.name == b.name; }
 		public static bool operator !=(Scene a, Scene b) { return a.name != b.name; }
 		public bool Equals(Scene o) { return this == o; }
@@ -40,8 +28,6 @@ namespace UnityEngine.SceneManagement
 	public partial class SceneManager
 	{
 		public static event UnityAction<Scene, LoadSceneMode> sceneLoaded;
-		public static event UnityAction<Scene> sceneUnloaded;
-		public static event UnityAction<Scene, Scene> activeSceneChanged;
 
 		internal static void ResetState() { }
 
@@ -66,13 +52,7 @@ namespace UnityEngine.SceneManagement
 			try { a(scene, mode); }
 			catch (Exception e) { Debug.LogException(e); }
 		}
-
-		public static int sceneCount { get { return 1; } }
-		public static int sceneCountInBuildSettings { get { return Engine.s_SceneOrder.Count; } }
 		public static Scene GetActiveScene() { return new Scene(Engine.s_ActiveScene, Engine.s_SceneOrder.IndexOf(Engine.s_ActiveScene)); }
-		public static Scene GetSceneAt(int index) { return GetActiveScene(); }
-		public static Scene GetSceneByName(string name) { return name == Engine.s_ActiveScene ? GetActiveScene() : new Scene(); }
-		public static bool SetActiveScene(Scene scene) { return scene == GetActiveScene(); }
 
 		static string NameOf(int sceneBuildIndex)
 		{
@@ -99,9 +79,5 @@ namespace UnityEngine.SceneManagement
 			}
 			return new LoadOperation { m_Scene = sceneName, m_Mode = mode, m_Frame = Time.frameCount };
 		}
-		public static AsyncOperation UnloadSceneAsync(string sceneName) { return new AsyncOperation(); }
-		public static AsyncOperation UnloadSceneAsync(Scene scene) { return new AsyncOperation(); }
-		public static bool UnloadScene(string sceneName) { return false; }
-		public static void MoveGameObjectToScene(GameObject go, Scene scene) { }
 	}
 }

@@ -15,24 +15,16 @@ namespace UnityEngine
 		}
 
 		public static float time { get { return (float)Engine.s_Time; } }
-		public static double timeAsDouble { get { return Engine.s_Time; } }
 		public static float deltaTime { get { return Engine.FrameTime * s_TimeScale; } }
-		public static float smoothDeltaTime { get { return deltaTime; } }
 		public static float unscaledTime { get { return (float)Engine.s_UnscaledTime; } }
 		public static float unscaledDeltaTime { get { return Engine.FrameTime; } }
 		public static float realtimeSinceStartup { get { return (float)Engine.s_UnscaledTime; } }
 		public static double realtimeSinceStartupAsDouble { get { return Engine.s_UnscaledTime; } }
-		public static float timeSinceLevelLoad { get { return (float)(Engine.s_Time - Engine.s_LevelLoadTime); } }
 		public static float fixedTime { get { return (float)Engine.s_Time; } }
-		public static float fixedUnscaledTime { get { return (float)Engine.s_UnscaledTime; } }
 		public static float fixedDeltaTime { get { return s_FixedDeltaTime; } set { s_FixedDeltaTime = value; } }
-		public static float fixedUnscaledDeltaTime { get { return s_FixedDeltaTime; } }
 		public static int frameCount { get { return Engine.s_FrameCount; } }
-		public static int renderedFrameCount { get { return Engine.s_FrameCount; } }
 		public static float timeScale { get { return s_TimeScale; } set { s_TimeScale = value < 0f ? 0f : value; } }
 		public static float maximumDeltaTime { get; set; } = 0.3333333f;
-		public static float maximumParticleDeltaTime { get; set; } = 0.03f;
 		public static int captureFramerate { get; set; }
-		public static bool inFixedTimeStep { get { return false; } }
 	}
 }

@@ -97,17 +97,6 @@ namespace UnityEngine
 			}
 			return cur;
 		}
-		public Transform FindChild(string n) { return Find(n); }
-		public bool IsChildOf(Transform p)
-		{
-			for (Transform t = this; (object)t != null; t = t.m_Parent) if (ReferenceEquals(t, p)) return true;
-			return false;
-		}
-		public void DetachChildren()
-		{
-			foreach (Transform c in m_Children.ToArray()) c.SetParent(null, true);
-		}
-		public int GetSiblingIndex() { return (object)m_Parent != null ? m_Parent.m_Children.IndexOf(this) : Engine.RootIndex(m_GameObject); }
 		public void SetSiblingIndex(int index)
 		{
 			if ((object)m_Parent == null) return;
@@ -115,7 +104,6 @@ namespace UnityEngine
 			l.Remove(this);
 			l.Insert(Mathf.Clamp(index, 0, l.Count), this);
 		}
-		public void SetAsFirstSibling() { SetSiblingIndex(0); }
 		public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
 		public IEnumerator GetEnumerator() { return m_Children.ToArray().GetEnumerator(); }
 
@@ -144,8 +132,6 @@ namespace UnityEngine
 		public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation(value); } }
 		public Vector3 right { get { return rotation * Vector3.right; } set { rotation = Quaternion.FromToRotation(Vector3.right, value); } }
 		public Vector3 up { get { return rotation * Vector3.up; } set { rotation = Quaternion.FromToRotation(Vector3.up, value); } }
-		public void SetPositionAndRotation(Vector3 p, Quaternion r) { position = p; rotation = r; }
-		public void SetLocalPositionAndRotation(Vector3 p, Quaternion r) { localPosition = p; localRotation = r; }
 		public Matrix4x4 localToWorldMatrix
 		{
 			get
@@ -169,28 +155,8 @@ namespace UnityEngine
 			return new Vector3(Div(v.x, m_LocalScale.x), Div(v.y, m_LocalScale.y), Div(v.z, m_LocalScale.z));
 		}
 		public Vector3 InverseTransformPoint(float x, float y, float z) { return InverseTransformPoint(new Vector3(x, y, z)); }
-		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-		public Vector3 TransformDirection(float x, float y, float z) { return TransformDirection(new Vector3(x, y, z)); }
-		public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
-		public Vector3 InverseTransformDirection(float x, float y, float z) { return InverseTransformDirection(new Vector3(x, y, z)); }
-		public Vector3 TransformVector(Vector3 v) { return TransformPoint(v) - TransformPoint(Vector3.zero); }
-		public Vector3 InverseTransformVector(Vector3 v) { return InverseTransformPoint(v) - InverseTransformPoint(Vector3.zero); }
 
 		// --- movement ---
-		public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
-		public void Translate(Vector3 translation, Space relativeTo)
-		{
-			if (relativeTo == Space.World) position += translation;
-			else position += TransformDirection(translation);
-		}
-		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
-		public void Translate(float x, float y, float z, Space relativeTo) { Translate(new Vector3(x, y, z), relativeTo); }
-		public void Translate(Vector3 translation, Transform relativeTo)
-		{
-			if ((object)relativeTo != null) position += relativeTo.TransformDirection(translation);
-			else position += translation;
-		}
-		public void Translate(float x, float y, float z, Transform relativeTo) { Translate(new Vector3(x, y, z), relativeTo); }
 		public void Rotate(Vector3 eulers) { Rotate(eulers, Space.Self); }
 		public void Rotate(Vector3 eulers, Space relativeTo)
 		{
@@ -206,13 +172,6 @@ namespace UnityEngine
 			if (relativeTo == Space.Self) localRotation = m_LocalRotation * Quaternion.AngleAxis(angle, axis);
 			else rotation = Quaternion.AngleAxis(angle, axis) * rotation;
 		}
-		public void RotateAround(Vector3 point, Vector3 axis, float angle)
-		{
-			Quaternion q = Quaternion.AngleAxis(angle, axis);
-			position = point + q * (position - point);
-			rotation = q * rotation;
-		}
-		public void RotateAround(Vector3 axis, float angle) { Rotate(axis, angle, Space.World); }
 		public void LookAt(Transform target) { if ((object)target != null) LookAt(target.position, Vector3.up); }
 		public void LookAt(Transform target, Vector3 worldUp) { if ((object)target != null) LookAt(target.position, worldUp); }
 		public void LookAt(Vector3 worldPosition) { LookAt(worldPosition, Vector3.up); }
