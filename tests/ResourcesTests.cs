@@ -103,15 +103,7 @@ public class ResourcesTests : HostTest
     void MakeScreen()
     {
         ready = false;
-        GameObject panel = new GameObject("ResUpdateUI");
-        panel.transform.SetParent(root.transform);
-        ui = panel.AddComponent<ResUpdateUI>();
-        ui.progressBar = Child<Slider>(panel, "progressBar");
-        ui.updateTipsText = Child<Text>(panel, "updateTipsText");
-        ui.tipsText = Child<Text>(panel, "tipsText");
-        ui.progressNumText = Child<Text>(panel, "progressNumText");
-        ui.tipsBox = Child<ResUpdateTipsUI>(panel, "tipsBox");
-        ui.tipsBox.contentText = Child<Text>(ui.tipsBox.gameObject, "contentText");
+        ui = mitevex.ProjectRoot.CreateUpdateUI(root.transform);
         ui.OnReady = () => ready = true;
     }
 

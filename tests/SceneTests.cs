@@ -76,13 +76,6 @@ public class SceneTests : HostTest
 		return done();
 	}
 
-	static T Child<T>(GameObject parent, string name) where T : Component
-	{
-		GameObject go = new GameObject(name);
-		go.transform.SetParent(parent.transform);
-		return go.AddComponent<T>();
-	}
-
 	// the update check against the CDN stand-in as ProjectRoot runs it, then the background downloads of OnResReady
 	static void UpdateResources()
 	{
@@ -91,14 +84,7 @@ public class SceneTests : HostTest
 		GameConfig.dataBaseUrl = cdn + "data";
 		new GameObject("Main").AddComponent<InitConfig>();
 		Engine.Frame();
-		GameObject panel = new GameObject("ResUpdateUI");
-		ResUpdateUI ui = panel.AddComponent<ResUpdateUI>();
-		ui.progressBar = Child<Slider>(panel, "progressBar");
-		ui.updateTipsText = Child<Text>(panel, "updateTipsText");
-		ui.tipsText = Child<Text>(panel, "tipsText");
-		ui.progressNumText = Child<Text>(panel, "progressNumText");
-		ui.tipsBox = Child<ResUpdateTipsUI>(panel, "tipsBox");
-		ui.tipsBox.contentText = Child<Text>(ui.tipsBox.gameObject, "contentText");
+		ResUpdateUI ui = mitevex.ProjectRoot.CreateUpdateUI(null);
 		bool ready = false;
 		ui.OnReady = () => ready = true;
 		ui.StartCheck();

@@ -34,16 +34,16 @@ namespace mitevex
         void Start()
         {
             LoggerHelper.Debug("ProjectRoot start tm:" + Time.time);
-            ResUpdateUI ui = CreateUpdateUI();
+            ResUpdateUI ui = CreateUpdateUI(transform);
             ui.OnReady = OnResReady;
             ui.StartCheck();
         }
 
-        /// <summary>The update screen: progress bar, three texts and the tip box.</summary>
-        private ResUpdateUI CreateUpdateUI()
+        /// <summary>The update screen under parent: progress bar, three texts and the tip box.</summary>
+        public static ResUpdateUI CreateUpdateUI(Transform parent)
         {
             GameObject panel = new GameObject("ResUpdateUI");
-            panel.transform.SetParent(transform);
+            panel.transform.SetParent(parent);
             ResUpdateUI ui = panel.AddComponent<ResUpdateUI>();
             ui.progressBar = AddChild<Slider>(panel, "progressBar");
             ui.updateTipsText = AddChild<Text>(panel, "updateTipsText");
