@@ -320,10 +320,13 @@ public class NetworkTests : HostTest
         Until(() => GameServer.Received().Any(c => c is stSelectPropertyUserCmd));
         for (int i = 0; i < 4; i++)
         {
-            EventDispatcher.DispatchEvent("server.send.cmd", new ByteCmd { cmdVal = 18, paramVal = 5, data = new byte[0] });
+            mitevex.game.ai.AttackHelper.Instance.onSendAttackSkillCmd(101, null);
             Until(() => GameServer.Received().Count(c => c.cmdVal == 18) == i + 1);
         }
-        Until(() => dr.getBossStatus(1001) == null);
+        stAttackMagicUserCmd attack = (stAttackMagicUserCmd)GameServer.Received().Last(c => c.cmdVal == 18);
+        Assert.Equal(new uint[] { 101, 1001, 0 }, new[] { attack.skillId, attack.dwTargetTempID, attack.byTarget });
+        // the experience goes out on the next main-thread pump, after the removal
+        Until(() => dr.getBossStatus(1001) == null && seen.Contains("data.exp.change"));
         Assert.Equal(2u, dr.mainPlayerData.userData.pkmode);
         Assert.Contains("skill.attack.result", seen);
         Assert.Contains("skill.object.hp.mp.pop", seen);
@@ -333,7 +336,7 @@ public class NetworkTests : HostTest
         ServerHandler.passCmd = true;
         seen.Clear();
         dr.curSelection = new TargetSelection(1002, 0, null);
-        EventDispatcher.DispatchEvent("server.send.cmd", new ByteCmd { cmdVal = 18, paramVal = 5, data = new byte[0] });
+        mitevex.game.ai.AttackHelper.Instance.onSendAttackSkillCmd(101, null);
         Until(() => GameServer.Received().Count(c => c.cmdVal == 18) == 5);
         // Only a failed cast clears a cooldown; nothing in C# starts one, so the test sets it.
         Dictionary<int, float> cd = (Dictionary<int, float>)typeof(CDManager).GetField("_readyTime", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(CDManager.Instance);

@@ -310,11 +310,14 @@ public class SceneTests : HostTest
 		Player other = GameScene.Instance.getPlayer(8);
 		Assert.True(RunUntil(() => me.body != null && other.body != null, 5));
 		Animator anim = me.body.GetComponent<Animator>();
+		EventDispatcher.DispatchEvent("player.click.user", 8u);
+		sent.Clear();
 		me.PlaySkill(ConfigAsset2.Instance.GetById<SkillConfig>(101));
 		Assert.Equal(1, anim.GetInteger("attack"));
 		Assert.Empty(sent);
 		Assert.True(RunUntil(() => sent.Count > 0, 2));
-		Assert.IsType<stAttackMagicUserCmd>(Assert.Single(sent));
+		stAttackMagicUserCmd attack = Assert.IsType<stAttackMagicUserCmd>(Assert.Single(sent));
+		Assert.Equal(new uint[] { 101, 8, 1 }, new[] { attack.skillId, attack.dwTargetTempID, attack.byTarget });
 		// slot 2 skips the animator and fires at once
 		me.PlaySkill(ConfigAsset2.Instance.GetById<SkillConfig>(102));
 		Assert.Equal(2, sent.Count);

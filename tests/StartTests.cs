@@ -190,6 +190,8 @@ public class StartTests : HostTest
     public void ProjectRootUpdatesFromTheCdnThenStartsLuaConfigAndLogin()
     {
         Boot(true, 1);
+        bool ready = false;
+        EventDispatcher.AddEventListener("ADD_LODING", a => ready |= "playerReady".Equals(a[0]));
         RunUntil(() => GameServer.Received().Length > 0);
         GameObject root = GameObject.Find("gameroot");
         Assert.NotNull(strange.extensions.context.impl.Context.firstContext);
@@ -200,6 +202,10 @@ public class StartTests : HostTest
         Assert.True(ConfigAsset2.Instance.ready);
         Assert.NotNull(root.GetComponent<LoginRunner>());
         Assert.NotEmpty(GameServer.Received());
+        // The gateway's add of the main player builds his view and body and makes him ready.
+        RunUntil(() => GameScene.Instance.getMainPlayer() != null && GameScene.Instance.getMainPlayer().body != null);
+        Assert.Equal(GameServer.MAIN_TEMP_ID, GameScene.Instance.getMainPlayer().id);
+        Assert.True(ready);
         bool fired = false;
         TimerManager.AddTimer(100, 0, () => fired = true);
         Engine.RunFrames(5);

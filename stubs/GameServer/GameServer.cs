@@ -12,8 +12,9 @@ using ProtoCmd;
 /// <summary>
 /// One port serves both steps. (1,2) login is answered with (1,4) naming this port as the
 /// gateway; (1,5) gateway login with the main player, map 101, its skills, the end of the initial
-/// data and what stands on the map. Then it answers what the client sends: a selection (4,43)
-/// with the target's HP (5,12); an attack (18,5) with damage to the selected target, and for a
+/// data, the main player's own add at his point and what stands on the map. Then it answers what
+/// the client sends: a selection (4,43) with the target's HP (5,12); an attack (18,5) with damage
+/// to the target it names (one not on the map is refused with (18,29) for its skill), and for a
 /// monster brought to 0 the experience, its death and removal; a move (6,2) with the move
 /// (byStep 0 when the target lies off the map) and monster 1001 walking after it.
 /// Frames received are kept for Received(); Send pushes any command to the gateway clients.
@@ -32,8 +33,7 @@ public class GameServer
 	private TcpClient client;
 	private Stream stream;
 	private bool gateway;
-	private uint selectedId;
-	private uint selectedType;
+	private HashSet<uint> users = new HashSet<uint>();
 	private uint posX = 640;
 	private uint posY = 640;
 	private Dictionary<uint, uint> monsterHp = new Dictionary<uint, uint>();
@@ -186,8 +186,6 @@ public class GameServer
 		else if (cmd is stSelectPropertyUserCmd)
 		{
 			stSelectPropertyUserCmd sel = (stSelectPropertyUserCmd)cmd;
-			selectedId = sel.dwTempID;
-			selectedType = sel.byType;
 			stRTSelectedHpMpPropertyUserCmd ret = new stRTSelectedHpMpPropertyUserCmd();
 			ret.byType = sel.byType;
 			ret.dwTempID = sel.dwTempID;
@@ -195,9 +193,9 @@ public class GameServer
 			ret.dwMaxHp = sel.byType == 0 ? 200u : 1000u;
 			send(ret);
 		}
-		else if (cmd.cmdVal == 18 && cmd.paramVal == 5)
+		else if (cmd is stAttackMagicUserCmd)
 		{
-			attack(cmd);
+			attack((stAttackMagicUserCmd)cmd);
 		}
 		else if (cmd is stUserMoveMoveUserCmd)
 		{
@@ -229,6 +227,12 @@ public class GameServer
 		send(skills);
 		send(new stSetHPAndMPDataUserCmd());
 		send(new stEndOfInitDataDataUserCmd());
+		stAddUserAndPosMapScreenStateUserCmd self = new stAddUserAndPosMapScreenStateUserCmd();
+		self.data = new t_MapUserDataPos();
+		self.data.parentfield = main.mapData;
+		self.data.x = posX;
+		self.data.y = posY;
+		send(self);
 
 		stAddMapNpcAndPosMapScreenStateUserCmd boss = new stAddMapNpcAndPosMapScreenStateUserCmd();
 		boss.data = npc(1001, 10001, 100, 700, 640);
@@ -273,6 +277,7 @@ public class GameServer
 
 	t_MapUserData userData(uint tempId, string name, uint npcType)
 	{
+		users.Add(tempId);
 		t_MapUserData data = new t_MapUserData();
 		data.parentfield = new t_UserData();
 		data.parentfield.dwUserTempID = tempId;
@@ -308,34 +313,37 @@ public class GameServer
 		return monsterHp.TryGetValue(tempId, out hp) ? hp : 1000;
 	}
 
-	void attack(BaseCmd cmd)
+	void attack(stAttackMagicUserCmd cmd)
 	{
-		if (selectedId == 0)
+		uint target = cmd.dwTargetTempID;
+		if (!monsterHp.ContainsKey(target) && !users.Contains(target))
 		{
-			send(new stMagicFailUserCmd());
+			stMagicFailUserCmd fail = new stMagicFailUserCmd();
+			fail.skillId = cmd.skillId;
+			send(fail);
 			return;
 		}
 		send(cmd);
-		uint hp = hpOf(selectedId);
+		uint hp = hpOf(target);
 		hp = hp > DAMAGE ? hp - DAMAGE : 0;
 		stRTMagicUserCmd damage = new stRTMagicUserCmd();
-		damage.dwUserTempID = selectedId;
-		damage.byTarget = selectedType;
+		damage.dwUserTempID = target;
+		damage.byTarget = cmd.byTarget;
 		damage.dwSrcTempID = MAIN_TEMP_ID;
 		damage.dwHP = hp;
 		damage.sdwHP = DAMAGE;
 		stObjectHpMpPopUserCmd pop = new stObjectHpMpPopUserCmd();
-		pop.dwUserTempID = selectedId;
-		pop.byTarget = selectedType;
+		pop.dwUserTempID = target;
+		pop.byTarget = cmd.byTarget;
 		pop.vChange = DAMAGE;
 		pop.dwCur = hp;
 		send(damage);
 		send(pop);
-		if (selectedType != 0)
+		if (cmd.byTarget != 0)
 		{
 			return;
 		}
-		monsterHp[selectedId] = hp;
+		monsterHp[target] = hp;
 		if (hp > 0)
 		{
 			return;
@@ -344,15 +352,14 @@ public class GameServer
 		exp.dwTempID = MAIN_TEMP_ID;
 		exp.exp = 10;
 		stNpcDeathUserCmd death = new stNpcDeathUserCmd();
-		death.dwNpcTempID = selectedId;
+		death.dwNpcTempID = target;
 		death.dwSrcTempID = MAIN_TEMP_ID;
 		stRemoveMapNpcMapScreenUserCmd remove = new stRemoveMapNpcMapScreenUserCmd();
-		remove.dwMapNpcDataPosition = selectedId;
+		remove.dwMapNpcDataPosition = target;
 		send(exp);
 		send(death);
 		send(remove);
-		monsterHp.Remove(selectedId);
-		selectedId = 0;
+		monsterHp.Remove(target);
 	}
 
 	void move(stUserMoveMoveUserCmd req)

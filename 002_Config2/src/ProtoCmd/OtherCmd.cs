@@ -91,6 +91,15 @@ namespace ProtoCmd
 		public uint byParam { get { return _byParam; } set { _byParam = value; } }
 		[ProtoMember(3, IsRequired = false, Name=@"dwTimestamp", DataFormat = DataFormat.TwosComplement), DefaultValue((uint)default(uint))]
 		public uint dwTimestamp { get { return _dwTimestamp; } set { _dwTimestamp = value; } }
+		private uint _skillId;
+		[ProtoMember(4, IsRequired = false, Name=@"skillId", DataFormat = DataFormat.TwosComplement), DefaultValue((uint)default(uint))]
+		public uint skillId { get { return _skillId; } set { _skillId = value; } }
+		private uint _dwTargetTempID;
+		[ProtoMember(5, IsRequired = false, Name=@"dwTargetTempID", DataFormat = DataFormat.TwosComplement), DefaultValue((uint)default(uint))]
+		public uint dwTargetTempID { get { return _dwTargetTempID; } set { _dwTargetTempID = value; } }
+		private uint _byTarget;
+		[ProtoMember(6, IsRequired = false, Name=@"byTarget", DataFormat = DataFormat.TwosComplement), DefaultValue((uint)default(uint))]
+		public uint byTarget { get { return _byTarget; } set { _byTarget = value; } }
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -38,6 +38,13 @@ namespace mitevex.game.ai
 		public void onSendAttackSkillCmd(uint skillId, SkillShowData data)
 		{
 			stAttackMagicUserCmd cmd = new stAttackMagicUserCmd();
+			cmd.skillId = skillId;
+			TargetSelection sel = DataRepository.Instance.curSelection;
+			if (sel != null)
+			{
+				cmd.dwTargetTempID = sel.id;
+				cmd.byTarget = (uint)sel.type;
+			}
 			EventDispatcher.DispatchEvent("server.send.cmd", cmd);
 		}
 
