@@ -116,12 +116,23 @@ public class SceneTests : HostTest
 	{
 		Grid(false);
 		Queue<Vector3> path = null;
-		Vector3 to = new Vector3(6.5f, 0, 0.5f);
+		Vector3 to = new Vector3(4.5f, 0, 0.5f);
 		Assert.True(GameScene.Instance.FindPath(new Vector3(0.5f, 0, 0.5f), to, ref path));
 		List<Vector3> pts = new List<Vector3>(path);
 		Assert.True(pts.Count >= 2);
 		Assert.Equal(to, pts[pts.Count - 1]);
 		Assert.Contains(pts, p => PathUtil.Real2LogicX(p.z) >= 6);
+		// no smoothed leg enters a wall cell
+		Vector3 at = new Vector3(0.5f, 0, 0.5f);
+		foreach (Vector3 p in pts)
+		{
+			for (float t = 0; t <= 1; t += 0.01f)
+			{
+				Vector3 q = Vector3.Lerp(at, p, t);
+				Assert.False(Mathf.FloorToInt(q.x) == 3 && Mathf.FloorToInt(q.z) < 7, "wall at " + q);
+			}
+			at = p;
+		}
 		Grid(true);
 		path = null;
 		Assert.False(GameScene.Instance.FindPath(new Vector3(0.5f, 0, 0.5f), to, ref path));
@@ -233,8 +244,10 @@ public class SceneTests : HostTest
 	[Fact]
 	public void CamShakeEventShakesByTemplateThenRestores()
 	{
+		// the example's main camera: following a target, then shaking
 		Camera cam = Camera.main;
 		cam.fieldOfView = 50;
+		cam.gameObject.AddComponent<CameraCtrl>().target = new GameObject("target").transform;
 		CamShake shake = cam.gameObject.AddComponent<CamShake>();
 		ShakeTemplate2 t = ScriptableObject.CreateInstance<ShakeTemplate2>();
 		t.name = "hit";

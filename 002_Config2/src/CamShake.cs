@@ -60,6 +60,16 @@ public class CamShake : MonoBehaviour
 		}
 	}
 
+	/// <summary>
+	/// Takes last frame's offset off first, so the shake lies on top of the pose the camera has
+	/// this frame (a follow camera sets its pose in its own LateUpdate, before this one's).
+	/// </summary>
+	private void Update()
+	{
+		transform.localPosition -= lastOffset;
+		lastOffset = Vector3.zero;
+	}
+
 	private void LateUpdate()
 	{
 		if (current == null)
@@ -73,7 +83,7 @@ public class CamShake : MonoBehaviour
 			return;
 		}
 		Vector3 offset = new Vector3(Value(0, t), Value(1, t), Value(2, t));
-		transform.localPosition += offset - lastOffset;
+		transform.localPosition += offset;
 		lastOffset = offset;
 		if (cam != null && current.isUsed[3])
 		{

@@ -251,27 +251,62 @@ namespace mitevex.game
 		}
 
 		/// <summary>
-		/// True when every cell on the line between the two cells is walkable; the cells passed
-		/// are added to cells when given.
+		/// True when every cell that the line between the two cell centres touches is walkable
+		/// (both side cells where it passes a corner); the cells passed are added to cells when
+		/// given.
 		/// </summary>
 		private bool lineClear(int x0, int y0, int x1, int y1, int walkAbility, List<IntPoint> cells)
 		{
-			int steps = Math.Max(Math.Abs(x1 - x0), Math.Abs(y1 - y0));
-			for (int s = 0; s <= steps; s++)
+			int nx = Math.Abs(x1 - x0);
+			int ny = Math.Abs(y1 - y0);
+			int sx = x1 > x0 ? 1 : -1;
+			int sy = y1 > y0 ? 1 : -1;
+			int x = x0;
+			int y = y0;
+			if (!lineCell(x, y, walkAbility, cells))
 			{
-				float t = steps == 0 ? 0 : (float)s / steps;
-				int x = Mathf.RoundToInt(Mathf.Lerp(x0, x1, t));
-				int y = Mathf.RoundToInt(Mathf.Lerp(y0, y1, t));
-				if (cells != null)
+				return false;
+			}
+			for (int ix = 0, iy = 0; ix < nx || iy < ny;)
+			{
+				// which cell border the line crosses next: x (< 0), y (> 0) or a corner (0)
+				int next = (1 + 2 * ix) * ny - (1 + 2 * iy) * nx;
+				if (next == 0)
 				{
-					cells.Add(new IntPoint(x, y));
+					if (!lineCell(x + sx, y, walkAbility, cells) || !lineCell(x, y + sy, walkAbility, cells))
+					{
+						return false;
+					}
+					x += sx;
+					y += sy;
+					ix++;
+					iy++;
 				}
-				if (!canWalk(x, y, walkAbility))
+				else if (next < 0)
+				{
+					x += sx;
+					ix++;
+				}
+				else
+				{
+					y += sy;
+					iy++;
+				}
+				if (!lineCell(x, y, walkAbility, cells))
 				{
 					return false;
 				}
 			}
 			return true;
+		}
+
+		private bool lineCell(int x, int y, int walkAbility, List<IntPoint> cells)
+		{
+			if (cells != null)
+			{
+				cells.Add(new IntPoint(x, y));
+			}
+			return canWalk(x, y, walkAbility);
 		}
 
 		/// <summary>
