@@ -213,6 +213,54 @@ public class StartTests : HostTest
         Assert.Empty(Errors());
     }
 
+    /// <summary>
+    /// A start until the server's main player stands on the map with his body; monsters get views
+    /// as the map scripts make them on "scene.createBoss".
+    /// </summary>
+    mitevex.scene.view.Player StartOnMap()
+    {
+        Boot(true, 1);
+        EventDispatcher.AddEventListener("scene.createBoss", a =>
+        {
+            mitevex.game.model.BossStatus b = (mitevex.game.model.BossStatus)a[0];
+            mitevex.scene.view.Boss view = new GameObject("boss_" + b.id).AddComponent<mitevex.scene.view.Boss>();
+            view.id = b.id;
+            GameScene.Instance.addBossNode2(view, new Vector3(b.pt.x, 0, b.pt.y));
+        });
+        RunUntil(() => GameScene.Instance.getMainPlayer() != null && GameScene.Instance.getMainPlayer().body != null && GameScene.Instance.getBossCount() > 0);
+        return GameScene.Instance.getMainPlayer();
+    }
+
+    [Fact]
+    public void AutoFightAIFightsTheNearestEnemyToItsDeath()
+    {
+        StartOnMap();
+        uint nearest = PlayerController.Instance.GetNearestEnemyID();
+        Assert.NotEqual(0u, nearest);
+        PlayerController.Instance.onChangeAI(new object[] { 5 });
+        Assert.Equal(RoleAutoState.AutoFight, PlayerController.Instance.CurrentAutoState);
+        RunUntil(() => DataRepository.Instance.getBossStatus(nearest) == null);
+        Assert.Null(DataRepository.Instance.getBossStatus(nearest));
+        Assert.Contains(GameServer.Received(), c => c is ProtoCmd.stAttackMagicUserCmd && ((ProtoCmd.stAttackMagicUserCmd)c).dwTargetTempID == nearest);
+    }
+
+    [Fact]
+    public void AnAIOrderWalksTheMainPlayerToItsPointThenCallsBack()
+    {
+        mitevex.scene.view.Player me = StartOnMap();
+        // the map's walk grid as a map load fills it: 32 x 32 open cells
+        MemoryStream grid = new MemoryStream();
+        BinaryWriter w = new BinaryWriter(grid);
+        w.Write(1u); w.Write(32); w.Write(32); w.Write(0f); w.Write(0f);
+        w.Write(Enumerable.Repeat((byte)1, 32 * 32).ToArray());
+        Assert.True(((AStarPathFinder)GameScene.Instance.pathFinder).fillData(new ByteArray(grid.ToArray())));
+        bool ended = false;
+        PlayerController.Instance.OnDoAI(new mitevex.game.ai.PlayerAIData { targetX = 20, targetY = 14, stopDistance = 2, callback_end = () => ended = true });
+        RunUntil(() => ended);
+        Assert.True(ended);
+        Assert.InRange(PathUtil.RealDist(me.trans.position, PathUtil.LogicCenter2Real(new mitevex.game.model.IntPoint(20, 14))), 1.9f, 2.01f);
+    }
+
     [Fact]
     public void MainThreadEventsArriveOnTheNextPumpInOrder()
     {

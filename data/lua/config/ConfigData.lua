@@ -15,10 +15,10 @@ return {
 		{id = 3, qualityLevel = 2, bloom = 1, shadow = 1, color = 1, showCamEffect = 1, showAttackSelfEffect = 1, maxEffectCount = 30, showSelfNodeEffect = 1, showOtherNodeEffect = 1, screenResolution = 1, refreshRate = 30, camDisRate = 1},
 	},
 	CareerConfig = {
-		{id = 1, modelId = "1001"},
-		{id = 2, modelId = "1001"},
-		{id = 3, modelId = "1001"},
-		{id = 4, modelId = "1001"},
+		{id = 1, modelId = "1001", moveSpeed = 5},
+		{id = 2, modelId = "1001", moveSpeed = 5},
+		{id = 3, modelId = "1001", moveSpeed = 5},
+		{id = 4, modelId = "1001", moveSpeed = 5},
 	},
 	-- body items: one model per career; weapons: "left,right"
 	ItemConfig = {

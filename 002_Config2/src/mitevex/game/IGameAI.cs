@@ -1,3 +1,5 @@
+using mitevex.scene.view;
+
 namespace mitevex.game
 {
 	/// <summary>
@@ -5,6 +7,10 @@ namespace mitevex.game
 	/// </summary>
 	public interface IGameAI
 	{
+		/// <summary>
+		/// One step of the AI for the main player, run by PlayerController's AI timer.
+		/// </summary>
+		void Tick(Player main);
 	}
 
 	public enum RoleAutoState

@@ -27,6 +27,10 @@ namespace mitevex.game
 		private double updateListenId;
 		private double dataListenId;
 		private double clickListenId;
+		private uint aiTimerId;
+		private Queue<Vector3> aiPath;
+		private int aiLegEnd;
+		private const uint AI_TICK = 100;
 
 		public bool isAtking { get; set; }
 		public bool isMoveing { get; set; }
@@ -66,6 +70,7 @@ namespace mitevex.game
 				EventDispatcher.RemoveEventListener("player.user.update", _instance.updateListenId);
 				EventDispatcher.RemoveEventListener("player.user.dataChange", _instance.dataListenId);
 				EventDispatcher.RemoveEventListener("player.click.user", _instance.clickListenId);
+				TimerManager.DelTimer(_instance.aiTimerId);
 				_instance = null;
 			}
 		}
@@ -303,11 +308,105 @@ namespace mitevex.game
 			int type = Convert.ToInt32(args[0]);
 			DataRepository.Instance.aiType = type;
 			CurrentAI = type == 1 ? new FightAI() : type == 5 ? (IGameAI)new AutoFightAI() : null;
+			StartAITimer();
 		}
 
+		/// <summary>
+		/// An order: the main player walks the path finder's path to the cell (targetX, targetY),
+		/// leg by leg with the move of his own walking, stops within stopDistance cells of it and
+		/// calls the order's end callbacks. An order without a path is not walked.
+		/// </summary>
 		public void OnDoAI(PlayerAIData aiData)
 		{
 			CurrentAIData = aiData;
+			aiPath = null;
+			Player main = GameScene.Instance.getMainPlayer();
+			if (aiData == null || main == null)
+			{
+				return;
+			}
+			Vector3 to = PathUtil.LogicCenter2Real(new IntPoint(aiData.targetX, aiData.targetY));
+			if (!GameScene.Instance.FindPath(main.trans.position, to, ref aiPath))
+			{
+				aiPath = null;
+				return;
+			}
+			aiLegEnd = 0;
+			isMoveing = true;
+			StartAITimer();
+		}
+
+		private void StartAITimer()
+		{
+			if (aiTimerId == 0)
+			{
+				aiTimerId = TimerManager.AddTimer(AI_TICK, (int)AI_TICK, TickAI);
+			}
+		}
+
+		/// <summary>
+		/// Walks the current order, else runs the current AI; stops when there is neither.
+		/// </summary>
+		private void TickAI()
+		{
+			if (aiPath == null && CurrentAI == null)
+			{
+				TimerManager.DelTimer(aiTimerId);
+				aiTimerId = 0;
+				return;
+			}
+			Player main = GameScene.Instance.getMainPlayer();
+			if (main == null)
+			{
+				return;
+			}
+			if (aiPath != null)
+			{
+				WalkAI(main);
+			}
+			else
+			{
+				CurrentAI.Tick(main);
+			}
+		}
+
+		private void WalkAI(Player main)
+		{
+			if (TimerManager.getCurrentTime() < aiLegEnd)
+			{
+				return;
+			}
+			PlayerAIData order = CurrentAIData;
+			Vector3 from = main.trans.position;
+			Vector3 to = PathUtil.LogicCenter2Real(new IntPoint(order.targetX, order.targetY));
+			if (aiPath.Count == 0 || PathUtil.RealDist(from, to) <= order.stopDistance + 0.01f)
+			{
+				aiPath = null;
+				isMoveing = false;
+				if (order.callback_end != null)
+				{
+					order.callback_end();
+				}
+				if (order.callback_end_lua != null)
+				{
+					order.callback_end_lua.Call();
+				}
+				return;
+			}
+			MoveData move = new MoveData();
+			move.startPt = from;
+			move.endPt = aiPath.Dequeue();
+			float length = PathUtil.RealDist(from, move.endPt);
+			if (aiPath.Count == 0)
+			{
+				// the last leg (to the target) ends stopDistance short of it
+				move.endPt = Vector3.Lerp(move.endPt, from, order.stopDistance / length);
+				length -= order.stopDistance;
+			}
+			CareerConfig career = ConfigAsset2.Instance.GetById<CareerConfig>((int)DataRepository.Instance.mainPlayerData.mapData.parentfield.type);
+			move.tm = (int)(length * 1000 / career.moveSpeed);
+			GameScene.Instance.onRolePlayerMove(move);
+			aiLegEnd = move.startTm + move.tm;
 		}
 
 		public void ImRecordVolume(object param)
