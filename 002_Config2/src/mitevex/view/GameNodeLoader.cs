@@ -29,7 +29,7 @@ namespace mitevex.view
 		{
 			if (_instance != null)
 			{
-				_instance.pool.distoryAll();
+				_instance.pool.distoryAll("gamenode_pool");
 				_instance = null;
 			}
 		}
