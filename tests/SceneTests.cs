@@ -266,6 +266,7 @@ public class SceneTests : HostTest
 		EventDispatcher.AddEventListener("res.add.to.first.load", a => queued.Add(a));
 		t_MapUserDataPos item = User(8, 2, 0, 0);
 		item.parentfield.parentfield.sculpt.dwBodyID = 1001;
+		item.parentfield.parentfield.sculpt.dwLeftHandID = 2001;
 		EventDispatcher.DispatchEvent("player.add", User(7, 1, 0, 0));
 		EventDispatcher.DispatchEvent("player.add", item);
 		Player me = GameScene.Instance.getPlayer(7);
@@ -281,8 +282,13 @@ public class SceneTests : HostTest
 		Assert.Equal("model/1002.unity3d", Assert.Single(queued)[0]);
 		Assert.True(RunUntil(() => other.body != null && other.body.name == "1002(Clone)", 10));
 		Assert.True(AssetLoader2.Instance.CheckAssetInLocal("model/1002.unity3d"));
-		// the replaced placeholder went back to the pool
+		// the replaced placeholder went back to the pool; item 2001's weapons moved onto the new body's binds
 		Assert.Single(other.GetComponentsInChildren<Animator>());
+		RoleData rd = other.body.GetComponent<RoleData>();
+		Assert.True(RunUntil(() => rd.weapon1Bind.childCount == 1 && rd.weapon2Bind.childCount == 1, 2));
+		Assert.Equal("weapon_2001_l(Clone)", rd.weapon1Bind.GetChild(0).name);
+		Assert.Equal("weapon_2001_r(Clone)", rd.weapon2Bind.GetChild(0).name);
+		Assert.Equal(2, other.transform.childCount);
 		// a model id naming no bundle keeps the placeholder
 		PlayerAvatarData unknown = new PlayerAvatarData();
 		unknown.bodyId = "nosuch";
@@ -315,6 +321,7 @@ public class SceneTests : HostTest
 		Assert.Empty(sent);
 		Assert.True(RunUntil(() => sent.Count > 0, 2));
 		Assert.IsType<stAttackMagicUserCmd>(Assert.Single(sent));
+		Assert.True(RunUntil(() => me.body.transform.Find("hit(Clone)") != null, 2));
 		// slot 2 skips the animator and fires at once
 		me.PlaySkill(ConfigAsset2.Instance.GetById<SkillConfig>(102));
 		Assert.Equal(2, sent.Count);
@@ -329,19 +336,18 @@ public class SceneTests : HostTest
 		Assert.Equal(2, sent.Count);
 	}
 
-	// a player on the model bundle 1001 riding a horse of the same bundle
+	// a player the server sends riding horse 1 (state bit 28)
 	static Player Mounted(uint id)
 	{
 		if (id == 7)
 		{
 			UpdateResources();
 		}
-		EventDispatcher.DispatchEvent("player.add", User(id, 1, 0, 0));
+		t_MapUserDataPos user = User(id, 1, 0, 0);
+		user.parentfield.parentfield.sculpt.dwHorseID = 1;
+		user.parentfield.state[3] = 1 << 4;
+		EventDispatcher.DispatchEvent("player.add", user);
 		Player p = GameScene.Instance.getPlayer(id);
-		PlayerAvatarData d = new PlayerAvatarData();
-		d.bodyId = "1001";
-		d.horseModelId = "1001";
-		p.updatePlayerModel(d);
 		Assert.True(RunUntil(() => p.body != null && p.horseBody != null, 5));
 		return p;
 	}
@@ -354,6 +360,8 @@ public class SceneTests : HostTest
 		Player me = Mounted(7);
 		Animator anim = me.body.GetComponent<Animator>();
 		Assert.True(anim.GetBool("zuoqi"));
+		Assert.Equal("horse_1(Clone)", me.horseBody.name);
+		Assert.Same(me.horseBody.GetComponent<RiderData>().rider, me.body.transform.parent);
 		GameScene.Instance.onRolePlayerMove(new MoveData { startPt = Vector3.zero, endPt = new Vector3(4, 0, 0), tm = 2000 });
 		Engine.Frame();
 		Assert.True(anim.GetBool("run") && !anim.GetBool("stand"));

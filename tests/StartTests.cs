@@ -204,6 +204,12 @@ public class StartTests : HostTest
         TimerManager.AddTimer(100, 0, () => fired = true);
         Engine.RunFrames(5);
         Assert.True(fired);
+        // the map scene is in (the Lua loader calls OnSwitchSceneEnded): map 101's music plays from the package
+        RunUntil(() => DataRepository.Instance.getMapInfo() != null);
+        GameScene.Instance.OnSwitchSceneEnded();
+        AudioSource bg = GameObject.Find("BGMusic").GetComponent<AudioSource>();
+        RunUntil(() => bg.isPlaying);
+        Assert.Equal("bgm_101", bg.clip.name);
         Assert.Empty(Errors());
     }
 

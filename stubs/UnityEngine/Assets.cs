@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: asset bundles; a bundle file is a zip archive with one entry per asset (.prefab = GameObject placeholder whose lines name its component types, .png/.jpg = Texture2D or Sprite, .shader, .shadervariants, .mp3/.ogg/.wav = AudioClip, other = TextAsset; entry "AssetBundleManifest" = lines "bundle:dep1,dep2").
+// Stand-in for the Unity engine: asset bundles; a bundle file is a zip archive with one entry per asset (.prefab = GameObject placeholder whose lines name its component types, each type optionally followed by Transform fields of it that get a child object of that name, .png/.jpg = Texture2D or Sprite, .shader, .shadervariants, .mp3/.ogg/.wav = AudioClip, other = TextAsset; entry "AssetBundleManifest" = lines "bundle:dep1,dep2").
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -158,7 +158,8 @@ namespace UnityEngine
 			return o;
 		}
 
-		// a GameObject outside the scene (not registered, never awoken) that Instantiate copies
+		// a GameObject outside the scene (not registered, never awoken) that Instantiate copies;
+		// a line "RoleData hitBind" adds the component and a child "hitBind" whose transform the field holds
 		static GameObject MakePrefab(string name, string components)
 		{
 			GameObject go = new GameObject(name);
@@ -166,11 +167,23 @@ namespace UnityEngine
 			go.m_ActiveSelf = false;
 			foreach (string line in components.Split('\n'))
 			{
-				string typeName = line.Trim();
-				if (typeName.Length == 0) continue;
-				Type t = Engine.FindType(typeName);
-				if (t == null) Debug.LogError("Prefab " + name + ": unknown component " + typeName);
-				else go.AddComponent(t);
+				string[] words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+				if (words.Length == 0) continue;
+				Type t = Engine.FindType(words[0]);
+				if (t == null)
+				{
+					Debug.LogError("Prefab " + name + ": unknown component " + words[0]);
+					continue;
+				}
+				Component c = go.AddComponent(t);
+				for (int i = 1; i < words.Length; i++)
+				{
+					GameObject child = new GameObject(words[i]);
+					Engine.s_Objects.Remove(child);
+					child.m_Transform.m_Parent = go.m_Transform;
+					go.m_Transform.m_Children.Add(child.m_Transform);
+					t.GetField(words[i]).SetValue(c, child.m_Transform);
+				}
 			}
 			foreach (Component c in go.m_Components)
 				if (c is MonoBehaviour) Engine.s_Behaviours.Remove((MonoBehaviour)c);

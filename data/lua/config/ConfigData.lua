@@ -33,15 +33,15 @@ return {
 		{skillid = 103, cat = 1, skillPos = 3, target = 0, enemyType = 15, moveStyle = 1, injuredPrejudge = 0, injuredtype = 0},
 	},
 	SkillShowConfig = {
-		{skillid = 101, skillSound = "", selfEffectId = "", skillEffect = "", hitEffectId = "", flyId = "", flyEffectSpeed = 0, guaRole = 0, effectTm = 0},
-		{skillid = 102, skillSound = "", selfEffectId = "", skillEffect = "", hitEffectId = "", flyId = "", flyEffectSpeed = 0, guaRole = 0, effectTm = 0},
-		{skillid = 103, skillSound = "", selfEffectId = "", skillEffect = "", hitEffectId = "", flyId = "", flyEffectSpeed = 0, guaRole = 0, effectTm = 0},
+		{skillid = 101, skillSound = "", selfEffectId = "", skillEffect = "hit", hitEffectId = "", flyId = "", flyEffectSpeed = 0, guaRole = 1, effectTm = 500},
+		{skillid = 102, skillSound = "", selfEffectId = "", skillEffect = "hit", hitEffectId = "", flyId = "", flyEffectSpeed = 0, guaRole = 1, effectTm = 500},
+		{skillid = 103, skillSound = "", selfEffectId = "", skillEffect = "hit", hitEffectId = "", flyId = "", flyEffectSpeed = 0, guaRole = 1, effectTm = 500},
 	},
 	RoleEffectConfig = {
 		{id = 1, effect = "", guaRole = 0, effectTm = 0},
 	},
 	HorseConfig = {
-		{id = 1},
+		{id = 1, model = "horse_1"},
 	},
 	HorseRideConfig = {
 		{id = 1, weaponType = 0},
