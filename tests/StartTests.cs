@@ -299,13 +299,15 @@ public class StartTests : HostTest
         bool stale = false;
         EventDispatcher.AddEventListener("t.stale", a => stale = true);
         AppConfig.initBrightness = 0.25f;
+        // a mount, an effect load point or a script has used the node loader's pool
+        Assert.NotNull(mitevex.view.GameNodeLoader.instance);
         EventDispatcher.DispatchEvent("restart.game");
         Engine.RunFrames(60);
         EventDispatcher.DispatchEvent("t.stale");
         Assert.False(stale);
         Assert.True(root == null && lua == null && GameObject.Find("UIRoot") == null);
         Assert.NotNull(GameObject.Find("Main Camera"));
-        Assert.NotNull(GameObject.Find("gameroot"));
+        Assert.Single(UnityEngine.Object.FindObjectsOfType<ProjectRoot>());
         Assert.NotSame(ctx, strange.extensions.context.impl.Context.firstContext);
         Assert.NotNull(strange.extensions.context.impl.Context.firstContext);
         Assert.Equal(0.25f, LuaFramework.LuaUtil.GetScreenBrightness());
@@ -315,7 +317,7 @@ public class StartTests : HostTest
     }
 
     [Fact]
-    public void RepairRestartWipesLocalDataThenReloadsOrQuits()
+    public void RepairRestartWipesLocalDataThenReloadsOrQuitsFromTheRepairPopup()
     {
         Boot();
         foreach (string f in new[] { "x.txt", "a/f.txt", "logs/f.txt" })
@@ -333,7 +335,16 @@ public class StartTests : HostTest
         Assert.Equal(Loader.GetAppVersionName(), AppConfig.localVer);
         Assert.True(root == null && GameObject.Find("gameroot") != null);
         File.WriteAllText(Path.Combine(Work, "y.txt"), "y");
-        EventDispatcher.DispatchEvent("REPAIR_RESTART_GAME", true);
+        // the update screen's repair button: Cancel closes its popup, OK asks for the wipe
+        ResUpdateUI ui = GameObject.Find("gameroot").GetComponentInChildren<ResUpdateUI>();
+        ui.RepairAppBtn.OnPointerClick(null);
+        Engine.Frame();
+        Assert.True(ui.RepairAppAlertUI.gameObject.activeSelf);
+        ui.RepairAppAlertUI.Cancel_btn.OnPointerClick(null);
+        Assert.False(ui.RepairAppAlertUI.gameObject.activeSelf);
+        ui.RepairAppBtn.OnPointerClick(null);
+        ui.RepairAppAlertUI.OK_btn.OnPointerClick(null);
+        Engine.Frame();
         Assert.False(File.Exists(Path.Combine(Work, "y.txt")) || Directory.Exists(Path.Combine(Work, "config")));
         Assert.True(Engine.RunFor(1));
     }
@@ -566,5 +577,26 @@ public class StartTests : HostTest
         t.RemoveTime(ev);
         TimeCtrl.Tick();
         Assert.Equal(2, every);
+    }
+
+    [Fact]
+    public void TimersAddedFromAWorkerThreadWhileTheMainThreadTicksAllFire()
+    {
+        TimerManager2.Reset();
+        int fired = 0;
+        Thread worker = new Thread(() =>
+        {
+            for (int i = 0; i < 20000; i++)
+            {
+                TimerManager2.AddTimer(0, 0, () => fired++);
+            }
+        });
+        worker.Start();
+        while (worker.IsAlive)
+        {
+            TimerManager2.Tick();
+        }
+        TimerManager2.Tick();
+        Assert.Equal(20000, fired);
     }
 }

@@ -39,7 +39,7 @@ namespace mitevex
             ui.StartCheck();
         }
 
-        /// <summary>The update screen under parent: progress bar, three texts and the tip box.</summary>
+        /// <summary>The update screen under parent: progress bar, three texts, the tip box and the repair button with its popup.</summary>
         public static ResUpdateUI CreateUpdateUI(Transform parent)
         {
             GameObject panel = new GameObject("ResUpdateUI");
@@ -51,6 +51,11 @@ namespace mitevex
             ui.progressNumText = AddChild<Text>(panel, "progressNumText");
             ui.tipsBox = AddChild<ResUpdateTipsUI>(panel, "tipsBox");
             ui.tipsBox.contentText = AddChild<Text>(ui.tipsBox.gameObject, "contentText");
+            ui.RepairAppBtn = AddChild<Button>(panel, "RepairAppBtn");
+            ui.RepairAppAlertUI = AddChild<RepairAppAlertUI>(panel, "RepairAppAlertUI");
+            ui.RepairAppAlertUI.OK_btn = AddChild<Button>(ui.RepairAppAlertUI.gameObject, "OK_btn");
+            ui.RepairAppAlertUI.Cancel_btn = AddChild<Button>(ui.RepairAppAlertUI.gameObject, "Cancel_btn");
+            ui.RepairAppAlertUI.contentTxt = AddChild<Text>(ui.RepairAppAlertUI.gameObject, "contentTxt");
             return ui;
         }
 

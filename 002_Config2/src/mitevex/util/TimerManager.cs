@@ -23,8 +23,10 @@ namespace mitevex.util
 
         private readonly string name;
         private uint nextId = 1;
-        internal List<Timer> timers = new List<Timer>();
-        internal List<Action> nextFrameCalls = new List<Action>();
+        private List<Timer> timers = new List<Timer>();
+        private List<Action> nextFrameCalls = new List<Action>();
+        // Download and unzip threads add timers while the main thread ticks them.
+        private readonly object sync = new object();
 
         public TimerList(string name)
         {
@@ -34,16 +36,27 @@ namespace mitevex.util
         public uint Add(uint delay, int interval, Action callback)
         {
             Timer t = new Timer();
-            t.id = nextId++;
-            if (nextId == 0)
-            {
-                nextId = 1;
-            }
             t.next = TimerManager.getCurrentTime() + (int)delay;
             t.interval = interval;
             t.callback = callback;
-            timers.Add(t);
+            lock (sync)
+            {
+                t.id = nextId++;
+                if (nextId == 0)
+                {
+                    nextId = 1;
+                }
+                timers.Add(t);
+            }
             return t.id;
+        }
+
+        public void AddNextFrame(Action callback)
+        {
+            lock (sync)
+            {
+                nextFrameCalls.Add(callback);
+            }
         }
 
         /// <summary>
@@ -51,15 +64,18 @@ namespace mitevex.util
         /// </summary>
         public void Remove(Predicate<Timer> match, bool first)
         {
-            for (int i = timers.Count - 1; i >= 0; i--)
+            lock (sync)
             {
-                if (match(timers[i]))
+                for (int i = timers.Count - 1; i >= 0; i--)
                 {
-                    timers[i].removed = true;
-                    timers.RemoveAt(i);
-                    if (first)
+                    if (match(timers[i]))
                     {
-                        return;
+                        timers[i].removed = true;
+                        timers.RemoveAt(i);
+                        if (first)
+                        {
+                            return;
+                        }
                     }
                 }
             }
@@ -67,32 +83,33 @@ namespace mitevex.util
 
         public void Reset()
         {
-            for (int i = 0; i < timers.Count; i++)
+            lock (sync)
             {
-                timers[i].removed = true;
+                for (int i = 0; i < timers.Count; i++)
+                {
+                    timers[i].removed = true;
+                }
+                timers.Clear();
+                nextFrameCalls.Clear();
             }
-            timers.Clear();
-            nextFrameCalls.Clear();
         }
 
         public void Tick()
         {
-            if (nextFrameCalls.Count > 0)
+            List<Action> calls;
+            Timer[] snapshot;
+            lock (sync)
             {
                 // Calls added while these run wait for the next Tick.
-                List<Action> calls = nextFrameCalls;
+                calls = nextFrameCalls;
                 nextFrameCalls = new List<Action>();
-                for (int i = 0; i < calls.Count; i++)
-                {
-                    Run(calls[i]);
-                }
+                snapshot = timers.ToArray();
             }
-            if (timers.Count == 0)
+            for (int i = 0; i < calls.Count; i++)
             {
-                return;
+                Run(calls[i]);
             }
             int now = TimerManager.getCurrentTime();
-            Timer[] snapshot = timers.ToArray();
             for (int i = 0; i < snapshot.Length; i++)
             {
                 Timer t = snapshot[i];
@@ -103,7 +120,10 @@ namespace mitevex.util
                 if (t.interval <= 0)
                 {
                     t.removed = true;
-                    timers.Remove(t);
+                    lock (sync)
+                    {
+                        timers.Remove(t);
+                    }
                 }
                 else
                 {
@@ -133,13 +153,16 @@ namespace mitevex.util
         public string Info(int pendingCalls)
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append("timers:").Append(timers.Count).Append(",nextframe:").Append(nextFrameCalls.Count + pendingCalls).Append('\n');
-            int now = TimerManager.getCurrentTime();
-            for (int i = 0; i < timers.Count; i++)
+            lock (sync)
             {
-                Timer t = timers[i];
-                sb.Append(t.id).Append(" in:").Append(t.next - now).Append(" interval:").Append(t.interval)
-                    .Append(' ').Append(t.callback.Method.DeclaringType).Append('.').Append(t.callback.Method.Name).Append('\n');
+                sb.Append("timers:").Append(timers.Count).Append(",nextframe:").Append(nextFrameCalls.Count + pendingCalls).Append('\n');
+                int now = TimerManager.getCurrentTime();
+                for (int i = 0; i < timers.Count; i++)
+                {
+                    Timer t = timers[i];
+                    sb.Append(t.id).Append(" in:").Append(t.next - now).Append(" interval:").Append(t.interval)
+                        .Append(' ').Append(t.callback.Method.DeclaringType).Append('.').Append(t.callback.Method.Name).Append('\n');
+                }
             }
             return sb.ToString();
         }
@@ -182,7 +205,7 @@ namespace mitevex.util
 
         public static void CallNextFrame(Action callback)
         {
-            list.nextFrameCalls.Add(callback);
+            list.AddNextFrame(callback);
         }
 
         public static void Reset()

@@ -33,7 +33,7 @@ namespace mitevex.util
 
         public static void CallNextFrame(Action callback)
         {
-            list.nextFrameCalls.Add(callback);
+            list.AddNextFrame(callback);
         }
 
         /// <summary>
