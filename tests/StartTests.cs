@@ -517,6 +517,26 @@ public class StartTests : HostTest
     }
 
     [Fact]
+    public void AChannelBuildLogsInThroughTheSdkAndAPaymentStaysUnpaid()
+    {
+        Directory.CreateDirectory(Path.Combine(Work, "config"));
+        File.WriteAllText(Path.Combine(Work, "config", "AppConfig.txt"), "noUpdate false\nuseSDK true\n");
+        Boot(true, 1);
+        Assert.True(Field<bool>(loader, "sdkInited"));
+        Assert.Equal(1, ChannelConstant.appPtid);
+        RunUntil(() => GameObject.Find("gameroot").GetComponent<LoginRunner>() != null);
+        // the login screen's script asks the SDK to sign in
+        EventDispatcher.DispatchEvent("sdk.login", "1");
+        Assert.True(BralezaHome.isLogin);
+        Assert.Equal("local-tester", PlayerPrefs.GetString("phpuid"));
+        RunUntil(() => GameScene.Instance.getMainPlayer() != null);
+        Assert.Equal(GameServer.MAIN_TEMP_ID, GameScene.Instance.getMainPlayer().id);
+        EventDispatcher.DispatchEvent("sdk.pay", 6.0, "gold", "order-1", "role", "server");
+        Assert.EndsWith("支付失败", Field<string>(BaseHome.Instance, "payStr"));
+        Assert.Empty(Errors());
+    }
+
+    [Fact]
     public void EventDispatcherKeepsOrderAndSkipsListenersRemovedMidDispatch()
     {
         EventDispatcher.Dispose();

@@ -218,6 +218,16 @@ namespace UnityEngine
 				Debug.LogException(e.InnerException ?? e);
 				return null;
 			}
+			// Like Unity, give the fields it serializes that are left null an instance: lists and
+			// the game's own [Serializable] classes.
+			foreach (FieldInfo f in type.GetFields(BindingFlags.Instance | BindingFlags.Public))
+			{
+				Type ft = f.FieldType;
+				bool list = ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>);
+				bool own = ft.IsClass && ft.IsSerializable && !ft.IsGenericType && ft.Assembly != typeof(object).Assembly && !typeof(Object).IsAssignableFrom(ft);
+				if ((list || own) && !f.IsNotSerialized && !f.IsInitOnly && f.GetValue(c) == null && ft.GetConstructor(Type.EmptyTypes) != null)
+					f.SetValue(c, Activator.CreateInstance(ft));
+			}
 			c.m_GameObject = go;
 			go.m_Components.Add(c);
 			MonoBehaviour mb = c as MonoBehaviour;

@@ -457,7 +457,9 @@ namespace SimpleFramework {
                 }
             }
 
-            if (LuaManager.Instance != null && bindObjs != null) {
+            if (LuaManager.Instance != null) {
+                // This loop, and the Clear below, assume bindObjs is not null; a component never
+                // given a bind list throws here.
                 for (int i = 0; i < bindObjs.Count; i++) {
                     if (bindObjs[i] != null && bindObjs[i].obj != null) {
                         bindObjs[i].obj = null;
@@ -474,8 +476,7 @@ namespace SimpleFramework {
                 funcCache.Clear();
             }
 
-            if (bindObjs != null)
-                bindObjs.Clear();
+            bindObjs.Clear();
             bindObjs = null;
             bindedItems.Clear();
             bindedItems = null;
