@@ -96,16 +96,19 @@ namespace mitevex.util
 
         public void Tick()
         {
-            List<Action> calls;
+            List<Action> calls = null;
             Timer[] snapshot;
             lock (sync)
             {
                 // Calls added while these run wait for the next Tick.
-                calls = nextFrameCalls;
-                nextFrameCalls = new List<Action>();
+                if (nextFrameCalls.Count > 0)
+                {
+                    calls = nextFrameCalls;
+                    nextFrameCalls = new List<Action>();
+                }
                 snapshot = timers.ToArray();
             }
-            for (int i = 0; i < calls.Count; i++)
+            for (int i = 0; calls != null && i < calls.Count; i++)
             {
                 Run(calls[i]);
             }
