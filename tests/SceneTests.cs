@@ -426,6 +426,16 @@ public class SceneTests : HostTest
 		Engine.RunFrames(3);
 		Assert.Equal(0, fx.effectCount);
 		Assert.Null(other.body.transform.Find("nofx(Clone)"));
+		// a fly effect at a monster ends at the hit bind of its body
+		Boss boss = new GameObject("boss").AddComponent<Boss>();
+		boss.id = 50;
+		GameScene.Instance.addBossNode2(boss, new Vector3(2, 0, 5));
+		boss.updateBody("2001", null);
+		Assert.True(RunUntil(() => boss.GetComponentInChildren<Animator>() != null, 5));
+		fx.AddFlyFx(7, 50, "hit", 30);
+		Assert.True(RunUntil(() => UnityEngine.Object.FindObjectOfType<FlyEffectCtrl>() != null, 2));
+		FlyEffectCtrl fly = UnityEngine.Object.FindObjectOfType<FlyEffectCtrl>();
+		Assert.Equal(boss.hitBind.position, (Vector3)typeof(FlyEffectCtrl).GetField("endPos", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(fly));
 	}
 
 	[Fact]

@@ -210,9 +210,13 @@ public class StartTests : HostTest
         TimerManager.AddTimer(100, 0, () => fired = true);
         Engine.RunFrames(5);
         Assert.True(fired);
-        // the map scene is in (the Lua loader calls OnSwitchSceneEnded): map 101's music plays from the package
+        // the map scene is in (the Lua loader calls OnSwitchSceneEnded): the main player outlived its load,
+        // and map 101's music plays from the package
         RunUntil(() => DataRepository.Instance.getMapInfo() != null);
+        GameScene.Instance.TestLoadScene("maindummy");
+        Engine.RunFrames(2);
         GameScene.Instance.OnSwitchSceneEnded();
+        Assert.True(GameScene.Instance.getMainPlayer() != null && GameScene.Instance.getMainPlayer().body != null);
         AudioSource bg = GameObject.Find("BGMusic").GetComponent<AudioSource>();
         RunUntil(() => bg.isPlaying);
         Assert.Equal("bgm_101", bg.clip.name);

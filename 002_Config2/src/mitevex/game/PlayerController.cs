@@ -77,12 +77,14 @@ namespace mitevex.game
 
 		#region players
 		/// <summary>
-		/// A view for a user record: a new object with a Player on it and the model of the record.
+		/// A view for a user record: a new object with a Player on it and the model of the record,
+		/// kept under the no-destroy root so that it outlives the map scene's load.
 		/// </summary>
 		public Player createPlayerNode(t_MapUserData data, int iconState = 0)
 		{
 			uint id = data.parentfield.dwUserTempID;
 			Player player = new GameObject("player_" + id).AddComponent<Player>();
+			SceneUtil.AddToNoDestroy(player.gameObject);
 			player.SetPlayerData(data);
 			player.isSelf = DataRepository.Instance.isSelf(id);
 			player.isInScene = true;
