@@ -433,8 +433,8 @@ public class SceneTests : HostTest
 		boss.updateBody("2001", null);
 		Assert.True(RunUntil(() => boss.GetComponentInChildren<Animator>() != null, 5));
 		fx.AddFlyFx(7, 50, "hit", 30);
-		Assert.True(RunUntil(() => UnityEngine.Object.FindObjectOfType<FlyEffectCtrl>() != null, 2));
-		FlyEffectCtrl fly = UnityEngine.Object.FindObjectOfType<FlyEffectCtrl>();
+		FlyEffectCtrl fly = null;
+		Assert.True(RunUntil(() => (fly = UnityEngine.Object.FindObjectOfType<FlyEffectCtrl>()) != null, 2));
 		Assert.Equal(boss.hitBind.position, (Vector3)typeof(FlyEffectCtrl).GetField("endPos", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(fly));
 	}
 

@@ -213,8 +213,12 @@ public class StartTests : HostTest
         // the map scene is in (the Lua loader calls OnSwitchSceneEnded): the main player outlived its load,
         // and map 101's music plays from the package
         RunUntil(() => DataRepository.Instance.getMapInfo() != null);
+        bool loaded = false;
+        UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.LoadSceneMode> onLoaded = (scene, mode) => loaded = true;
+        UnityEngine.SceneManagement.SceneManager.sceneLoaded += onLoaded;
         GameScene.Instance.TestLoadScene("maindummy");
-        Engine.RunFrames(2);
+        RunUntil(() => loaded);
+        UnityEngine.SceneManagement.SceneManager.sceneLoaded -= onLoaded;
         GameScene.Instance.OnSwitchSceneEnded();
         Assert.True(GameScene.Instance.getMainPlayer() != null && GameScene.Instance.getMainPlayer().body != null);
         AudioSource bg = GameObject.Find("BGMusic").GetComponent<AudioSource>();
