@@ -10,7 +10,7 @@ namespace UnityEngine.EventSystems
 	{
 		protected virtual void Awake() { }
 		protected virtual void OnEnable() { }
-		protected new virtual void Start() { }
+		protected virtual void Start() { }
 		protected virtual void OnDisable() { }
 		protected virtual void OnDestroy() { }
 		protected virtual void OnRectTransformDimensionsChange() { }

@@ -11,11 +11,6 @@ namespace UnityEngine
 		[NonSerialized] internal bool m_Started;
 		[NonSerialized] internal bool m_EnableSent;
 
-		// 001_part overrides these; the frame loop finds lifecycle methods by reflection and never calls these bases
-		public virtual void Start() { }
-		public virtual void Update() { }
-		public virtual void Main() { }
-
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{
 			if (routine == null) throw new NullReferenceException("routine is null");
