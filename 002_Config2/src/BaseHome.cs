@@ -1003,6 +1003,7 @@ public class BaseHome : MonoBehaviour
         string path = Application.persistentDataPath + "/Screenshot.png";
         bool isExist = false;
         float time = Time.time;
+        System.IO.File.Delete(path);
         Application.CaptureScreenshot("Screenshot.png");
         yield return new WaitUntil(() => 
             {
