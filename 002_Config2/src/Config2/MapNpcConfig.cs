@@ -63,7 +63,7 @@ public class MapNpcConfig : IConfigObj {
 
 	public string modelId {
 		get {
-			return (string)this._tb["_modelId"];
+			return (string)this._tb["modelId"];
 		}
 	}
 }
