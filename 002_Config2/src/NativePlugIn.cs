@@ -15,8 +15,8 @@ using TENCENT_MOBILE_GAMING_PTT_SPEECH_TO_TEXT_CODE = System.Int32;
 using TencentMobileGaming;
 
 /// <summary>
-/// Wraps one PlayPlayRecordedFile call: the inner handler detaches itself after the first
-/// play-complete event, so each instance reports one completion only.
+/// Wraps one PlayPlayRecordedFile call: the inner handler detaches itself after the
+/// play-complete event for its file, so each instance reports one completion only.
 /// </summary>
 class AudioPlayDelegateImpl
 {
@@ -30,18 +30,23 @@ class AudioPlayDelegateImpl
             this.innerHandlerImpl(code, filepath);
         };
         // Subscribing here, before start is called, means the completion cannot arrive before the
-        // handler is attached. Every wrapper subscribed at that moment receives the next
-        // completion.
+        // handler is attached. Every wrapper subscribed at that moment sees the next completion,
+        // and each keeps only the one for its own file.
         TencentMobileGaming.ITMGContext.GetInstance().GetPttCtrl().OnPlayFileComplete += this.mInnerHandler;
     }
 
     public void start(string filePath)
     {
+        this.mFilePath = filePath;
         TencentMobileGaming.ITMGContext.GetInstance().GetPttCtrl().PlayRecordedFile(filePath);
     }
 
     void innerHandlerImpl(int code, string filePath)
     {
+        if (filePath != this.mFilePath)
+        {
+            return;
+        }
         if (this.mHandler != null)
         {
             // The caller's handler may be null; the inner handler still unsubscribes afterwards.
@@ -53,10 +58,12 @@ class AudioPlayDelegateImpl
     QAVPlayFileCompleteCallback mHandler;
 
     QAVPlayFileCompleteCallback mInnerHandler;
+
+    string mFilePath;
 };
 
 /// <summary>
-/// One upload per instance; the handler detaches after the first upload-complete event.
+/// One upload per instance; the handler detaches after the upload-complete event for its file.
 /// </summary>
 class FileUploadDelegateImpl
 {
@@ -73,11 +80,16 @@ class FileUploadDelegateImpl
 
     public void start(string filePath)
     {
+        this.mFilePath = filePath;
         TencentMobileGaming.ITMGContext.GetInstance().GetPttCtrl().UploadRecordedFile(filePath);
     }
 
     void innerHandlerImpl(int code, string filePath, string fileId)
     {
+        if (filePath != this.mFilePath)
+        {
+            return;
+        }
         if (this.mHandler != null)
         {
             this.mHandler(code, filePath, fileId);
@@ -88,6 +100,8 @@ class FileUploadDelegateImpl
     QAVUploadFileCompleteCallback mHandler;
 
     QAVUploadFileCompleteCallback mInnerHandler;
+
+    string mFilePath;
 };
 
 /// <summary>
@@ -108,11 +122,16 @@ class FileDownloadDelegateImpl
 
     public void start(string fileId, string filePath)
     {
+        this.mFileId = fileId;
         TencentMobileGaming.ITMGContext.GetInstance().GetPttCtrl().DownloadRecordedFile(fileId, filePath);
     }
 
     void innerHandlerImpl(int code, string filePath, string fileId)
     {
+        if (fileId != this.mFileId)
+        {
+            return;
+        }
         if (this.mHandler != null)
         {
             this.mHandler(code, filePath, fileId);
@@ -123,6 +142,8 @@ class FileDownloadDelegateImpl
     QAVDownloadFileCompleteCallback mHandler;
 
     QAVDownloadFileCompleteCallback mInnerHandler;
+
+    string mFileId;
 };
 
 /// <summary>
@@ -143,11 +164,16 @@ class ConvertTextDelegateImpl
 
     public void start(string fileId, string language)
     {
+        this.mFileId = fileId;
         TencentMobileGaming.ITMGContext.GetInstance().GetPttCtrl().SpeechToText(fileId, language);
     }
 
     void innerHandlerImpl(int code, string fileid, string result)
     {
+        if (fileid != this.mFileId)
+        {
+            return;
+        }
         if (this.mHandler != null)
         {
             this.mHandler(code, fileid, result);
@@ -156,4 +182,5 @@ class ConvertTextDelegateImpl
     }
     QAVSpeechToTextCallback mHandler;
     QAVSpeechToTextCallback mInnerHandler;
+    string mFileId;
 };
