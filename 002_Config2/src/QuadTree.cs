@@ -36,6 +36,8 @@ public class QuadTree {
 	{
 		gridSize = _gridSize;
 		exploreSize = new int[5];
+		if(_exploreSize != null)
+			System.Array.Copy(_exploreSize, exploreSize, Mathf.Min(5, _exploreSize.Length));
 		allList = new List<qtNode>();
 
 		whiteListArray = new List<qtNode>[5];
