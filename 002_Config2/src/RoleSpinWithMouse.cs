@@ -25,7 +25,7 @@ public class RoleSpinWithMouse : MonoBehaviour
     {
         this.isStart = true;
         this.mTrans = base.transform;
-        this.baseRotation = base.transform.localRotation;
+        this.baseRotation = (this.target != null ? this.target : base.transform).localRotation;
     }
 
     public void RevertRotation()
@@ -35,7 +35,7 @@ public class RoleSpinWithMouse : MonoBehaviour
         {
             return;
         }
-        base.transform.localRotation = this.baseRotation;
+        (this.target != null ? this.target : base.transform).localRotation = this.baseRotation;
     }
 
     /// <summary>
