@@ -132,8 +132,9 @@ namespace SQLiteWrapper
 		internal bool Step(IntPtr statement)
 		{
 			int step = sqliteInterface.Isqlite3_step(statement);
-			// Both DONE and an error return false, so a failed step looks like the end of the
-			// rows.
+			// DONE returns false; any other result than ROW or DONE throws.
+			if (step != SQL_ROW && step != SQL_DONE)
+				throw (new Exception("Error with stepping statement!\n" + PointerToString(sqliteInterface.Isqlite3_errmsg(database))));
 			return (step == SQL_ROW);
 		}
 
@@ -161,7 +162,7 @@ namespace SQLiteWrapper
 						cb(colName, PointerToString(sqliteInterface.Isqlite3_column_text(statement, i)), SQLiteDataTypes.TEXT);
 						break;
 					case (int)SQLiteDataTypes.BLOB:
-						// Blob bytes are read as an ANSI string, stop at the first zero byte, and
+						// Blob bytes are read as a UTF-8 string, stop at the first zero byte, and
 						// are reported as TEXT.
 						cb(colName, PointerToString(sqliteInterface.Isqlite3_column_blob(statement, i)), SQLiteDataTypes.TEXT);
 						break;
@@ -178,7 +179,11 @@ namespace SQLiteWrapper
 		private string PointerToString(IntPtr ptr)
 		{
 			if (ptr == IntPtr.Zero) return null;
-			return Marshal.PtrToStringAnsi(ptr);
+			int len = 0;
+			while (Marshal.ReadByte(ptr, len) != 0) ++len;
+			byte[] bytes = new byte[len];
+			Marshal.Copy(ptr, bytes, 0, len);
+			return Encoding.UTF8.GetString(bytes);
 		}
 
 		public static ISqliteInterface sqliteInterface = null;
