@@ -71,6 +71,7 @@ public class ShenBingItemTween : MonoBehaviour
         {
             currentTimeCount = TimeCtrl.Instance.GetNowTime();
             currentStage = TweenStage.End;
+            TargetModel.position = endWorldPos;
 
             if (endFunc != null)
             {
@@ -81,9 +82,9 @@ public class ShenBingItemTween : MonoBehaviour
         {
             // The move runs at a constant speed: the total gap divided by stage2Time, times the
             // frame time. With a 200-unit gap over 1s and a 0.02s frame, the step is 4 units. The
-            // position is never snapped to the end point.
+            // position is set to the end point when the stage ends.
             var deltaPosition = (endWorldPos - startWorldPos) / stage2Time * Time.deltaTime;
-            TargetModel.localPosition = TargetModel.localPosition + deltaPosition;
+            TargetModel.position = TargetModel.position + deltaPosition;
         }
     }
 
