@@ -16,6 +16,7 @@ public class SystemNoticTween : MonoBehaviour
     public RectTransform bgRect;
     public Action moveEnd;
     private int curStatus = -1;
+    Coroutine stayRoutine;
     bool isMove = false;
     int moveSpeed = 0;
     float endY;
@@ -30,6 +31,11 @@ public class SystemNoticTween : MonoBehaviour
 	}
 
     public void StartMove(int status,int speed) {
+        if (stayRoutine != null)
+        {
+            StopCoroutine(stayRoutine);
+            stayRoutine = null;
+        }
         if (contentText == null)
         {
             contentText = contentRect.GetComponent<Text>();
@@ -59,7 +65,7 @@ public class SystemNoticTween : MonoBehaviour
         {
             // Status 21 only waits here, since Update does nothing for it. The coroutine then
             // starts 22 with the stored moveSpeed.
-            StartCoroutine(WaitStay(3));
+            stayRoutine = StartCoroutine(WaitStay(3));
         }
         else if (status == 22)
         {
@@ -73,6 +79,7 @@ public class SystemNoticTween : MonoBehaviour
     IEnumerator WaitStay(float waitTime)
     {
         yield return new WaitForSeconds(waitTime);
+        stayRoutine = null;
         StartMove(22, moveSpeed);
     }
 

@@ -30,6 +30,7 @@ namespace UnityEngine
 			return Engine.StartCoroutine(this, e, methodName);
 		}
 		public void StopAllCoroutines() { Engine.StopCoroutines(this, c => true); }
+		public void StopCoroutine(Coroutine routine) { Engine.StopCoroutines(this, c => c == routine); }
 
 		public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time, -1f); }
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.AddInvoke(this, methodName, time, repeatRate); }
