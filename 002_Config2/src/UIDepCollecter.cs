@@ -141,7 +141,7 @@ public class UIDepCollecter : MonoBehaviour
         // A parent already present keeps one entry per child.
         if (depsDic.TryGetValue(parentLuaPath, out lp))
         {
-            if (!lp.Contains(luaPath))
+            if (luaPath != null && !lp.Contains(luaPath))
                 lp.Add(luaPath);
         }
         else
@@ -184,10 +184,7 @@ public class UIDepCollecter : MonoBehaviour
             foreach (var subItem in item.Value)
             {
                 value = "\t" + subItem;
-                if (!saveList.Contains(value))
-                {
-                    saveList.Add(value);
-                }
+                saveList.Add(value);
             }
         }
 
@@ -214,6 +211,7 @@ public class UIDepCollecter : MonoBehaviour
             if (item.StartsWith("*"))
             {
                 curParentKey = item;//Record CurParent 
+                AddRecordPrefab(item.TrimStart('*'), null);
             }
             else
             {
