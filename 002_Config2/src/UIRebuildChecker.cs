@@ -167,12 +167,14 @@ public class RecordLog
         {
             sw.Dispose();
             sw.Close();
+            sw = null;
         }
 
         if (fs != null)
         {
             fs.Dispose();
             fs.Close();
+            fs = null;
         }
     }
 }
