@@ -77,12 +77,11 @@ public class VerData
     }
 
 	/// <summary>
-	/// Sub is never added here, and the result overwrites the cached filename, so a later
-	/// GetFileName returns this name without the sub suffix.
+	/// Sub is never added here, and the result is not cached, so GetFileName keeps its own name.
 	/// </summary>
 	public string GetUrlName()
 	{
-		return filename = id.Substring(0, 1) + "/" + id;
+		return id.Substring(0, 1) + "/" + id;
 	}
 
 	/// <summary>
