@@ -87,8 +87,7 @@ namespace mitevex
 		}
 
 		/// <summary>
-		/// The read-only cache is checked only when the read-write cache is empty, so a read-only
-		/// handle can stay open while read-write ones exist.
+		/// Both the read-write and the read-only caches are checked for the path.
 		/// </summary>
 		public void CloseDB(string path)
 		{
@@ -100,7 +99,7 @@ namespace mitevex
 					dbs.Remove(path);
 				}
 			}
-			else if (readdbs != null && readdbs.Count > 0)
+			if (readdbs != null && readdbs.Count > 0)
 			{
 				if (readdbs.ContainsKey(path))
 				{
