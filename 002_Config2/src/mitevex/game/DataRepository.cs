@@ -523,7 +523,7 @@ namespace mitevex.game
 
         /// <summary>
         /// Drops the selection once the target is farther than the configured "selectrange"
-        /// distance from the player; other target types keep destPos at (1,1).
+        /// distance from the player; other target types keep destPos at the player's position.
         /// </summary>
         public void PlayerMoveTryClearSelection()
         {
@@ -533,7 +533,7 @@ namespace mitevex.game
             }
 
             Vector2 mainPos = GameScene.Instance.getMainUserPos();
-            Vector2 destPos = Vector2.one;
+            Vector2 destPos = mainPos;
             switch (curSelection.type)
             {
                 case (byte)CommandUtil.TARGE_TYPE.TARGE_TYPE_NPC:
@@ -731,8 +731,13 @@ namespace mitevex.game
             _petIndexByPetId = new Dictionary<int, int>();
             _mainPlayerData = new PlayerData();
             _skills = new Dictionary<uint, MainPlayerSkill>();
+            _skillList.Clear();
             _userStatus = new Dictionary<uint, PlayerStatus>();
             _wayPointDict = new Dictionary<int, t_WayPoint>();
+            _itemDict = new Dictionary<uint, ItemInfo>();
+            _itemPosDict = new Dictionary<uint, Dictionary<uint, ItemInfo>>();
+            _itemCDDict = new Dictionary<int, List<ItemInfo>>();
+            _drugDict = new Dictionary<int, List<ItemInfo>>();
 
             curSelSkill = null;
             basicSkill = null;
@@ -1559,14 +1564,14 @@ namespace mitevex.game
         public DateTime getServerTime()
         {
             long totalSec = _serverTime + ((TimerManager.getCurrentTime() - _serverStartTm) / 1000);
-            // This intermediate value is never returned; the result below is built from the last
-            // synced server second alone, ignoring time elapsed since setServerTime.
+            // This intermediate value is never returned; the result below is built from the
+            // synced server second plus the time elapsed since setServerTime.
             DateTime date = new DateTime(totalSec * 1000);
 
             System.DateTime dt = System.TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
             // Appending seven zeros multiplies the seconds by 10,000,000, the tick count per
             // second, so 5 seconds becomes 50,000,000 ticks added to the local-time Unix epoch.
-            long lTime = long.Parse(_serverTime + "0000000");
+            long lTime = long.Parse(totalSec + "0000000");
             TimeSpan toNow = new TimeSpan(lTime);
             System.DateTime date3 = dt.Add(toNow);
             return date3;
