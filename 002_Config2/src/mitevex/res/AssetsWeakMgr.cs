@@ -102,6 +102,10 @@ namespace mitevex.res
         /// </summary>
         public void checkGCWrap()
         {
+            if (assetsMap == null)
+            {
+                return;
+            }
             checkGC(false);
         }
         public void InitData()
@@ -348,6 +352,7 @@ namespace mitevex.res
                 if (isWeakAssetAlive(assets1[i].Value))
                 {
                     string key = assets1[i].Key;
+                    name = null;
                     GameObject go = assetsMap[assetType][key].Target as GameObject;
                     if (null != go)
                     {
@@ -522,7 +527,10 @@ namespace mitevex.res
                 {
                     key = uidependentes[i].Key;
                     clearDependenceReferenceAccount(UI, key);
-                    AssetLoader2.Instance.uiLoader.UnloadAssetBundle(key, isUnloadLoadedAssets);
+                    if (!(assetsMap[UI].ContainsKey(key) && isWeakAssetAlive(assetsMap[UI][key])))
+                    {
+                        AssetLoader2.Instance.uiLoader.UnloadAssetBundle(key, isUnloadLoadedAssets);
+                    }
                 }
             }
             KeyValuePair<string, WeakReference>[] dependentes = dependenciesDic[RES].ToArray();
@@ -532,7 +540,10 @@ namespace mitevex.res
                 {
                     key = dependentes[i].Key;
                     clearDependenceReferenceAccount(RES, key);
-                    AssetLoader2.Instance.resLoader.UnloadAssetBundle(key, isUnloadLoadedAssets);
+                    if (!(assetsMap[RES].ContainsKey(key) && isWeakAssetAlive(assetsMap[RES][key])))
+                    {
+                        AssetLoader2.Instance.resLoader.UnloadAssetBundle(key, isUnloadLoadedAssets);
+                    }
                 }
             }
             isCheckGCIng = false;
