@@ -156,6 +156,7 @@ namespace mitevex.res
 					try
 					{
 
+						db.ExecuteNonQuery("attach database '" + fn.Replace("'", "''") + "' as db2;");
 						using (SQliteDataReader list = db2.ExecuteQuery("SELECT name,sql FROM sqlite_master WHERE type='table';"))
 						{
 
@@ -184,7 +185,6 @@ namespace mitevex.res
 									long t2 = watch.ElapsedMilliseconds;
 
 									db.ExecuteNonQuery(sql);
-									db.ExecuteNonQuery("attach database '" + fn.Replace("'", "''") + "' as db2;");
 									long t3 = watch.ElapsedMilliseconds;
 
 									db.ExecuteNonQuery("INSERT INTO " + quotedName + " SELECT * FROM db2." + quotedName + ";");
@@ -430,6 +430,10 @@ namespace mitevex.res
 						catch (Exception e)
 						{
 							LoggerHelper.Debug("except:" + e);
+							if (data.sub > 0)
+							{
+								return false;
+							}
 							data.sub++;
 							destFn = FileUtilNew.GetPersisitPath() + "/" + data.GetFileName(true);
 							LoggerHelper.Debug("new file:" + destFn);
