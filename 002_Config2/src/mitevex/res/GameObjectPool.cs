@@ -246,6 +246,10 @@ namespace mitevex.res
         }
         private void onLoad(UnityEngine.Object o, object[] param)
         {
+            if (prefabs == null || nextlist == null)
+            {
+                return;
+            }
             string path = param[0] as string;
             if (o == null)
             {
@@ -274,6 +278,11 @@ namespace mitevex.res
         {
             if (obj == null)
             {
+                return;
+            }
+            if (idMaps == null || prefabs == null || pools == null)
+            {
+                GameObject.Destroy(obj);
                 return;
             }
 
