@@ -199,6 +199,8 @@ namespace mitevex.res
 		private void DownloadFile(VerData data)
 		{
 			isDownloading = true;
+			try
+			{
 			int retryCount = 0;
 			DownloadResultType result = DownloadResultType.OTHER_ERROR;
 			while (retryCount < 3) 
@@ -240,7 +242,11 @@ namespace mitevex.res
             {
                 Add2Error(data);
             }
-			isDownloading = false;
+			}
+			finally
+			{
+				isDownloading = false;
+			}
 		}
         /// <summary>
         /// 保存应用包的md5和版本号
@@ -484,6 +490,8 @@ namespace mitevex.res
 		
 		private VerData GetNextItem()
 		{
+			lock (lockobj)
+			{
 			forceDown = true;
 			if (forceFirstDownLoadList != null && forceFirstDownLoadList.Count > 0)
 			{
@@ -562,6 +570,7 @@ namespace mitevex.res
 				}
 			}
 			return null;
+			}
 		}
 		
 		/// <summary>
@@ -586,10 +595,14 @@ namespace mitevex.res
 		{
 			if (isMissing)
 			{
+				lock (lockobj)
+				{
 				errorDownLoadList.Add(data);
                 CheckFirstLoadComplete(data.id);
                 CheckForceLoadComplete(data.id);
+                CheckFirstUILoadComplete(data.id);
                 CheckNormalFirstLoadComplete(data.id);
+				}
 			}
 			else
 			{
@@ -955,6 +968,8 @@ namespace mitevex.res
 		
 		private void Add2NormalFirstLoadDict(FirstLoadData data)
 		{
+			lock (lockobj)
+			{
 			if (firstNormalLoadDict == null)
 			{
 				firstNormalLoadDict = new Dictionary<string, FirstLoadData>();
@@ -968,6 +983,7 @@ namespace mitevex.res
             {
                 firstNormalLoadDict.Add(data.assetBundleName, data);
             }
+			}
 		}
 		
 		
@@ -1029,20 +1045,26 @@ namespace mitevex.res
 
         public void AddToNormalFirstListData(VerData data)
         {
+            lock (lockobj)
+            {
             if (firstNormalDownLoadList == null)
             {
                 firstNormalDownLoadList = new List<VerData>();
             }
             firstNormalDownLoadList.Add(data);
+            }
         }
 
 		public void AddToPreDownListData(VerData data)
 		{
+			lock (lockobj)
+			{
 			if (preDownLoadList == null)
 			{
 				preDownLoadList = new List<VerData>();
 			}
 			preDownLoadList.Add(data);
+			}
 		}
 		
 		public void Add2FirstUIListFun(params object[]  parms)
@@ -1138,6 +1160,8 @@ namespace mitevex.res
 		
 		private void Add2FirstUILoadDict(FirstLoadData data)
 		{
+			lock (lockobj)
+			{
 			if (forceUILoadDict == null)
 			{
 				forceUILoadDict = new Dictionary<string, FirstLoadData>();
@@ -1150,6 +1174,7 @@ namespace mitevex.res
             {
                 forceUILoadDict.Add(data.assetBundleName, data);
             }
+			}
 		}
 		
 		private void CheckFirstUILoadComplete(string path)
@@ -1194,11 +1219,14 @@ namespace mitevex.res
 		
 		public void AddToFirstUIListData(VerData data)
 		{
+			lock (lockobj)
+			{
 			if (forceUIDownloadList == null)
 			{
 				forceUIDownloadList = new List<VerData>();
 			}
 			forceUIDownloadList.Add(data);
+			}
 		}
 		
 		/// <summary>
@@ -1376,6 +1404,8 @@ namespace mitevex.res
 		
 		private void Add2FirstLoadDict(FirstLoadData data)
 		{
+			lock (lockobj)
+			{
 			if (firstLoadDict == null)
 			{
 				firstLoadDict = new Dictionary<string, FirstLoadData>();
@@ -1388,6 +1418,7 @@ namespace mitevex.res
             {
                 firstLoadDict.Add(data.assetBundleName, data);
             }
+			}
 		}
 		
 		private void CheckFirstLoadComplete(string path)
@@ -1442,19 +1473,25 @@ namespace mitevex.res
 		
 		public void AddToFirstListData(VerData data)
 		{
+			lock (lockobj)
+			{
 			if (firstDownLoadList == null)
 			{
 				firstDownLoadList = new List<VerData>();
 			}
 			firstDownLoadList.Add(data);
+			}
 		}
 		private void AddToNormalListData(VerData data)
 		{
+			lock (lockobj)
+			{
 			if (silentDownLoadList == null)
 			{
 				silentDownLoadList = new List<VerData>();
 			}
 			silentDownLoadList.Add(data);
+			}
 		}
 		
 		public void Add2ForceFirstListFun(params object[]  parms)
@@ -1521,6 +1558,8 @@ namespace mitevex.res
 		
 		private void Add2ForceFirstLoadDict(FirstLoadData data)
 		{
+			lock (lockobj)
+			{
 			if (forceFirstLoadDict == null)
 			{
 				forceFirstLoadDict = new Dictionary<string, FirstLoadData>();
@@ -1533,6 +1572,7 @@ namespace mitevex.res
             {
                 forceFirstLoadDict.Add(data.assetBundleName, data);
             }
+			}
 		}
 		
 		private void CheckForceLoadComplete(string path)
@@ -1581,11 +1621,14 @@ namespace mitevex.res
 		
 		public void AddToForceFirstListData(VerData data)
 		{
+			lock (lockobj)
+			{
 			if (forceFirstDownLoadList == null)
 			{
 				forceFirstDownLoadList = new List<VerData>();
 			}
 			forceFirstDownLoadList.Add(data);
+			}
 		}
 		
 
