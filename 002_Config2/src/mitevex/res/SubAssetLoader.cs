@@ -950,9 +950,9 @@ namespace mitevex.res
         }
 
         /// <summary>
-        /// Checks the weak cache first. Any pending async create for this bundle is dropped, so the
-        /// sync load does not race it. Results are cached only when SubName is set and
-        /// AppConfig.useInsideUI is false.
+        /// Checks the weak cache first. Any pending async create for this bundle is finished and its
+        /// bundle kept as loaded, so the sync load reuses it instead of racing it. Results are
+        /// cached only when SubName is set and AppConfig.useInsideUI is false.
         /// </summary>
         public UnityEngine.Object LoadAssetSync(string assetBundleName, string assetName, Type type, Stopwatch td = null)
         {
@@ -1001,7 +1001,13 @@ namespace mitevex.res
             {
                 return;
             }
+            var pendingRequest = m_abCreateDict[assetBundleName];
             m_abCreateDict.Remove(assetBundleName);
+            var pendingBundle = pendingRequest.assetBundle;
+            if (pendingBundle != null)
+            {
+                m_LoadedAssetBundles[assetBundleName] = new LoadedAssetBundle(pendingBundle);
+            }
         }
 
         /// <summary>
