@@ -69,9 +69,10 @@ namespace mitevex.scene.ctrl
 
 		private void LoadNodeEffectFun(string n)
 		{
-			// Pending spawn ids are passed to RemoveSpawn and all state is cleared before the new
-			// model is set up.
+			// Pending spawn ids are passed to RemoveSpawn, placed effects go back to the pool and
+			// all state is cleared before the new model is set up.
 			this.RemoveAllListen();
+			this.DelAllNodeEffect();
 			this.ResetData();
 			// Cleared so that a load after Dispose accepts arriving effects again.
 			this.isDispose = false;
