@@ -319,6 +319,8 @@ public class ResourcesTests : HostTest
         Publish(Path.Combine(rel, "res"), "ver_res", V2, ("res/model/1003.unity3d", 5, m3), ("res/model/1004.unity3d", 5, m4),
             ("res/model/1005.unity3d", 5, Bundle("1005.prefab")));
         File.Delete(Path.Combine(rel, "res", Rel("res/model/1005.unity3d")));
+        Publish(Path.Combine(rel, "data"), "ver_data", V2, ("ui/icon/lost.unity3d", 7, Bundle("lost.png")));
+        File.Delete(Path.Combine(rel, "data", Rel("ui/icon/lost.unity3d")));
         StartUpdate();
         SilentDownloadMgr.Instance.Init();
         SilentDownloadMgr.Instance.Start();
@@ -328,7 +330,10 @@ public class ResourcesTests : HostTest
             Assert.False(AssetLoader2.Instance.CheckAssetInLocal("model/" + m + ".unity3d"));
             Assert.Equal(-1, AssetLoader2.Instance.LoadAsset("model/" + m + ".unity3d", m, typeof(GameObject), (o, p) => got[m] = o));
         }
-        Assert.True(RunUntil(() => got.Count == 2, 15));
+        // a UI bundle missing on the CDN answers null too
+        AssetLoader2.Instance.LoadUISpriteAsync("icon/lost.unity3d", "lost", (o, p) => got["lost"] = o);
+        Assert.True(RunUntil(() => got.Count == 3, 15));
+        Assert.Null(got["lost"]);
         Assert.Equal("1002", got["1002"].name);
         // 1005 is missing on the CDN: the load answers null and the bundle stays remote
         Assert.Null(got["1005"]);
@@ -405,6 +410,20 @@ public class ResourcesTests : HostTest
     }
 
     [Fact]
+    public void WeakUnloadingKeepsABundleWhoseOwnAssetIsHeldWhenItsDependentsGo()
+    {
+        Restart(Package());
+        StartUpdate();
+        UnityEngine.Object common = AssetLoader2.Instance.LoadAssetResSync("tex/common.unity3d", "common", typeof(TextAsset));
+        LoadAndDrop();
+        GC.Collect();
+        GC.WaitForPendingFinalizers();
+        AssetsWeakMgr.Instance.checkGC(true);
+        Engine.RunFrames(3);
+        Assert.False(common == null);
+    }
+
+    [Fact]
     public void GameObjectPoolSpawnsReusesAndDespawns()
     {
         StartUpdate();
@@ -428,5 +447,9 @@ public class ResourcesTests : HostTest
         Assert.NotSame(shadow, again);
         Assert.Equal("shadow(Clone)", again.name);
         pool.clearALl();
+        // one still in use is destroyed when it comes back after the pool was cleared
+        again.GetComponent<PoolGameObject>().Dispose();
+        Engine.Frame();
+        Assert.True(again == null);
     }
 }
