@@ -278,17 +278,17 @@ namespace mitevex.res {
 			return null;
 		}
 		public UnityEngine.Object loadUIObject(string assetBundleName,string assetName,Type type) {
-			Stopwatch mitevex=new Stopwatch();
-			mitevex.Start();
-			UnityEngine.Object ret=uiLoader.LoadAssetSync(assetBundleName,assetName,type,mitevex);
+			Stopwatch watch=new Stopwatch();
+			watch.Start();
+			UnityEngine.Object ret=uiLoader.LoadAssetSync(assetBundleName,assetName,type,watch);
 			label="";
 			// More than 50 ms is tagged Error and more than 10 ms Warn. The label is only stored.
-			if(mitevex.ElapsedMilliseconds>50) {
+			if(watch.ElapsedMilliseconds>50) {
 				label="  Error";
-			} else if(mitevex.ElapsedMilliseconds>10) {
+			} else if(watch.ElapsedMilliseconds>10) {
 				label="  Warn";
 			}
-			mitevex.Stop();
+			watch.Stop();
 			if(ret!=null) {
 				return ret;
 			}
@@ -300,17 +300,17 @@ namespace mitevex.res {
 		}
 
 		public UnityEngine.Object LoadAssetSync(string assetBundleName,string assetName,Type type) {
-			Stopwatch mitevex=new Stopwatch();
+			Stopwatch watch=new Stopwatch();
 			string oldName=assetBundleName;
-			mitevex.Start();
-			UnityEngine.Object ret=this.uiLoader.LoadAssetSync(assetBundleName,assetName,type,mitevex);
+			watch.Start();
+			UnityEngine.Object ret=this.uiLoader.LoadAssetSync(assetBundleName,assetName,type,watch);
 			string label="";
-			if(mitevex.ElapsedMilliseconds>50) {
+			if(watch.ElapsedMilliseconds>50) {
 				label="  Error";
-			} else if(mitevex.ElapsedMilliseconds>10) {
+			} else if(watch.ElapsedMilliseconds>10) {
 				label="  Warn";
 			}
-			mitevex.Stop();
+			watch.Stop();
 			return ret;
 		}
 		//使用异步方式加载UI

@@ -163,9 +163,9 @@ namespace mitevex.res
             if (ab == null)
                 return;
             LoadedAssetBundle t = new LoadedAssetBundle(ab);
-            var mitevex = Stopwatch.StartNew();
+            var watch = Stopwatch.StartNew();
             var loadShaders = ab.LoadAllAssets<UnityEngine.Shader>();
-            LoggerHelper.Debug("load shader tm:" + mitevex.ElapsedMilliseconds + "," + UnityEngine.Time.frameCount);
+            LoggerHelper.Debug("load shader tm:" + watch.ElapsedMilliseconds + "," + UnityEngine.Time.frameCount);
             foreach (var v in loadShaders)
             {
                 if (preloadShaders.ContainsKey(v.name))
@@ -510,7 +510,7 @@ namespace mitevex.res
             }
             var realName = assetBundleName;
             LuaUtil.BeginSample("LoadFromFile");
-            var mitevex = Stopwatch.StartNew();
+            var watch = Stopwatch.StartNew();
             AssetBundle aasset;
             if (!String.IsNullOrEmpty(AssetLoader2.resEncryptKey) && pos == VerData.ResPos.ORIG)
             {
@@ -964,15 +964,15 @@ namespace mitevex.res
                 return null;
             }
             RemoveFromWWWList(assetBundleName);
-            var mitevex = Stopwatch.StartNew();
+            var watch = Stopwatch.StartNew();
             UnityEngine.AssetBundle ab = this.LoadAssetBundleSync(assetBundleName);
-            var t1 = mitevex.ElapsedMilliseconds;
+            var t1 = watch.ElapsedMilliseconds;
             if (SubName != null && !AppConfig.useInsideUI)
             {
                 if (ab != null)
                 {
                     ret = ab.LoadAsset(assetName, type);
-                    var t2 = mitevex.ElapsedMilliseconds;
+                    var t2 = watch.ElapsedMilliseconds;
                     if (t2 > 100)
                         LoggerHelper.Debug("long load  :" + assetBundleName + "," + assetName + ",t1:" + t1 + ",t2:" + t2);
                     AssetsWeakMgr.Instance.setMainAssets(SubName, assetBundleName, ret, assetName, type);
