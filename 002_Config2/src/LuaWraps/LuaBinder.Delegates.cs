@@ -2,7 +2,7 @@ using System;
 using LuaInterface;
 
 /// <summary>
-/// The delegate constructors Bind registers beside those of LuaBinder.2.cs, all of the same shape.
+/// The delegate constructors Bind registers beside those of LuaBinder.GameTypes.cs, all of the same shape.
 /// </summary>
 public static partial class LuaBinder
 {
