@@ -173,18 +173,14 @@ namespace Config2
          * id可能为string类型或者int类型
          * **/
         public T GetById<T>(string id) where T : IConfigObj , new() {
-            object o = GetById(typeof(T) , id);
-            T result = (T)o;
-            return result;
+            return (T)GetById(typeof(T) , id);
         }
 
         public T GetById<T>(int id) where T : IConfigObj , new() {
             // There is no int overload of the Type-based string lookup, so this resolves to
             // GetById(Type, int), which reads and fills the int-keyed cache, not the string-keyed
             // one.
-            object o = GetById(typeof(T) , id);
-            T result = (T)o;
-            return result;
+            return (T)GetById(typeof(T) , id);
         }
 
         public object GetById(Type tp,int id){
@@ -279,16 +275,12 @@ namespace Config2
 
         public List<T> getAll<T>( string id ) where T : IConfigObj , new()
         {
-            object o = getAll(typeof(T) , id);
-            List<T> result = (List<T>)o;
-            return result;
+            return (List<T>)getAll(typeof(T) , id);
         }
 
         public List<T> getAll<T>( int id ) where T : IConfigObj , new()
         {
-            object o = getAll(typeof(T) , id);
-            List<T> result = (List<T>)o;
-            return result;
+            return (List<T>)getAll(typeof(T) , id);
         }
 
         public object getAll(Type tp,int id){
@@ -301,9 +293,7 @@ namespace Config2
  //=============================GetByMulField ============================================
         public List<T> getAll<T>() where T : IConfigObj , new()
         {
-            object o = getAll(typeof(T));
-            List<T> result = (List<T>)o;
-            return result;
+            return (List<T>)getAll(typeof(T));
         }
 
         public object getAll(Type tp)
@@ -336,9 +326,7 @@ namespace Config2
 
 		public List<T> getByField<T>( string fieldName ,string value) where T : IConfigObj , new()
         {
-            
-            List<T> result = getByField(typeof(T) , fieldName , value) as List<T>;
-            return result;
+            return getByField(typeof(T) , fieldName , value) as List<T>;
         }
 
         public object getByField(Type tp , string fieldName , string value)
@@ -368,8 +356,7 @@ namespace Config2
 
         public List<T> getByField<T>( string fieldName ,int value) where T : IConfigObj , new()
         {
-            List<T> result = getByField(typeof(T) , fieldName , value) as List<T>;
-            return result;
+            return getByField(typeof(T) , fieldName , value) as List<T>;
         }
 
         public object getByField(Type tp , string fieldName , int value)
