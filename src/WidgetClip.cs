@@ -130,8 +130,8 @@ public class WidgetClip
             {
                 // Rounded up so the last partial block of cells still gets its own stub cell.
                 // Example: colSum 8, explore 3 gives 3.
-                stubColCnts[idx] = (int)Mathf.CeilToInt((float)colSum / (float)exploreArray[idx]);
-                stubRowCnts[idx] = (int)Mathf.CeilToInt((float)lnSum / (float)exploreArray[idx]);
+                stubColCnts[idx] = Mathf.CeilToInt((float)colSum / exploreArray[idx]);
+                stubRowCnts[idx] = Mathf.CeilToInt((float)lnSum / exploreArray[idx]);
             }
             else
             {
@@ -287,8 +287,8 @@ public class WidgetClip
         for (int idx = 0; idx < 5; idx++)
         {
             exploreArray[idx] = _exploreArray[idx];
-            stubColCnts[idx] = (int)Mathf.CeilToInt((float)colSum / (float)exploreArray[idx]);
-            stubRowCnts[idx] = (int)Mathf.CeilToInt((float)lnSum / (float)exploreArray[idx]);
+            stubColCnts[idx] = Mathf.CeilToInt((float)colSum / exploreArray[idx]);
+            stubRowCnts[idx] = Mathf.CeilToInt((float)lnSum / exploreArray[idx]);
         }
     }
 

@@ -295,13 +295,11 @@ namespace mitevex.res {
 			return null;
 		}
 		public UnityEngine.Object LoadAssetResSync(string assetBundleName,string assetName,Type type) {
-			UnityEngine.Object asset=this.resLoader.LoadAssetSync(assetBundleName,assetName,type);
-			return asset;
+			return this.resLoader.LoadAssetSync(assetBundleName,assetName,type);
 		}
 
 		public UnityEngine.Object LoadAssetSync(string assetBundleName,string assetName,Type type) {
 			Stopwatch watch=new Stopwatch();
-			string oldName=assetBundleName;
 			watch.Start();
 			UnityEngine.Object ret=this.uiLoader.LoadAssetSync(assetBundleName,assetName,type,watch);
 			string label="";
