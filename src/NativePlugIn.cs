@@ -15,7 +15,7 @@ using TENCENT_MOBILE_GAMING_PTT_SPEECH_TO_TEXT_CODE = System.Int32;
 using TencentMobileGaming;
 
 /// <summary>
-/// Wraps one PlayPlayRecordedFile call: the inner handler detaches itself after the
+/// Wraps one PlayRecordedFile call: the inner handler detaches itself after the
 /// play-complete event for its file, so each instance reports one completion only.
 /// </summary>
 class AudioPlayDelegateImpl
