@@ -46,77 +46,77 @@ public class CameraRock
 
 	private void ShakeLength()
 	{
-		Vector3 zero = Vector3.zero;
-		float num = this.m_curTime;
-		float num2 = 1f - num / this.m_maxTime;
+		Vector3 offset = Vector3.zero;
+		float time = this.m_curTime;
+		float weight = 1f - time / this.m_maxTime;
 		// The weight stays 1 until the last 20% of the duration, then falls linearly to 0.
 		// Example: maxTime 1, curTime 0.9 gives 0.1 / 0.2 = 0.5.
-		num2 = ((num2 <= 0.2f) ? (num2 / 0.2f) : 1f);
-		float num3 = this.m_amp * num2;
-		zero.x = (Mathf.Sin(num * 173f) + Mathf.Sin(num * 53f)) * num3;
-		zero.y = (Mathf.Sin(num * 197f) + Mathf.Sin(num * 283f)) * num3;
-		zero.z = (Mathf.Sin(num * 71f) + Mathf.Sin(num * 211f)) * num3;
-		Vector3 zero2 = Vector3.zero;
-		zero2.x += Mathf.Sin(num * 173f) * num2;
-		zero2 += this.gameObject.transform.rotation.eulerAngles;
+		weight = ((weight <= 0.2f) ? (weight / 0.2f) : 1f);
+		float amp = this.m_amp * weight;
+		offset.x = (Mathf.Sin(time * 173f) + Mathf.Sin(time * 53f)) * amp;
+		offset.y = (Mathf.Sin(time * 197f) + Mathf.Sin(time * 283f)) * amp;
+		offset.z = (Mathf.Sin(time * 71f) + Mathf.Sin(time * 211f)) * amp;
+		Vector3 tilt = Vector3.zero;
+		tilt.x += Mathf.Sin(time * 173f) * weight;
+		tilt += this.gameObject.transform.rotation.eulerAngles;
 		// The offset is rotated into the object's own frame, so the shake follows the way it
 		// faces.
-		zero = this.gameObject.transform.rotation * zero;
-		this.gameObject.transform.position += zero;
+		offset = this.gameObject.transform.rotation * offset;
+		this.gameObject.transform.position += offset;
 	}
 
 	private void ShakeBig()
 	{
-		float num = this.m_curTime / this.m_maxTime;
+		float progress = this.m_curTime / this.m_maxTime;
 		// Amplitude falls linearly from 0.3 * m_amp to 0 at the end. Example: m_amp 1 at halfway
 		// gives 0.15.
-		float num2 = 0.3f * (1f - num) * this.m_amp;
-		Vector3 zero = Vector3.zero;
-		zero.x = (Mathf.Sin(num * 4.35f) + Mathf.Sin(num * 35f)) * num2;
-		zero.y = (Mathf.Sin(num * 5.57f) + Mathf.Sin(num * 53f)) * num2;
-		zero.z = (Mathf.Sin(num * 6.5f) + Mathf.Sin(num * 13f)) * num2 * 0.3f;
-		Vector3 zero2 = Vector3.zero;
-		float num3 = (1f - num) * 0.3f;
-		zero2.x = (Mathf.Sin(num * 5.45f) + Mathf.Sin(num * 65f)) * num3;
-		zero2.y = (Mathf.Sin(num * 3.57f) + Mathf.Sin(num * 53f)) * num3;
-		zero2.z = (Mathf.Sin(num * 4.03f) + Mathf.Sin(num * 13f)) * num3;
-		zero2 += this.gameObject.transform.rotation.eulerAngles;
-		this.gameObject.transform.rotation = Quaternion.Euler(zero2);
-		zero = this.gameObject.transform.rotation * zero;
-		this.gameObject.transform.position += zero;
+		float amp = 0.3f * (1f - progress) * this.m_amp;
+		Vector3 offset = Vector3.zero;
+		offset.x = (Mathf.Sin(progress * 4.35f) + Mathf.Sin(progress * 35f)) * amp;
+		offset.y = (Mathf.Sin(progress * 5.57f) + Mathf.Sin(progress * 53f)) * amp;
+		offset.z = (Mathf.Sin(progress * 6.5f) + Mathf.Sin(progress * 13f)) * amp * 0.3f;
+		Vector3 tilt = Vector3.zero;
+		float tiltAmp = (1f - progress) * 0.3f;
+		tilt.x = (Mathf.Sin(progress * 5.45f) + Mathf.Sin(progress * 65f)) * tiltAmp;
+		tilt.y = (Mathf.Sin(progress * 3.57f) + Mathf.Sin(progress * 53f)) * tiltAmp;
+		tilt.z = (Mathf.Sin(progress * 4.03f) + Mathf.Sin(progress * 13f)) * tiltAmp;
+		tilt += this.gameObject.transform.rotation.eulerAngles;
+		this.gameObject.transform.rotation = Quaternion.Euler(tilt);
+		offset = this.gameObject.transform.rotation * offset;
+		this.gameObject.transform.position += offset;
 	}
 
 	private void ShakeNormal()
 	{
-		float num = this.m_curTime / this.m_maxTime;
-		float num2 = 0.3f * (1f - num) * this.m_amp;
-		Vector3 zero = Vector3.zero;
-		zero.x = (Mathf.Sin(num * 4.35f) + Mathf.Sin(num * 35f)) * num2;
-		zero.y = (Mathf.Sin(num * 5.57f) + Mathf.Sin(num * 53f)) * num2;
-		zero.z = (Mathf.Sin(num * 6.5f) + Mathf.Sin(num * 13f)) * num2 * 0.3f;
-		zero = this.gameObject.transform.rotation * zero;
-		this.gameObject.transform.position += zero;
+		float progress = this.m_curTime / this.m_maxTime;
+		float amp = 0.3f * (1f - progress) * this.m_amp;
+		Vector3 offset = Vector3.zero;
+		offset.x = (Mathf.Sin(progress * 4.35f) + Mathf.Sin(progress * 35f)) * amp;
+		offset.y = (Mathf.Sin(progress * 5.57f) + Mathf.Sin(progress * 53f)) * amp;
+		offset.z = (Mathf.Sin(progress * 6.5f) + Mathf.Sin(progress * 13f)) * amp * 0.3f;
+		offset = this.gameObject.transform.rotation * offset;
+		this.gameObject.transform.position += offset;
 	}
 
 	private void ShakeSmall()
 	{
-		float num = this.m_curTime / this.m_maxTime;
-		float num2 = 0.3f * (1f - num) * this.m_amp;
-		Vector3 zero = Vector3.zero;
-		zero.z = Mathf.Sin(num * ((float)Math.PI * 2f) * 0.75f) * num2;
+		float progress = this.m_curTime / this.m_maxTime;
+		float amp = 0.3f * (1f - progress) * this.m_amp;
+		Vector3 offset = Vector3.zero;
+		offset.z = Mathf.Sin(progress * ((float)Math.PI * 2f) * 0.75f) * amp;
 		// The tilt starts only after the first 10%. The remaining 90% is rescaled to 0..1, so the
-		// tilt fades from 0.7 to 0. Example: num 0.55 gives num3 0.5 and num4 0.35.
-		if (num > 0.1f)
+		// tilt fades from 0.7 to 0. Example: progress 0.55 gives tiltProgress 0.5 and tiltAmp 0.35.
+		if (progress > 0.1f)
 		{
-			Vector3 zero2 = Vector3.zero;
-			float num3 = (num - 0.1f) / 0.9f;
-			float num4 = (1f - num3) * 0.7f;
-			zero2.x += Mathf.Sin(num * ((float)Math.PI * 2f)) * num4;
-			zero2 += this.gameObject.transform.rotation.eulerAngles;
-			this.gameObject.transform.rotation = Quaternion.Euler(zero2);
+			Vector3 tilt = Vector3.zero;
+			float tiltProgress = (progress - 0.1f) / 0.9f;
+			float tiltAmp = (1f - tiltProgress) * 0.7f;
+			tilt.x += Mathf.Sin(progress * ((float)Math.PI * 2f)) * tiltAmp;
+			tilt += this.gameObject.transform.rotation.eulerAngles;
+			this.gameObject.transform.rotation = Quaternion.Euler(tilt);
 		}
-		zero = this.gameObject.transform.rotation * zero;
-		this.gameObject.transform.position += zero;
+		offset = this.gameObject.transform.rotation * offset;
+		this.gameObject.transform.position += offset;
 	}
 
 	public void LateUpdate()

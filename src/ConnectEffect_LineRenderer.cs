@@ -31,10 +31,10 @@ public class ConnectEffect_LineRenderer : IConnectEffect
 		{
 			return;
 		}
-		int num = position.Length;
+		int count = position.Length;
 		// The vertex count is resized to the array length before the points are written.
-		this.lineRenderer.SetVertexCount(num);
-		for (int i = 0; i < num; i++)
+		this.lineRenderer.SetVertexCount(count);
+		for (int i = 0; i < count; i++)
 		{
 			this.lineRenderer.SetPosition(i, position[i]);
 		}

@@ -7,9 +7,9 @@ public class UnixTime
     public static DateTime FromUnixTime(Int64 timeStamp)
     {
         // 时间戳加上东八区时间差
-        Int64 num = (timeStamp + 28800L) * 10000000L + BaseTime.Ticks;
+        Int64 ticks = (timeStamp + 28800L) * 10000000L + BaseTime.Ticks;
 
-        return new DateTime(num);
+        return new DateTime(ticks);
     }
 
     public static Int64 FromDateTime(DateTime dateTime)

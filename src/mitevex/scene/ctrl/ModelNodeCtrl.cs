@@ -199,11 +199,11 @@ namespace mitevex.scene.ctrl
 			}
 			// Example: effect "Fire01" gives "fx/fire01.unity3d".
 			string assetPath = StringTools.AppendString("fx/", effectName.ToLower(), ".unity3d");
-			double num = SceneObjectPool.Instance.Spawn(assetPath, effectName, this.OnLoadEffect);
+			double listenId = SceneObjectPool.Instance.Spawn(assetPath, effectName, this.OnLoadEffect);
 			// Only non-negative ids are tracked as pending requests.
-			if (num >= 0.0)
+			if (listenId >= 0.0)
 			{
-				this.Add2ListenIds(num);
+				this.Add2ListenIds(listenId);
 			}
 		}
 
@@ -280,8 +280,8 @@ namespace mitevex.scene.ctrl
 			}
 			// param[0] is the asset name and param[1] is the request id.
 			string assetName = param[0] as string;
-			double num = (double)param[1];
-			this.RemoveListenId(num);
+			double listenId = (double)param[1];
+			this.RemoveListenId(listenId);
 			// The node whose slot is still null is the one waiting for this asset. If there is
 			// none, the object goes back to the pool.
 			GameObject freeNodeGO = this.GetFreeNodeGO(assetName);
@@ -299,10 +299,10 @@ namespace mitevex.scene.ctrl
 			{
 				return;
 			}
-			int num = this.listenIds.IndexOf(listenId);
-			if (num >= 0)
+			int idx = this.listenIds.IndexOf(listenId);
+			if (idx >= 0)
 			{
-				this.listenIds.RemoveAt(num);
+				this.listenIds.RemoveAt(idx);
 			}
 		}
 
@@ -372,13 +372,13 @@ namespace mitevex.scene.ctrl
 		private void SetOrder(GameObject go, int order)
 		{
 			// Passing true includes inactive children, so hidden parts get the order too.
-			Renderer[] componentsInChildren = go.GetComponentsInChildren<Renderer>(true);
-			int num = 0;
-			int num2 = componentsInChildren.Length;
-			while (num < num2)
+			Renderer[] renderers = go.GetComponentsInChildren<Renderer>(true);
+			int i = 0;
+			int count = renderers.Length;
+			while (i < count)
 			{
-				componentsInChildren[num].sortingOrder = order;
-				num++;
+				renderers[i].sortingOrder = order;
+				i++;
 			}
 		}
 
