@@ -511,22 +511,22 @@ namespace mitevex.res
             var realName = assetBundleName;
             LuaUtil.BeginSample("LoadFromFile");
             var watch = Stopwatch.StartNew();
-            AssetBundle aasset;
+            AssetBundle ab;
             if (!String.IsNullOrEmpty(AssetLoader2.resEncryptKey) && pos == VerData.ResPos.ORIG)
             {
                 byte[] content = System.IO.File.ReadAllBytes(url);
-                aasset = AssetBundle.LoadFromMemory(AssetLoader2.decodeRes(content));
+                ab = AssetBundle.LoadFromMemory(AssetLoader2.decodeRes(content));
             }
             else
             {
-                aasset = UnityEngine.AssetBundle.LoadFromFile(url);
+                ab = UnityEngine.AssetBundle.LoadFromFile(url);
             }
             LuaUtil.EndSample();
-            if (aasset != null)
+            if (ab != null)
             {
-                bundle = new LoadedAssetBundle(aasset);
+                bundle = new LoadedAssetBundle(ab);
                 m_LoadedAssetBundles[assetBundleName] = bundle;
-                return aasset;
+                return ab;
             }
             else
             {
