@@ -246,7 +246,7 @@ namespace mitevex.res
         }
         private void onLoad(UnityEngine.Object o, object[] param)
         {
-            if (prefabs == null || nextlist == null)
+            if (prefabs == null)
             {
                 return;
             }
@@ -280,7 +280,7 @@ namespace mitevex.res
             {
                 return;
             }
-            if (idMaps == null || prefabs == null || pools == null)
+            if (prefabs == null)
             {
                 GameObject.Destroy(obj);
                 return;
