@@ -352,6 +352,28 @@ public class SceneTests : HostTest
 		Assert.Equal(2, sent.Count);
 	}
 
+	[Fact]
+	public void ServerStatesSitTheMainPlayerAndFloatBosses()
+	{
+		EventDispatcher.DispatchEvent("player.add", User(7, 1, 0, 0));
+		Player me = GameScene.Instance.getPlayer(7);
+		Boss boss = new GameObject("boss").AddComponent<Boss>();
+		boss.id = 50;
+		GameScene.Instance.addBossNode2(boss, Vector3.zero);
+		int paused = 0, resumed = 0;
+		EventDispatcher.AddEventListener("player.pause.ai", a => paused++);
+		EventDispatcher.AddEventListener("player.resume.ai", a => resumed++);
+		MapScreenUserCmdProcessor cmds = new MapScreenUserCmdProcessor();
+		cmds.onSetState(new stSetStateMapScreenUserCmd { type = (byte)SelectionType.PLAYER, dwTempID = 7, wdState = 75 });
+		cmds.onSetState(new stSetStateMapScreenUserCmd { type = (byte)SelectionType.BOSS, dwTempID = 50, wdState = 62 });
+		Assert.True(me.dazuo && boss.fukong);
+		Assert.Equal(1, paused);
+		cmds.onClearState(new stClearStateMapScreenUserCmd { type = (byte)SelectionType.PLAYER, dwTempID = 7, wdState = 75 });
+		cmds.onClearState(new stClearStateMapScreenUserCmd { type = (byte)SelectionType.BOSS, dwTempID = 50, wdState = 62 });
+		Assert.False(me.dazuo || boss.fukong);
+		Assert.Equal(1, resumed);
+	}
+
 	// a player the server sends riding horse 1 (state bit 28)
 	static Player Mounted(uint id)
 	{

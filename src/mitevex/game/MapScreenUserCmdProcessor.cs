@@ -153,11 +153,11 @@ public class MapScreenUserCmdProcessor : BaseCmdProcessor
         Player mainPlayer = GameScene.Instance.getMainPlayer();
         if (mainPlayer != null)
         {
-            // Only states 17, 86, 19, 71, 73, 84 and 85 pause the main player's AI. Each listed
+            // Only states 17, 86, 19, 71, 73, 75, 84 and 85 pause the main player's AI. Each listed
             // state sets at most one flag through the else-if chain. States 84 and 85 pause the AI
             // without setting any of these flags.
             if (cmd.wdState == 17 || cmd.wdState == 86 || cmd.wdState == 19 ||
-    cmd.wdState == 71 || cmd.wdState == 73 || cmd.wdState == 84 || cmd.wdState == 85)
+    cmd.wdState == 71 || cmd.wdState == 73 || cmd.wdState == 75 || cmd.wdState == 84 || cmd.wdState == 85)
             {
                 if (cmd.wdState == 17)
                 {
@@ -587,6 +587,10 @@ public class MapScreenUserCmdProcessor : BaseCmdProcessor
             if (cmd.wdState == 71)
             {
                 roleBoss.dizzy = false;
+            }
+            if (cmd.wdState == 62)
+            {
+                roleBoss.fukong = false;
             }
             var idConf = Config2.ConfigAsset2.Instance.GetById<Config2.SkillStateIdConfig>((int)cmd.wdState);
             if (idConf != null && !string.IsNullOrEmpty(idConf.selfEffectId))
