@@ -106,9 +106,15 @@ public class ShadowCtrl : MonoBehaviour {
         InitCamParam();
         AddListener();
     }
+    private double camChangeListenId = -1;
     void AddListener()
     {
-        EventDispatcher.AddEventListener("mapcam.change", MainCamChange);
+        camChangeListenId = EventDispatcher.AddEventListener("mapcam.change", MainCamChange);
+    }
+
+    void OnDestroy()
+    {
+        EventDispatcher.RemoveEventListener("mapcam.change", camChangeListenId);
     }
     void InitCamParam()
     {

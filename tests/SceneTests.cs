@@ -602,6 +602,28 @@ public class SceneTests : HostTest
 		Assert.Equal(rest, cam.localPosition);
 	}
 
+	[Fact]
+	public void ShadowCameraFollowsTheMapCameraUntilDestroyed()
+	{
+		CameraCtrl cc = GameScene.Instance.CameraC;
+		Camera shadowCam = new GameObject("shadowCam").AddComponent<Camera>();
+		ShadowCtrl shadow = new GameObject("shadow").AddComponent<ShadowCtrl>();
+		shadow.camCtrl = cc;
+		shadow.mainCam = Camera.main;
+		shadow.selfCam = shadowCam;
+		shadow.proj = shadow.gameObject.AddComponent<Projector>();
+		shadow.proj.material = new Material(Shader.Find("Projector"));
+		Engine.Frame();
+		EventDispatcher.DispatchEvent("mapcam.change");
+		Assert.Equal(cc.distance / 4, shadowCam.orthographicSize);
+		float size = shadowCam.orthographicSize;
+		UnityEngine.Object.Destroy(shadow.gameObject);
+		Engine.Frame();
+		cc.distance += 8;
+		EventDispatcher.DispatchEvent("mapcam.change");
+		Assert.Equal(size, shadowCam.orthographicSize);
+	}
+
 	static T Prefab<T>(Action<T> set) where T : Component
 	{
 		GameObject go = new GameObject(typeof(T).Name);
