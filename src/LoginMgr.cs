@@ -668,9 +668,7 @@ public class LoginMgr
           yield break;
         }
         yield return new WaitForSeconds(2f);
-        // RequestSerList returns an IEnumerator that is never started, so this call sends no
-        // request.
-        RequestSerList();
+        yield return RequestSerList();
       }
     }
   }

@@ -161,6 +161,12 @@ public class NetworkTests : HostTest
         Assert.Contains("scene.createWayPoint", seen);
         Assert.NotNull(dr.getWayPoint(1));
         Assert.Equal(3, dr.getAllSkill().Count);
+        // a server list page that fails asks for the lists again
+        seen.Clear();
+        GameConfig.getzonesUrl = "nopage";
+        new GameObject("list").AddComponent<Pump>().StartCoroutine(LoginMgr.Instance.OnGetSerList(1));
+        Until(() => seen.Contains("RequestServiceList"));
+        GameConfig.getzonesUrl = "getzones";
     }
 
     [Fact]
