@@ -22,7 +22,8 @@ namespace mitevex.scene.model
 		wing,
 		horse,
 		leftWeapon,
-		rightWeapon
+		rightWeapon,
+		wingB
 	}
 
 	/// <summary>

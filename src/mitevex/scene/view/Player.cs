@@ -3951,20 +3951,16 @@ namespace mitevex.scene.view
             }
 		}
 
-        /// <summary>
-        /// WingB shares the wing first-load record and part type, so a pending wing first load and
-        /// a wingB first load replace each other.
-        /// </summary>
         private void updateWingBNode(String id)
         {
             string realId = DefaultModelMgr.GetRealModelName(id);
             if (realId != id)
             {
-                AddModelFirstListen(id, PlayerPartType.wing);
+                AddModelFirstListen(id, PlayerPartType.wingB);
             }
             else
             {
-                this.wingFirstLoadData = null;
+                this.wingBFirstLoadData = null;
             }
 
             this.wingBid = realId;
@@ -4528,6 +4524,9 @@ namespace mitevex.scene.view
                 case PlayerPartType.wing:
                     this.wingFirstLoadData = data;
                     break;
+                case PlayerPartType.wingB:
+                    this.wingBFirstLoadData = data;
+                    break;
                 case PlayerPartType.horse:
                     this.horseFirstLoadData = data;
                     break;
@@ -4571,6 +4570,13 @@ namespace mitevex.scene.view
 				wingFirstLoadData = null;
 				updateWingNode(modelId);
 			}
+
+			if (wingBFirstLoadData != null && wingBFirstLoadData.assetBundleName == assetBundleName)
+			{
+				modelId = wingBFirstLoadData.assetName;
+				wingBFirstLoadData = null;
+				updateWingBNode(modelId);
+			}
 			
 			if (horseFirstLoadData != null && horseFirstLoadData.assetBundleName == assetBundleName)
 			{
@@ -4605,13 +4611,14 @@ namespace mitevex.scene.view
 		}
 
         /// <summary>
-        /// The shared listener is removed only when all six part records are cleared. The guard and
+        /// The shared listener is removed only when all seven part records are cleared. The guard and
         /// fabao have their own listeners.
         /// </summary>
         private void CheckAllFirstLoaded()
         {
             if (bodyFirstLoadData == null && wingFirstLoadData == null && horseFirstLoadData == null
-                && leftWeaponFirstLoadData == null && rightWeaponFirstLoadData == null && bodyBFirstLoadData == null)
+                && leftWeaponFirstLoadData == null && rightWeaponFirstLoadData == null && bodyBFirstLoadData == null
+                && wingBFirstLoadData == null)
             {
                 RemoveModelLoadListener();
             }
@@ -4779,6 +4786,7 @@ namespace mitevex.scene.view
         private AssetBundleModelData realFabaoData = null;
         private AssetBundleModelData bodyFirstLoadData = null;
         private AssetBundleModelData wingFirstLoadData = null;
+        private AssetBundleModelData wingBFirstLoadData = null;
         private AssetBundleModelData horseFirstLoadData = null;
         private AssetBundleModelData bodyBFirstLoadData = null;
         private AssetBundleModelData leftWeaponFirstLoadData = null;
