@@ -797,6 +797,7 @@ public class WidgetClip
                     }
                 }
                 _goList.Clear();
+                gridList[tmpIdx].origLayer[rootIdx].Clear();
             }
         }
     }
