@@ -265,9 +265,9 @@ public class VoiceMgr
             }
 
             string userData = "{{\"nickname\":\"{0}\",\"uid\":\"{1}\"}}";
-            // The uid is the zone number joined to the user ID with no separator, so zone 1 and
-            // user 23 give the same uid as zone 12 and user 3.
-            string userInfo = string.Format(userData, DataRepository.Instance.mainPlayerData.mapData.parentfield.name, DataRepository.Instance.mainPlayerData.mapData.parentfield.zone.ToString() + DataRepository.Instance.mainPlayerData.userData.dwUserID);
+            // The uid is the zone number and the user ID joined by '_', so zone 1 and user 23 differ
+            // from zone 12 and user 3.
+            string userInfo = string.Format(userData, DataRepository.Instance.mainPlayerData.mapData.parentfield.name, DataRepository.Instance.mainPlayerData.mapData.parentfield.zone.ToString() + "_" + DataRepository.Instance.mainPlayerData.userData.dwUserID);
             string[] style = new string[2];
             style[0] = "0x001";
             style[1] = "0x002";

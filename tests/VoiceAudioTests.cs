@@ -257,6 +257,7 @@ public class VoiceAudioTests : HostTest
         me.mapData = new t_MapUserData { parentfield = new t_UserData { name = "Ann", zone = 3 } };
         me.userData = new t_MainUserData { dwUserID = 42 };
         voice.DoLogin();
+        Assert.Contains("\"uid\":\"3_42\"", YunvaIM.YunVaImSDK.instance.loginUser);
         me.mapData = null;
         me.userData = null;
         Send("start_record_sound");

@@ -86,6 +86,8 @@ namespace YunvaIM
         private Action<ImRecordFinishPlayResp> playCallback;
         private float playEnd;
         private string playExt;
+        /// <summary>The user JSON of the last login, as the service got it.</summary>
+        public string loginUser;
 
         public static YunVaImSDK instance
         {
@@ -115,6 +117,7 @@ namespace YunvaIM
 
         public void YunVaOnLogin(string userJson, string serverId, string[] wildCard, int readStatus, Action<ImThirdLoginResp> response)
         {
+            loginUser = userJson;
             Reply(ProtocolEnum.IM_THIRD_LOGIN_RESP, response, isInit ? 0 : ERR_NOT_INIT, isInit ? string.Empty : "not initialised");
         }
 
