@@ -903,6 +903,7 @@ internal class AudioRecordDelegateImpl
     /// Static counter for file names. Names restart from 0 each run, so old files are overwritten.
     /// </summary>
     private static int sUid = 0;
+    private string mFilePath = null;
 
     public AudioRecordDelegateImpl(QAVRecordFileCompleteCallback handler)
     {
@@ -910,17 +911,20 @@ internal class AudioRecordDelegateImpl
 
         mInnerHandler = (int code, string filePath) =>
         {
-            innerHandlerImpl(code, filePath);
+            if (filePath == mFilePath)
+            {
+                innerHandlerImpl(code, filePath);
+            }
         };
 
-        // The SDK event is shared. While two recorders are subscribed, each one's handler sees
-        // every completion.
+        // The SDK event is shared, so each recorder answers only the completion of its own file.
         ITMGContext.GetInstance().GetPttCtrl().OnRecordFileComplete += mInnerHandler;
     }
 
     public void start()
     {
         string filePath = Application.persistentDataPath + string.Format("/{0}.silk", sUid++);
+        mFilePath = filePath;
         int result = ITMGContext.GetInstance().GetPttCtrl().StartRecording(filePath);
         if (result != QAVError.OK)
         {

@@ -334,6 +334,18 @@ public class VoiceAudioTests : HostTest
         Assert.Equal("parse_sound_return_url(," + upload[1] + "," + upload[2] + ")", got[1]);
         got.Clear();
 
+        // a recording started before the last one's result came answers only for its own file
+        Send("start_record_sound");
+        Run(0.3f);
+        EventDispatcher.DispatchEvent("stop_record_sound");
+        Send("start_record_sound");
+        Run(0.3f);
+        Assert.Single(got, e => e.StartsWith("record_upload_success"));
+        Send("stop_record_sound");
+        Run(0.3f);
+        Assert.Equal(2, got.FindAll(e => e.StartsWith("record_upload_success")).Count);
+        got.Clear();
+
         Send("start_record_sound");
         Run(0.3f);
         Send("stop_record_and_parse");
