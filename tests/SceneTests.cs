@@ -389,6 +389,12 @@ public class SceneTests : HostTest
 		cmds.onClearState(new stClearStateMapScreenUserCmd { type = (byte)SelectionType.BOSS, dwTempID = 50, wdState = 62 });
 		Assert.False(me.dazuo || boss.fukong);
 		Assert.Equal(1, resumed);
+		// another player sleeps while his state 19 is on
+		t_MapUserDataPos other = User(8, 2, 0, 0);
+		EventDispatcher.DispatchEvent("player.add", other);
+		DataRepository.Instance.addUser(new PlayerData { mapData = other.parentfield });
+		cmds.onSetState(new stSetStateMapScreenUserCmd { type = (byte)SelectionType.PLAYER, dwTempID = 8, wdState = 19 });
+		Assert.True(GameScene.Instance.getPlayer(8).sleep);
 	}
 
 	// a player the server sends riding horse 1 (state bit 28)

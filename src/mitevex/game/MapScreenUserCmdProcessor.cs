@@ -303,6 +303,14 @@ public class MapScreenUserCmdProcessor : BaseCmdProcessor
         {
             tPlayer.waiting = true;
         }
+        if (tPlayer != null && cmd.wdState == 19)
+        {
+            tPlayer.sleep = true;
+        }
+        if (tPlayer != null && cmd.wdState == 71)
+        {
+            tPlayer.dizzy = true;
+        }
         if (tPlayer != null && cmd.wdState == 67)//火烧
         {
             tPlayer.topDamageInBossHouse = true;
