@@ -353,20 +353,25 @@ public class SceneTests : HostTest
 	}
 
 	[Fact]
-	public void ASecondRidersWingWaitsForItsOwnBundle()
+	public void PartsWaitingForTheirBundleComeOnlyWhereStillWorn()
 	{
 		UpdateResources();
 		EventDispatcher.DispatchEvent("player.add", User(7, 1, 0, 0));
 		Player me = GameScene.Instance.getPlayer(7);
 		Assert.True(RunUntil(() => me.body != null, 5));
-		// the front rider of a pair: the partner's wing is his second wing
+		// the front rider of a pair: the partner's wing is his second wing; the horse goes before its bundle comes
 		me.doubleRideState = 1;
 		PlayerAvatarData pair = new PlayerAvatarData();
 		pair.wingBModelId = "1002";
+		pair.horseModelId = "1002";
 		me.updatePlayerModel(pair);
 		Assert.Equal("1001", me.wingBid);
+		Assert.Equal("1001", me.horseid);
+		pair.horseModelId = null;
+		me.updatePlayerModel(pair);
 		Assert.True(RunUntil(() => me.wingBid == "1002", 10));
 		Assert.True(string.IsNullOrEmpty(me.wingid));
+		Assert.Equal(string.Empty, me.horseid);
 	}
 
 	[Fact]

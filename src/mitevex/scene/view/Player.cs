@@ -3811,6 +3811,7 @@ namespace mitevex.scene.view
 			}
 			else
 			{
+				horseFirstLoadData = null;
 				setHorse(string.Empty, null);
 				ride = false;
 			}
@@ -3834,6 +3835,7 @@ namespace mitevex.scene.view
 			}
 			else
 			{
+                bodyBFirstLoadData = null;
                 DeSpawnBodyB();
                 bodyBId = string.Empty;
 			}
@@ -3852,6 +3854,7 @@ namespace mitevex.scene.view
 			}
 			else
 			{
+				wingFirstLoadData = null;
 				setWing(string.Empty, null);
 			}
 
@@ -3869,6 +3872,7 @@ namespace mitevex.scene.view
 			}
 			else
 			{
+				wingBFirstLoadData = null;
 				setWingB(string.Empty, null);
 			}
 
@@ -3887,6 +3891,7 @@ namespace mitevex.scene.view
 			}
 			else
 			{
+				leftWeaponFirstLoadData = null;
 				setWeapon("1", null);
 			}
 
@@ -3905,6 +3910,7 @@ namespace mitevex.scene.view
 			}
 			else
 			{
+				rightWeaponFirstLoadData = null;
 				setWeapon("2", null);
 			}
 		}
