@@ -58,6 +58,7 @@ public class SceneTests : HostTest
 		GameScene.DisposeClass();
 		PlayerController.Dispose();
 		ConfigAsset2.Dispose();
+		GameQualityCtrl.Dispose();
 		base.Dispose();
 	}
 
@@ -372,6 +373,25 @@ public class SceneTests : HostTest
 		Assert.True(RunUntil(() => me.wingBid == "1002", 10));
 		Assert.True(string.IsNullOrEmpty(me.wingid));
 		Assert.Equal(string.Empty, me.horseid);
+	}
+
+	[Fact]
+	public void HidingOtherPlayersWingsLeavesTheMainPlayersOwn()
+	{
+		UpdateResources();
+		GameQualityCtrl.SetShowWing(false);
+		EventDispatcher.DispatchEvent("player.add", User(7, 1, 0, 0));
+		EventDispatcher.DispatchEvent("player.add", User(8, 2, 0, 0));
+		Player me = GameScene.Instance.getPlayer(7);
+		Player other = GameScene.Instance.getPlayer(8);
+		Assert.True(RunUntil(() => me.body != null && other.body != null, 5));
+		PlayerAvatarData winged = new PlayerAvatarData();
+		winged.wingModelId = "1001";
+		me.updatePlayerModel(winged);
+		other.updatePlayerModel(winged);
+		Assert.True(RunUntil(() => me.wing != null && other.wing != null, 5));
+		Assert.True(me.wing.activeSelf);
+		Assert.False(other.wing.activeSelf);
 	}
 
 	[Fact]

@@ -3075,6 +3075,10 @@ namespace mitevex.scene.view
 
         private void RefreshShowWing()
         {
+            if (DataRepository.Instance.isSelf(id))
+            {
+                return;
+            }
             if (wing != null)
             {
                 bool wingIsShow = GameQualityCtrl.isShowOtherWing;
