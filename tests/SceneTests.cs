@@ -394,6 +394,34 @@ public class SceneTests : HostTest
 		Assert.False(other.wing.activeSelf);
 	}
 
+	static GameObject TwoSeatHorse(string name)
+	{
+		GameObject horse = new GameObject(name);
+		horse.AddComponent<Animator>();
+		RiderData seats = horse.AddComponent<RiderData>();
+		seats.rider = new GameObject("seat").transform;
+		seats.rider1 = new GameObject("seat1").transform;
+		seats.rider.SetParent(horse.transform);
+		seats.rider1.SetParent(horse.transform);
+		return horse;
+	}
+
+	[Fact]
+	public void ThePassengerMovesOverWhenTheFrontRiderChangesHorse()
+	{
+		EventDispatcher.DispatchEvent("player.add", User(7, 1, 0, 0));
+		Player me = GameScene.Instance.getPlayer(7);
+		me.doubleRideState = 1;
+		GameObject partner = new GameObject("partner");
+		partner.AddComponent<Animator>();
+		GameObject first = TwoSeatHorse("first"), second = TwoSeatHorse("second");
+		me.setHorse("first", first);
+		me.setBodyB("partner", partner);
+		Assert.Same(first.GetComponent<RiderData>().rider1, partner.transform.parent);
+		me.setHorse("second", second);
+		Assert.Same(second.GetComponent<RiderData>().rider1, partner.transform.parent);
+	}
+
 	[Fact]
 	public void ServerStatesSitTheMainPlayerAndFloatBosses()
 	{

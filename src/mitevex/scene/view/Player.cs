@@ -537,7 +537,7 @@ namespace mitevex.scene.view
 			if (go == null)
 				return;
 
-            if (riderData == null)
+            if (riderData == null || riderData.gameObject != go)
 			{
 				riderData = go.GetComponent<RiderData>();
 			}
