@@ -350,9 +350,7 @@ public class LoginMgr
         {
           EventDispatcher.DispatchEvent("uilayer.show.loading.info", InitConfig.Instance.GetVersonTranslate("获取服务器列表"));
           yield return new WaitForSeconds(2f);
-          // The retry runs as a nested coroutine while this outer loop is still alive. After it
-          // returns, the while(true) sends the same request again, and requestError is not reset.
-          yield return OnGetLastLgn();
+          continue;
         }
         else
         {

@@ -167,6 +167,20 @@ public class NetworkTests : HostTest
         new GameObject("list").AddComponent<Pump>().StartCoroutine(LoginMgr.Instance.OnGetSerList(1));
         Until(() => seen.Contains("RequestServiceList"));
         GameConfig.getzonesUrl = "getzones";
+        // a last-server request that keeps failing retries once and reports one error
+        On("server.request_url_error");
+        new GameObject("Main").AddComponent<mitevex.ui.view.InitConfig>();
+        GameConfig.mineUrl = "nopage";
+        bool done = false;
+        System.Collections.IEnumerator LastServer()
+        {
+            yield return LoginMgr.Instance.GetLastLoginSer("tester");
+            done = true;
+        }
+        new GameObject("last").AddComponent<Pump>().StartCoroutine(LastServer());
+        Until(() => done);
+        GameConfig.mineUrl = "mine";
+        Assert.Single(seen, "server.request_url_error");
     }
 
     [Fact]
