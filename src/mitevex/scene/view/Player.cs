@@ -4621,8 +4621,8 @@ namespace mitevex.scene.view
 		}
 
         /// <summary>
-        /// The shared listener is removed only when all seven part records are cleared. The guard and
-        /// fabao have their own listeners.
+        /// The shared listener is removed only when all seven part records are cleared. The guard
+        /// and fabao have their own listeners.
         /// </summary>
         private void CheckAllFirstLoaded()
         {
